@@ -1,0 +1,5 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+[assembly: AssemblyTitle("GenericPlugIn")]
+[assembly: AssemblyVersion("2.0.36.0")]

@@ -1,0 +1,297 @@
+using System;
+using System.Collections;
+using XmlLib;
+using XmlElement = XmlLib.XmlElement;
+using Parameter = XmlLib.Parameter;
+using ParameterChoose_tType = XmlLib.ParameterChoose_tType;
+using ParameterBlockComObjectChoose_tType = XmlLib.ParameterBlockComObjectChoose_tType;
+using ParameterChoose = XmlLib.ParameterChoose;
+using ParameterRefRef_tType = XmlLib.ParameterRefRef_tType;
+using ParameterBlock_tType = XmlLib.ParameterBlock_tType;
+using ParameterBlockRename_tType = XmlLib.ParameterBlockRename_tType;
+using ParameterBlockChoose_tType = XmlLib.ParameterBlockChoose_tType;
+using ParameterSeparator_tType = XmlLib.ParameterSeparator_tType;
+using ParameterInstanceRef_tType = XmlLib.ParameterInstanceRef_tType;
+using ComObjectInstanceRef_tType = XmlLib.ComObjectInstanceRef_tType;
+using ComObjectParameterChoose_tType = XmlLib.ComObjectParameterChoose_tType;
+using ComObjectInstanceRefs2Type = XmlLib.ComObjectInstanceRefs2Type;
+using ComObjectRefRef_tType = XmlLib.ComObjectRefRef_tType;
+using Connection_tType = XmlLib.Connection_tType;
+using Enable_tType = XmlLib.Enable_tType;
+using ParameterInstanceRefs2Type = XmlLib.ParameterInstanceRefs2Type;
+using Channel_tType = XmlLib.Channel_tType;
+using ChannelChoose_tType = XmlLib.ChannelChoose_tType;
+using ParameterInstanceRefs1Type = XmlLib.ParameterInstanceRefs1Type;
+using ChannelChoose = XmlLib.ChannelChoose;
+using ChannelIndependentBlockType = XmlLib.ChannelIndependentBlockType;
+using HelperApplicationProgramNameSpace;
+
+namespace GenericPlugIn
+{
+    public enum ElementType
+    {
+        ParameterBlock,
+        ChannelIndependentBlock,
+        Choose,
+        ParameterSeparator,
+        ParameterRefRef,
+        Assign,
+        When,
+        Channel,
+        ComObjectRefRef,
+        Dynamic,
+        ParameterBlockRename
+    }
+
+    /// <summary>
+    /// all this classes will be used to build a tree structure that represents xml file elements
+    /// 
+    /// instread of XML-Library based classes these are more lightweight classes for use inside the PlugIn
+    /// (= defined for Speed)
+    /// 
+    /// </summary>
+    public class GenericBase
+    {
+        /// <summary>
+        /// Set once by the constructor and never exposed.
+        /// </summary>
+        private ElementType _type;
+        /// <summary>
+        /// Holds only GenericBase nodes, so the indexer's cast assumes nothing else is added
+        /// through Children.
+        /// </summary>
+        protected ArrayList _children = new ArrayList(); 
+
+        public GenericBase(ElementType type)
+        {
+            _type = type;
+        }
+
+        #region Properties
+
+        public ArrayList Children
+        {
+            get{return _children;}
+        }
+
+        public GenericBase this[int i]
+        {
+            get{return ((GenericBase)(_children[i]));}
+        }
+
+        public int Count
+        {
+            get{return _children.Count;}
+        }
+        #endregion
+
+        /// <summary>
+        /// Builds one lightweight node per XML child, matched by the lower-cased class name. Any
+        /// class name not listed throws, so supporting a new generated variant needs a case here
+        /// and in GetChildren.
+        /// </summary>
+        protected void CreateChildren(CustomElementBase element)
+        {
+            ElementCollection children = GetChildren(element);
+            foreach (CustomElementBase child in children)
+            {
+                string className = child.ClassName.ToString().ToLower(); // (ToLower() is for autovalidated pretty font)
+                switch (className)
+                {
+                    // Names like "parameter" or "choose" match no ClassNameEnumeration member, so
+                    // these cases are never hit. Only the "...type" names arrive.
+                    case "parameter":
+                    case "parameterblocktype":
+                    case "parameterblock1type":
+                    case "parameterblock2type":
+                    case "parameterblock3type":
+                    case "parameterblock4type":
+                    {
+                        ParameterBlock block = new ParameterBlock(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "channelindependentblocktype":
+                    {
+                        ChannelIndependentBlock block = new ChannelIndependentBlock(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "choose":
+                    case "choose1type":
+                    case "choose2type":
+                    case "choose3type":
+                    case "choose4type":
+                    case "choose5type":
+                    case "choose6type":
+                    case "choose8type":
+                    {
+                        Choose block = new Choose(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "parameterseparator":
+                    case "parameterseparatortype":
+                    case "parameterseparator1type":
+                    case "parameterseparator2type":
+                    case "parameterseparator3type":
+                    {
+                        ParameterSeparator block = new ParameterSeparator(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "parameterrefref":
+                    case "parameterrefreftype":
+                    case "parameterrefref1type":
+                    case "parameterrefref2type":
+                    case "parameterrefref3type":
+                    {
+                        ParameterRefRef block = new ParameterRefRef(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "when":
+                    case "whentype":
+                    case "when1type":
+                    case "when2type":
+                    case "when3type":
+                    case "when4type":
+                    case "when5type":
+                    {
+                        When block = new When(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    // "channeltype" is accepted here, but GetChildren has no ChannelType case, so
+                    // a Channel built from it throws when reading its children.
+                    case "channeltype":
+                    case "channel1type":
+                    {
+                        Channel block = new Channel(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "comobjectrefref":
+                    case "comobjectrefreftype":
+                    case "comobjectrefref1type":
+                    case "comobjectrefref2type":
+                    case "comobjectrefref3type":
+                    case "comobjectrefref4type":
+                    {
+                        ComObjectRefRef block = new ComObjectRefRef(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "dynamic":
+                    case "dynamictype":
+                    {
+                        Dynamic block = new Dynamic(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "parameterblockrename":
+                    case "parameterblockrenametype":
+                    {
+                        ParameterBlockRename block = new ParameterBlockRename(child);
+                        _children.Add(block);
+                        break;
+                    }
+                   
+                    default:
+                    {
+                        throw new Exception("unknown element " + className);
+                    }
+                } // switch (className)
+            }
+        }
+
+        /// <summary>
+        /// Maps each generated class to the base type that exposes its children. Several when
+        /// variants share base types with blocks, separators and parameter references, so each cast
+        /// must match that variant's generated base.
+        /// </summary>
+        private ElementCollection GetChildren(CustomElementBase element)
+        {
+            switch (element.ClassName)
+            {
+                //---- Anfang PlugIn Projektspezifischer Teil
+                case XmlLib.ClassNameEnumeration.ParameterBlockType:
+                    return ((ParameterBlock_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlock1Type:
+                    return ((ParameterBlock_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlock2Type:
+                    return ((ParameterBlock_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlock3Type:
+                    return ((ParameterBlock_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlock4Type:
+                    return ((ParameterBlock_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.chooseType:
+                    return ((ParameterChoose_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.choose1Type:
+                    return ((ComObjectParameterChoose_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.choose2Type:
+                    return ((ParameterChoose_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.choose3Type:
+                    return ((ComObjectParameterChoose_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.choose4Type:
+                    return ((ParameterBlockComObjectChoose_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.choose5Type:
+                    return ((ComObjectParameterChoose_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.choose6Type:
+                    return ((ParameterBlockChoose_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.choose8Type:
+                    return ((ChannelChoose_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterSeparatorType:
+                    return ((ParameterSeparator_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterSeparator1Type:
+                    return ((ParameterSeparator_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterSeparator2Type:
+                    return ((ParameterSeparator_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterSeparator3Type:
+                    return ((ParameterSeparator_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterRefRefType:
+                    return ((ParameterRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterRefRef1Type:
+                    return ((ParameterRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterRefRef2Type:
+                    return ((ParameterRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterRefRef3Type:
+                    return ((ParameterRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.whenType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.when1Type:
+                    return ((ParameterBlock_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.when2Type:
+                    return ((ParameterRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.when3Type:
+                    return ((ParameterSeparator_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.when4Type:
+                    return ((ParameterBlock_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.when5Type:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.Channel1Type:
+                    return ((Channel_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectRefRefType:
+                    return ((ComObjectRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectRefRef1Type:
+                    return ((ComObjectRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectRefRef2Type:
+                    return ((ComObjectRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectRefRef3Type:
+                    return ((ComObjectRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectRefRef4Type:
+                    return ((ComObjectRefRef_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ApplicationDynamic_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlockRenameType:
+                    return ((ParameterBlockRename_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlockRename1Type:
+                    return ((ParameterBlockRename_tType)element).Children;
+                case XmlLib.ClassNameEnumeration.ChannelIndependentBlockType:
+                    return ((ChannelIndependentBlockType)element).Children;
+                //---- Ende PlugIn Projektspezifischer Teil
+                default: throw new Exception("unbekannter ClassName " + element.ClassName);
+            }
+        }
+    }
+}

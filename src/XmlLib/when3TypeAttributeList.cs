@@ -1,0 +1,66 @@
+namespace XmlLib {
+
+
+	#region when3TypeList : CustomListBase
+	/// <summary>
+	/// Attribute set for when3Type: test value and optional default flag.
+	/// </summary>
+	public class when3TypeAttributeList : AttributeList
+	{
+		#region when3TypeAttributeList : AttributeList
+		/// <summary>
+		/// Empty default, usage none, schema type Value_t.
+		/// </summary>
+		private XmlAttribString		_attrtest = 
+									new XmlAttribString("test", 
+														"", 
+														XmlElementUsage.none, 
+														"Value_t");
+		#endregion
+
+		#region when3TypeAttributeList : AttributeList
+		/// <summary>
+		/// Optional; "false" is used when the attribute is absent.
+		/// </summary>
+		private XmlAttribBoolean		_attrdefault = 
+								new XmlAttribBoolean("default", 
+													 "false", 
+													 XmlElementUsage.optional, 
+													 "xs:boolean");
+		#endregion
+
+		#region when3TypeAttributeList : AttributeList
+		public when3TypeAttributeList()
+		{
+			// Two attributes, kept in the order test, then default.
+			_alAttributes = new System.Collections.ArrayList(2);
+
+			_alAttributes.Add(_attrtest);
+			_alAttributes.Add(_attrdefault);
+		}
+		#endregion
+
+		#region when3TypeAttributeList : AttributeList
+		/// <summary>
+		/// Setter does not replace the entry already held in _alAttributes.
+		/// </summary>
+		public XmlAttribString test
+		{
+			get{ return _attrtest;}
+			set{ _attrtest = value;}
+		}
+		#endregion
+
+		#region when3TypeAttributeList : AttributeList
+		/// <summary>
+		/// Setter does not replace the entry already held in _alAttributes.
+		/// </summary>
+		public XmlAttribBoolean Default
+		{
+			get{ return _attrdefault;}
+			set{ _attrdefault = value;}
+		}
+		#endregion
+	}
+	#endregion
+}
