@@ -42,6 +42,19 @@ namespace GenericPlugIn
         private int _nSpaceBetweenLabels;
 
         /// <summary>
+        /// The When branches are turned into collectors by LoadChooseElements.
+        /// </summary>
+        public ChooseObject(Choose oChoose, HelperApplicationProgram helperApplProg)
+            : base(PanelObjectTypeEnum.ChooseObject)
+        {
+            _oChoose = oChoose;
+            _helperApplProg = helperApplProg;
+            _listVisibleObject = new ArrayList();
+            _listOfObjectCollectors = new ArrayList();
+            _listCommObjectsOnPage = new ArrayList();
+        }
+
+        /// <summary>
         /// Write-only: each assignment appends a condition, and the choose is visible only while
         /// all of them are.
         /// </summary>

@@ -1,11 +1,11 @@
 using System;
 using System.Collections;
 using XmlLib;
-using XmlElement = XmlLib.XmlElement;
-using Parameter = XmlLib.Parameter;
+using XmlElement = XmlLib.CustomElementBase;
+using Parameter = XmlLib.Parameter_tType;
 using ParameterChoose_tType = XmlLib.ParameterChoose_tType;
 using ParameterBlockComObjectChoose_tType = XmlLib.ParameterBlockComObjectChoose_tType;
-using ParameterChoose = XmlLib.ParameterChoose;
+using ParameterChoose = XmlLib.ParameterChoose_tType;
 using ParameterRefRef_tType = XmlLib.ParameterRefRef_tType;
 using ParameterBlock_tType = XmlLib.ParameterBlock_tType;
 using ParameterBlockRename_tType = XmlLib.ParameterBlockRename_tType;
@@ -22,7 +22,7 @@ using ParameterInstanceRefs2Type = XmlLib.ParameterInstanceRefs2Type;
 using Channel_tType = XmlLib.Channel_tType;
 using ChannelChoose_tType = XmlLib.ChannelChoose_tType;
 using ParameterInstanceRefs1Type = XmlLib.ParameterInstanceRefs1Type;
-using ChannelChoose = XmlLib.ChannelChoose;
+using ChannelChoose = XmlLib.ChannelChoose_tType;
 using ChannelIndependentBlockType = XmlLib.ChannelIndependentBlockType;
 using HelperApplicationProgramNameSpace;
 
@@ -53,7 +53,7 @@ namespace GenericPlugIn
     public class GenericBase
     {
         /// <summary>
-        /// Set once by the constructor and never exposed.
+        /// Set once by the constructor; read through Type.
         /// </summary>
         private ElementType _type;
         /// <summary>
@@ -68,6 +68,11 @@ namespace GenericPlugIn
         }
 
         #region Properties
+
+        public ElementType Type
+        {
+            get{return _type;}
+        }
 
         public ArrayList Children
         {
@@ -106,6 +111,8 @@ namespace GenericPlugIn
                     case "parameterblock2type":
                     case "parameterblock3type":
                     case "parameterblock4type":
+                    case "parameterblock_ttype":
+                    case "comobjectparameterblock_ttype":
                     {
                         ParameterBlock block = new ParameterBlock(child);
                         _children.Add(block);
@@ -117,6 +124,9 @@ namespace GenericPlugIn
                         _children.Add(block);
                         break;
                     }
+                    // the description text of a block is no part of the page model
+                    case "descriptiontype":
+                        break;
                     case "choose":
                     case "choose1type":
                     case "choose2type":
@@ -125,6 +135,13 @@ namespace GenericPlugIn
                     case "choose5type":
                     case "choose6type":
                     case "choose8type":
+                    case "choose_ttype":
+                    case "parameterchoose_ttype":
+                    case "parameterblockchoose_ttype":
+                    case "parameterblockcomobjectchoose_ttype":
+                    case "comobjectchoose_ttype":
+                    case "comobjectparameterchoose_ttype":
+                    case "channelchoose_ttype":
                     {
                         Choose block = new Choose(child);
                         _children.Add(block);
@@ -135,6 +152,7 @@ namespace GenericPlugIn
                     case "parameterseparator1type":
                     case "parameterseparator2type":
                     case "parameterseparator3type":
+                    case "parameterseparator_ttype":
                     {
                         ParameterSeparator block = new ParameterSeparator(child);
                         _children.Add(block);
@@ -145,6 +163,7 @@ namespace GenericPlugIn
                     case "parameterrefref1type":
                     case "parameterrefref2type":
                     case "parameterrefref3type":
+                    case "parameterrefref_ttype":
                     {
                         ParameterRefRef block = new ParameterRefRef(child);
                         _children.Add(block);
@@ -162,10 +181,9 @@ namespace GenericPlugIn
                         _children.Add(block);
                         break;
                     }
-                    // "channeltype" is accepted here, but GetChildren has no ChannelType case, so
-                    // a Channel built from it throws when reading its children.
                     case "channeltype":
                     case "channel1type":
+                    case "channel_ttype":
                     {
                         Channel block = new Channel(child);
                         _children.Add(block);
@@ -177,6 +195,7 @@ namespace GenericPlugIn
                     case "comobjectrefref2type":
                     case "comobjectrefref3type":
                     case "comobjectrefref4type":
+                    case "comobjectrefref_ttype":
                     {
                         ComObjectRefRef block = new ComObjectRefRef(child);
                         _children.Add(block);
@@ -184,6 +203,7 @@ namespace GenericPlugIn
                     }
                     case "dynamic":
                     case "dynamictype":
+                    case "applicationdynamic_ttype":
                     {
                         Dynamic block = new Dynamic(child);
                         _children.Add(block);
@@ -191,8 +211,21 @@ namespace GenericPlugIn
                     }
                     case "parameterblockrename":
                     case "parameterblockrenametype":
+                    case "parameterblockrename1type":
+                    case "parameterblockrename_ttype":
                     {
                         ParameterBlockRename block = new ParameterBlockRename(child);
+                        _children.Add(block);
+                        break;
+                    }
+                    case "assign":
+                    case "assigntype":
+                    case "assign1type":
+                    case "assign2type":
+                    case "assign3type":
+                    case "assign_ttype":
+                    {
+                        Assign block = new Assign(child);
                         _children.Add(block);
                         break;
                     }
@@ -206,9 +239,8 @@ namespace GenericPlugIn
         }
 
         /// <summary>
-        /// Maps each generated class to the base type that exposes its children. Several when
-        /// variants share base types with blocks, separators and parameter references, so each cast
-        /// must match that variant's generated base.
+        /// Lists each generated class whose children build the tree. The numbered classes do not
+        /// derive from the *_tType classes, so every class is read through the element base.
         /// </summary>
         private ElementCollection GetChildren(CustomElementBase element)
         {
@@ -216,79 +248,121 @@ namespace GenericPlugIn
             {
                 //---- Anfang PlugIn Projektspezifischer Teil
                 case XmlLib.ClassNameEnumeration.ParameterBlockType:
-                    return ((ParameterBlock_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock1Type:
-                    return ((ParameterBlock_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock2Type:
-                    return ((ParameterBlock_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock3Type:
-                    return ((ParameterBlock_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock4Type:
-                    return ((ParameterBlock_tType)element).Children;
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlock_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectParameterBlock_tType:
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.chooseType:
-                    return ((ParameterChoose_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.choose1Type:
-                    return ((ComObjectParameterChoose_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.choose2Type:
-                    return ((ParameterChoose_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.choose3Type:
-                    return ((ComObjectParameterChoose_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.choose4Type:
-                    return ((ParameterBlockComObjectChoose_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.choose5Type:
-                    return ((ComObjectParameterChoose_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.choose6Type:
-                    return ((ParameterBlockChoose_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.choose8Type:
-                    return ((ChannelChoose_tType)element).Children;
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.Choose_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterChoose_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlockChoose_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlockComObjectChoose_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectChoose_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectParameterChoose_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ChannelChoose_tType:
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparatorType:
-                    return ((ParameterSeparator_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparator1Type:
-                    return ((ParameterSeparator_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparator2Type:
-                    return ((ParameterSeparator_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparator3Type:
-                    return ((ParameterSeparator_tType)element).Children;
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterSeparator_tType:
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRefType:
-                    return ((ParameterRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRef1Type:
-                    return ((ParameterRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRef2Type:
-                    return ((ParameterRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRef3Type:
-                    return ((ParameterRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterRefRef_tType:
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.whenType:
                     return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.when1Type:
-                    return ((ParameterBlock_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.when2Type:
-                    return ((ParameterRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.when3Type:
-                    return ((ParameterSeparator_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.when4Type:
-                    return ((ParameterBlock_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.when5Type:
                     return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.Channel1Type:
-                    return ((Channel_tType)element).Children;
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ChannelType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.Channel_tType:
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRefType:
-                    return ((ComObjectRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef1Type:
-                    return ((ComObjectRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef2Type:
-                    return ((ComObjectRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef3Type:
-                    return ((ComObjectRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef4Type:
-                    return ((ComObjectRefRef_tType)element).Children;
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ComObjectRefRef_tType:
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ApplicationDynamic_tType:
                     return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.DynamicType:
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlockRenameType:
-                    return ((ParameterBlockRename_tType)element).Children;
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlockRename1Type:
-                    return ((ParameterBlockRename_tType)element).Children;
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.ParameterBlockRename_tType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.AssignType:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.Assign1Type:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.Assign2Type:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.Assign3Type:
+                    return ((XmlElement)element).Children;
+                case XmlLib.ClassNameEnumeration.Assign_tType:
+                    return ((XmlElement)element).Children;
                 case XmlLib.ClassNameEnumeration.ChannelIndependentBlockType:
-                    return ((ChannelIndependentBlockType)element).Children;
+                    return ((XmlElement)element).Children;
                 //---- Ende PlugIn Projektspezifischer Teil
                 default: throw new Exception("unbekannter ClassName " + element.ClassName);
             }

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using EIBA.Interop.EtecFwk;
-using GenericPlugIn.HelperApplicationProgramNameSpace;
+using HelperApplicationProgramNameSpace;
 using XmlLib;
 
 namespace GenericPlugIn
@@ -53,6 +53,35 @@ namespace GenericPlugIn
     /// instead of adding a second copy to the lists.
     /// </summary>
     private bool _bLoaded = false;
+
+    /// <summary>
+    /// oWhen is one branch of a choose on the parameter reference sRefId. A branch with a test
+    /// is visible while the parameter holds one of its values; the default branch (empty test)
+    /// while it holds none of sDefaultTestCondition, the joined tests of the other branches.
+    /// </summary>
+    public ObjectCollector(When oWhen, string sDefaultTestCondition, string sRefId, bool bSearchForActiveRefId, HelperApplicationProgram helperApplProg)
+    {
+      _whenObject = oWhen;
+      _sRefId = sRefId;
+      _bSearchForActiveRefId = bSearchForActiveRefId;
+      _helperApplProg = helperApplProg;
+      _listParamControls = new ArrayList();
+      _listParamLabels = new ArrayList();
+      _listCommObjects = new ArrayList();
+
+      _sTest = oWhen.Test.StringValue;
+      _bDefaultElement = _sTest.Length == 0;
+      ParameterInstanceRef_tType oInstanceRef = _helperApplProg.GetInstanceParameterRefFromRefPar(_sRefId);
+      if(_bDefaultElement)
+      {
+        _visibleObject = new VisibleObject(_helperApplProg, oInstanceRef, sDefaultTestCondition, true);
+      }
+      else
+      {
+        _visibleObject = new VisibleObject(_helperApplProg, oInstanceRef, _sTest);
+      }
+      _visibleObject.SearchForCurrentActiveInstanceRef = _bSearchForActiveRefId;
+    }
 
     /// <summary>
     /// Setting this pushes the state down to every element. A nested page is re-evaluated through

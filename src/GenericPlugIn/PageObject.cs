@@ -75,6 +75,22 @@ namespace GenericPlugIn
 		#region Methods
 		//////////////////////////////////////////////////////////////////////////
 
+		/// <summary>
+		/// oDefPanel is the template whose look the page's own panel copies; without it (null) the
+		/// page has no window elements.
+		/// </summary>
+		public PageObject(HelperApplicationProgram helperApplProg, Panel oDefPanel)
+			: base(PanelObjectTypeEnum.PageObject)
+		{
+			_helperApplProg = helperApplProg;
+			_listVisibleObject = new ArrayList();
+			_listParamControlsOnPage = new ArrayList();
+			_listParamLabelsOnPage = new ArrayList();
+			_listCommObjectsOnPage = new ArrayList();
+			_sPageTextOverwrite = "";
+			CreateNewPanelObject(oDefPanel);
+		}
+
 		public override string ToString()
 		{
 			return GetPageText();
@@ -680,7 +696,7 @@ namespace GenericPlugIn
 			ParameterInstanceRef_tType oAssignInstance;
 			// A source flagged as a global variable gets its instance created from the global
 			// reference instead of looked up.
-			if (oSourceRef != null && oSourceRef.Attributes.GlobalVariableReference.Value == XmlAttribBool_tEnum.Bool_tEnumeration.ebtrue)
+			if (oSourceRef != null && oSourceRef.Attributes.GlobalVariableReference.Value != 0)
 				oAssignInstance = _helperApplProg.CreateAndSetInstanceFromGlobalRef(oSourceRef);
 			else
 				oAssignInstance = (oSourceRef != null) ? _helperApplProg.GetInstanceParameterRefFromRefPar(oSourceRef) : null;

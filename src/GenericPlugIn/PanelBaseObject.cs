@@ -3,7 +3,8 @@ using System.Windows.Forms;
 namespace GenericPlugIn
 {
     /// <summary>
-    /// Base for panel elements. It only records which panel object kind a subclass is.
+    /// Base for panel elements. It records which panel object kind a subclass is and passes
+    /// value changes on through TriggerPanelValueChanged.
     /// </summary>
     public class PanelBaseObject
     {
@@ -18,7 +19,13 @@ namespace GenericPlugIn
             TreeVisibleObject,
             TreeDependingTreeVisibleObject,
             TreeVisibleGroup,
-            TxOnlyObject
+            TxOnlyObject,
+            LabelObject,
+            ChooseObject,
+            PageObject,
+            AssignObject,
+            ParameterBlockRenameObject,
+            CommObject
         };
 
         /// <summary>
@@ -36,9 +43,21 @@ namespace GenericPlugIn
             _ePanelObject = ePanelObject;
         }
 
-        public PanelObjectTypeEnum PanelObject
+        public PanelObjectTypeEnum PanelObjectType
         {
             get { return _ePanelObject; }
+        }
+
+        /// <summary>
+        /// Raised when a value on the panel changed; owners pass it up to the page and the
+        /// application object.
+        /// </summary>
+        public event Event_PanelValueChanged TriggerPanelValueChanged;
+
+        public void TriggerPanelValueChangedEvent()
+        {
+            if (TriggerPanelValueChanged != null)
+                TriggerPanelValueChanged();
         }
     }
 }

@@ -20,12 +20,12 @@ namespace GenericPlugIn
         {
             get
             {
-                // when1Type has no case here, so reading or writing Test on it throws, even though
-                // CreateChildren builds When nodes for it.
                 switch (_me.ClassName)
                 {
                     case XmlLib.ClassNameEnumeration.whenType:
                         return ((XmlLib.whenType)_me).Attributes.test;
+                    case XmlLib.ClassNameEnumeration.when1Type:
+                        return ((XmlLib.when1Type)_me).Attributes.test;
                     case XmlLib.ClassNameEnumeration.when2Type: 
                         return ((XmlLib.when2Type)_me).Attributes.test;
                     case XmlLib.ClassNameEnumeration.when3Type: 
@@ -43,6 +43,9 @@ namespace GenericPlugIn
                 {
                     case XmlLib.ClassNameEnumeration.whenType:
                         ((XmlLib.whenType)_me).Attributes.test = value;
+                        break;
+                    case XmlLib.ClassNameEnumeration.when1Type:
+                        ((XmlLib.when1Type)_me).Attributes.test = value;
                         break;
                     case XmlLib.ClassNameEnumeration.when2Type:
                         ((XmlLib.when2Type)_me).Attributes.test = value;

@@ -207,6 +207,11 @@ namespace XmlLib
 		MinMaxInclusive_tType,
 		Memory_tType,
 		Property_tType,
-		ClassReference_tType
+		ClassReference_tType,
+		Memory1Type,
+		Property1Type,
+		ParameterBlockRename2Type,
+		ParameterBlockRename3Type,
+		ParameterBlockRename4Type
 	}
 }

@@ -233,6 +233,11 @@ namespace XmlLib
                     case ClassNameEnumeration.Memory_tType: return new Memory_tType(elementInfos);
                     case ClassNameEnumeration.Property_tType: return new Property_tType(elementInfos);
                     case ClassNameEnumeration.ClassReference_tType: return new ClassReference_tType(elementInfos);
+                    case ClassNameEnumeration.Memory1Type: return new Memory1Type(elementInfos);
+                    case ClassNameEnumeration.Property1Type: return new Property1Type(elementInfos);
+                    case ClassNameEnumeration.ParameterBlockRename2Type: return new ParameterBlockRename2Type(elementInfos);
+                    case ClassNameEnumeration.ParameterBlockRename3Type: return new ParameterBlockRename3Type(elementInfos);
+                    case ClassNameEnumeration.ParameterBlockRename4Type: return new ParameterBlockRename4Type(elementInfos);
                 }
             }
             // The same exception covers two cases: an element name with no registered element

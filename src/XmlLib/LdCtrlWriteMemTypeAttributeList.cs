@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace XmlLib
 {
-    public class LdCtrlWriteMemTypeAttributeList:Helper.AttributeList
+    public class LdCtrlWriteMemTypeAttributeList:AttributeList
     {
         /// <summary>
         /// AddrSpace defaults to "Standard" and AppliesTo to "all", both marked Default, while

@@ -21,7 +21,7 @@ namespace XmlLib
         /// </summary>
         public LdCtrlWriteMemTypeList(string sElementName, string sDefaultValue, XmlElementUsage elementUsage, ElementBase parent):base(parent)  
         {
-            _listElementInfo = new CustomListElementInfos(Helper.ClassNameEnumeration.LdCtrlWriteMemType, sElementName, typeof(LdCtrlWriteMemType), sDefaultValue, elementUsage);
+            _listElementInfo = new CustomListElementInfos(ClassNameEnumeration.LdCtrlWriteMemType, sElementName, typeof(LdCtrlWriteMemType), sDefaultValue, elementUsage);
             // Registering the info with the base list is what lets lookups by ElementName succeed
             // later.
             AddElementInfo(_listElementInfo);

@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace XmlLib
 {
-    public class LdCtrlWritePropTypeAttributeList:Helper.AttributeList
+    public class LdCtrlWritePropTypeAttributeList:AttributeList
     {
         /// <summary>
         /// ObjIdx and PropId are mandatory bytes, 0 to 255; StartElement defaults to "1" as an

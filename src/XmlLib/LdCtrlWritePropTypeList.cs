@@ -19,7 +19,7 @@ namespace XmlLib
         /// </summary>
         public LdCtrlWritePropTypeList(string sElementName, string sDefaultValue, XmlElementUsage elementUsage, ElementBase parent):base(parent)  
         {
-            _listElementInfo = new CustomListElementInfos(Helper.ClassNameEnumeration.LdCtrlWritePropType, sElementName, typeof(LdCtrlWritePropType), sDefaultValue, elementUsage);
+            _listElementInfo = new CustomListElementInfos(ClassNameEnumeration.LdCtrlWritePropType, sElementName, typeof(LdCtrlWritePropType), sDefaultValue, elementUsage);
             // Without this registration AddNewObject and NewObject cannot resolve ElementName.
             AddElementInfo(_listElementInfo);
         }

@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace XmlLib
 {
-    public class LdCtrlWriteRelMemTypeAttributeList:Helper.AttributeList
+    public class LdCtrlWriteRelMemTypeAttributeList:AttributeList
     {
         /// <summary>
         /// ObjIdx is a mandatory byte; Offset and Size are mandatory unsigned ints, 0 to

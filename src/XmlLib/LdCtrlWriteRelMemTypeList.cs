@@ -19,7 +19,7 @@ namespace XmlLib
         {
             // Maps the element name to LdCtrlWriteRelMemType so name-based creation builds that
             // type.
-            _listElementInfo = new CustomListElementInfos(Helper.ClassNameEnumeration.LdCtrlWriteRelMemType, sElementName, typeof(LdCtrlWriteRelMemType), sDefaultValue, elementUsage);
+            _listElementInfo = new CustomListElementInfos(ClassNameEnumeration.LdCtrlWriteRelMemType, sElementName, typeof(LdCtrlWriteRelMemType), sDefaultValue, elementUsage);
             // This registration is what lets later lookups by ElementName succeed.
             AddElementInfo(_listElementInfo);
         }

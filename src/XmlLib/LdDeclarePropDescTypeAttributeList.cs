@@ -2,7 +2,7 @@ using System.Collections;
 
 namespace XmlLib
 {
-    public class LdDeclarePropDescTypeAttributeList:Helper.AttributeList
+    public class LdDeclarePropDescTypeAttributeList:AttributeList
     {
         /// <summary>
         /// Every attribute except AppliesTo is mandatory and has no default; AppliesTo defaults to

@@ -18,7 +18,7 @@ namespace XmlLib
         public LdDeclarePropDescTypeList(string sElementName, string sDefaultValue, XmlElementUsage elementUsage, ElementBase parent):base(parent)  
         {
             // Ties the element name to LdDeclarePropDescType for creation by name.
-            _listElementInfo = new CustomListElementInfos(Helper.ClassNameEnumeration.LdDeclarePropDescType, sElementName, typeof(LdDeclarePropDescType), sDefaultValue, elementUsage);
+            _listElementInfo = new CustomListElementInfos(ClassNameEnumeration.LdDeclarePropDescType, sElementName, typeof(LdDeclarePropDescType), sDefaultValue, elementUsage);
             // Without this registration ElementName cannot be resolved by AddNewObject or
             // NewObject.
             AddElementInfo(_listElementInfo);

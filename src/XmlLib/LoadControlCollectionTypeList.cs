@@ -19,7 +19,7 @@ namespace XmlLib
         {
             // Maps the element name to LoadControlCollectionType so name-based creation builds
             // that type.
-            _listElementInfo = new CustomListElementInfos(Helper.ClassNameEnumeration.LoadControlCollectionType, sElementName, typeof(LoadControlCollectionType), sDefaultValue, elementUsage);
+            _listElementInfo = new CustomListElementInfos(ClassNameEnumeration.LoadControlCollectionType, sElementName, typeof(LoadControlCollectionType), sDefaultValue, elementUsage);
             // AddNewObject and NewObject can resolve ElementName only after this registration.
             AddElementInfo(_listElementInfo);
         }

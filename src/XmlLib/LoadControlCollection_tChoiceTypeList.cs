@@ -2,7 +2,7 @@ namespace XmlLib
 {
     
     // Klasse zur Verwaltung von mehrfach vorhandenen Choice-Elementen 
-    public class LoadControlCollection_tChoiceTypeList : Helper.ListBase
+    public class LoadControlCollection_tChoiceTypeList : ListBase
     {
         /// <summary>
         /// Standard Konstruktor. Initialisiert die Element mit Default-Werten

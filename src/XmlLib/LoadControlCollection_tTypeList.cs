@@ -18,7 +18,7 @@ namespace XmlLib
         {
             // Maps the element name to LoadControlCollection_tType so name-based creation builds
             // that type.
-            _listElementInfo = new CustomListElementInfos(Helper.ClassNameEnumeration.LoadControlCollection_tType, sElementName, typeof(LoadControlCollection_tType), sDefaultValue, elementUsage);
+            _listElementInfo = new CustomListElementInfos(ClassNameEnumeration.LoadControlCollection_tType, sElementName, typeof(LoadControlCollection_tType), sDefaultValue, elementUsage);
             // This registration is needed before AddNewObject or NewObject can resolve the name.
             AddElementInfo(_listElementInfo);
         }

@@ -1298,6 +1298,14 @@ namespace XmlLib
 
 
     /// <summary>
+    /// first item of the list (the type alternative of a ParameterType)
+    /// </summary>
+    public new CustomElementBase First
+    {
+      get { return (CustomElementBase)_list[0]; }
+    }
+
+    /// <summary>
     /// default item of the list
     /// </summary>
     public CustomElementBase this[int i]

@@ -13,6 +13,7 @@ namespace XmlLib
 		 public enum Access_tEnumeration
 		{
 			einvisible = 0,
+			eno_access = einvisible,
 			eread = 1,
 			eread_write = 2
 		}

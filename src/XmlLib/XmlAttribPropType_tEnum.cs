@@ -1,5 +1,4 @@
 using System;
-using WELROTRO.Serialisation;
 
 namespace XmlLib
 {
