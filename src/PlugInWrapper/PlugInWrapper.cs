@@ -1477,6 +1477,7 @@ namespace PlugInWrapper
                     if (dwCountOfAddressTable == 0)
                     {
                         bAdder = false;
+                        dwCountOfAddressTable++;
                     }
                     else
                     {
@@ -1502,6 +1503,7 @@ namespace PlugInWrapper
                     if (dwCountOfAssociationTable == 0)
                     {
                         bAdder = false;
+                        dwCountOfAssociationTable++;
                     }
                     else
                     {

@@ -396,15 +396,15 @@ namespace XmlLib
         /// </summary>
         public string GetBaggagePath(UInt32 nManufacturer, string sApplIdVersion)
         {
-            string sPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "EIBA sc\\Baggage\\");   // #101
-            sPath = sPath + nManufacturer.ToString() + "\\" + sApplIdVersion;
+            string sPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "EIBA sc", "Baggage");   // #101
+            sPath = Path.Combine(sPath, nManufacturer.ToString(), sApplIdVersion);
             HelperLogging.LogInfoString("GetBaggagePath return = " + sPath);
             return sPath;
         }
 
         public string GetKnxLogPath()
         {
-            string sPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "EIBA sc\\Log\\");   // #101
+            string sPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "EIBA sc", "Log");   // #101
             HelperLogging.LogInfoString("GetKnxLogPath return = " + sPath);
             return sPath;
         }
