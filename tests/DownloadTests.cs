@@ -4,35 +4,10 @@ using EIBA.Interop.EtecDOM;
 using ExampleHost;
 using Xunit;
 
-// the plug-in finds its files relative to the working directory, which the tests set
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace GenericPlugIn.Tests
 {
-    public class DownloadTests : IDisposable
+    public class DownloadTests : SampleDeviceTests
     {
-        readonly string _previousDirectory = Directory.GetCurrentDirectory();
-        readonly string _deviceFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        readonly DeviceClass _device;
-
-        public DownloadTests()
-        {
-            Directory.CreateDirectory(_deviceFolder);
-            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SampleDevice"), "*.xml"))
-            {
-                File.Copy(file, Path.Combine(_deviceFolder, Path.GetFileName(file)));
-            }
-            Directory.SetCurrentDirectory(_deviceFolder);
-            _device = Program.CreateDevice(_deviceFolder);
-            Program.InstallBaggage(_deviceFolder, _device);
-        }
-
-        public void Dispose()
-        {
-            Directory.SetCurrentDirectory(_previousDirectory);
-            Directory.Delete(_deviceFolder, true);
-        }
-
         BusDevice NewBusDevice(string hardwareType)
         {
             return new BusDevice(0x83, 0xA1, 0x10, hardwareType);
@@ -41,20 +16,20 @@ namespace GenericPlugIn.Tests
         [Fact]
         public void FirstDownloadIsFullAndASecondUnchangedOneWritesNothing()
         {
-            BusDevice bus = NewBusDevice(Program.HardwareType(_deviceFolder));
+            BusDevice bus = NewBusDevice(Program.HardwareType(DeviceFolder));
             StringWriter first = new StringWriter();
-            Program.Download(new PlugInWrapper.PlugInWrapper(), _device, bus, first);
+            Program.Download(new PlugInWrapper.PlugInWrapper(), Device, bus, first);
 
             Assert.Contains("finished", first.ToString());
             Assert.Equal(0x01, bus.Memory[0x4000]);                 // mode "on"
             Assert.Equal(new byte[] { 0x03, 0xE8 }, new[] { bus.Memory[0x4002], bus.Memory[0x4003] });  // 1000, the "on" branch
             Assert.Equal(new byte[] { 0x0C, 0x33 }, new[] { bus.Memory[0x4014], bus.Memory[0x4015] });  // 21.5 as bus float
             Assert.False(bus.Memory.ContainsKey(0x4023));           // locked while its switch is 0
-            Assert.Contains("<ParameterInstanceRef", Program.StoredSettings(_device));
+            Assert.Contains("<ParameterInstanceRef", Program.StoredSettings(Device));
             int written = bus.BytesWritten;
 
             StringWriter second = new StringWriter();
-            Program.Download(new PlugInWrapper.PlugInWrapper(), _device, bus, second);
+            Program.Download(new PlugInWrapper.PlugInWrapper(), Device, bus, second);
             Assert.Contains("finished", second.ToString());
             Assert.Equal(written, bus.BytesWritten);
         }
@@ -63,16 +38,16 @@ namespace GenericPlugIn.Tests
         public void OtherHardwareTypeStopsTheDownload()
         {
             InvalidOperationException e = Assert.Throws<InvalidOperationException>(() =>
-                Program.Download(new PlugInWrapper.PlugInWrapper(), _device, NewBusDevice("0000000A0B0D"), new StringWriter()));
+                Program.Download(new PlugInWrapper.PlugInWrapper(), Device, NewBusDevice("0000000A0B0D"), new StringWriter()));
             Assert.Equal("Incompatible hardware device", e.Message);
         }
 
         [Fact]
         public void NewDeviceCopiedFromAnotherGetsItsSettings()
         {
-            _device.WriteExtData("BLOB_STRING", new byte[] { 1, 2, 3 });
-            DeviceClass copy = Program.CreateDevice(_deviceFolder);
-            new PlugInWrapper.PlugInWrapper().OnAddDevice(copy, _device);
+            Device.WriteExtData("BLOB_STRING", new byte[] { 1, 2, 3 });
+            DeviceClass copy = Program.CreateDevice(DeviceFolder);
+            new PlugInWrapper.PlugInWrapper().OnAddDevice(copy, Device);
             Assert.Equal(new byte[] { 1, 2, 3 }, copy.ReadExtData("BLOB_STRING"));
         }
     }

@@ -6,9 +6,9 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using EIBA.Interop.EtecDOM;
 using HelperApplicationProgramNameSpace;
+using ExampleHost;
 using XmlLib;
 using Xunit;
 
@@ -16,40 +16,13 @@ namespace GenericPlugIn.Tests
 {
     /// <summary>
     /// The parameter dialog's Export / Import and Print menus, run as the dialog joins them, on
-    /// stand-in devices of the small application in Data/ExportImport.
+    /// ExampleHost's stand-in devices of the sample application (objects 0 Switch and 1 Status,
+    /// 1 bit, in Channel 1).
     /// </summary>
     public class ExportImportPrintTests
     {
-        static readonly string DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "ExportImport");
-
-        /// <summary>The application program with the stored settings (or none), as the dialog opens it.</summary>
-        static HelperApplicationProgram Open(bool withSettings)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(Path.Combine(DataDir, "app.xml"));
-            ApplicationProgram app = new ApplicationProgram();
-            app.Load(Utils.GetRootElement(doc));
-            HelperApplicationProgram helper = new HelperApplicationProgram(app, DataDir, "00A1", "10", "0083");
-            helper.CheckFlag = false;
-            helper.LoadAndGetLanguageOrDefaultLanguage("en-US", DataDir, "0083_00A1_10_en-US.xml");
-            ApplicationProgramInstance blob = new ApplicationProgramInstance();
-            if (withSettings)
-            {
-                helper.LoadBlobDataFromFile(Path.Combine(DataDir, "settings.xml"));
-                blob = helper.Blob;
-            }
-            HelperApplicationProgram.SetBlobDefaultValues("V01_00", app.Attributes.Id.StringValue, blob);
-            helper.SetBlob(blob);
-            return helper;
-        }
-
-        static void LoadPages(HelperApplicationProgram helper)
-        {
-            ApplProgObject apo = helper.CreateApplicationObject();
-            apo.Load(null);
-            apo.LoadAllPages();
-            apo.PanelValueChangedTriggered();
-        }
+        /// <summary>Settings that differ from the defaults (Mode on, 1000 and 55, "Hello"): Mode off shows R_C.</summary>
+        static readonly string[] Settings = { "R_Mode", "0", "R_C", "1234", "R_Text", "Kitchen" };
 
         static ArrayList VisibleCOs(HelperApplicationProgram helper)
         {
@@ -58,45 +31,37 @@ namespace GenericPlugIn.Tests
             return cos;
         }
 
-        /// <summary>A device of the application (1-bit objects 0 and 1, parent value 1) in a project of its own.</summary>
-        static DeviceClass NewDevice(int deviceType)
+        /// <summary>
+        /// ExampleHost's device (object 0 sends on 1/0/1), its objects keyed with parent value 1
+        /// as the plug-in keys 1-bit objects without one.
+        /// </summary>
+        static DeviceClass NewDevice(int deviceType = 0xA1)
         {
-            DeviceClass device = new DeviceClass();
-            device.ApplicationProgram.Manufacturer = new ManufacturerClass { ID = 0x83, Name = "M-0083" };
+            DeviceClass device = Program.CreateDevice(SampleDeviceTests.SampleFolder);
             device.ApplicationProgram.DeviceType = deviceType;
-            device.ApplicationProgram.Version = 0x10;
-            device.ApplicationProgram.Name = "Test program";
-            device.ProductName = "Test device";
-            device.Project.Name = "Test project";
-            for (int i = 0; i < 2; i++)
+            foreach (IDeviceCommunicationObject co in device.DeviceCommunicationObjects)
             {
-                DeviceCommunicationObjectClass co = new DeviceCommunicationObjectClass();
-                co.CommunicationObject.Number = i;
                 co.CommunicationObject.ParentParameterValue = 1;
-                device.DeviceCommunicationObjects.Add(co);
             }
             return device;
         }
 
-        /// <summary>Object 0 sends on 1/2/5 and listens on 1/2/6, with read, transmit and update set.</summary>
+        /// <summary>Besides, object 1 sends on 1/0/2 and listens on 1/0/3, with read, transmit and update set.</summary>
         static DeviceClass SourceDevice()
         {
-            DeviceClass device = NewDevice(0xA1);
-            MiddleGroup middle = device.Project.MainGroups.Add(1, "Light").MiddleGroups.Add(2, "Kitchen");
-            DeviceCommunicationObjectClass co = (DeviceCommunicationObjectClass)device.DeviceCommunicationObjects[0];
+            DeviceClass device = NewDevice();
+            IDeviceCommunicationObject co = device.DeviceCommunicationObjects[1];
             co.ReadEnabled = true;
             co.TransmissionEnabled = true;
             co.UpdateEnabled = true;
-            co.CommunicationObjectFunction = "Light";
-            co.Associations.Add(middle.GroupAddresses.Add(5, "Switch"), true);
-            co.Associations.Add(middle.GroupAddresses.Add(6, "Central"), false);
+            co.Associations.Add(device.Project.GroupAddresses[2], true);
+            co.Associations.Add(device.Project.GroupAddresses[3], false);
             return device;
         }
 
         static string Export(DeviceClass source)
         {
-            HelperApplicationProgram helper = Open(true);
-            LoadPages(helper);
+            HelperApplicationProgram helper = PageModelTests.Start(Settings);
             HelperEtsApi api = new HelperEtsApi(source);
             api.SetApplProgHandle(helper);
             string file = Path.GetTempFileName();
@@ -104,10 +69,13 @@ namespace GenericPlugIn.Tests
             return file;
         }
 
-        /// <summary>Import as the dialog does when both questions are answered Yes.</summary>
+        /// <summary>
+        /// Import into a device with default settings as the dialog does when both questions are
+        /// answered Yes: the values are dropped and the file's taken.
+        /// </summary>
         static bool Import(IDevice target, string file, out HelperApplicationProgram helper)
         {
-            helper = Open(false);
+            helper = PageModelTests.Start();
             HelperEtsApi api = new HelperEtsApi(target);
             api.SetApplProgHandle(helper);
             ApplicationExport export = new ApplicationExport();
@@ -116,9 +84,13 @@ namespace GenericPlugIn.Tests
                 return false;
             }
             ApplicationProgramInstance blob = helper.Blob;
+            ParameterInstanceRef_tTypeList values = blob.CurrentSettings.First.ParameterInstanceRefs.First.ParameterInstanceRef;
+            while (values.Count > 0)
+            {
+                values.DeleteFromList(values[0]);
+            }
             Assert.True(api.SetBlobParameterDataFromImport(export, ref blob));
             helper.SetBlob(blob);
-            LoadPages(helper);
             return api.SetCoAndGaDataFromImport(export, VisibleCOs(helper), true, ref target);
         }
 
@@ -127,27 +99,34 @@ namespace GenericPlugIn.Tests
             return helper.GetInstanceParameterRefFromRefPar(refId).Value.First.ElementValue.StringValue;
         }
 
+        static List<string> Links(IDeviceCommunicationObject co)
+        {
+            List<string> links = new List<string>();
+            foreach (IAssociation association in co.Associations)
+            {
+                int address = association.GroupAddress.GroupAddress;
+                links.Add((address >> 11) + "/" + ((address >> 8) & 7) + "/" + (address & 0xFF) + (association.Send ? " send" : ""));
+            }
+            return links;
+        }
+
         [Fact]
         public void ExportThenImportIntoSecondDeviceCarriesValuesFlagsAndAssociations()
         {
             using (DialogCloser dialogs = new DialogCloser(DialogResult.OK))
             {
                 string file = Export(SourceDevice());
-                DeviceClass target = NewDevice(0xA1);
+                DeviceClass target = NewDevice();
                 HelperApplicationProgram helper;
 
                 Assert.True(Import(target, file, out helper));
 
-                Assert.Equal(new[] { "1", "1234", "Kitchen" }, new[] { Value(helper, "R_Mode"), Value(helper, "R_A"), Value(helper, "R_Text") });
-                IDeviceCommunicationObject co = target.DeviceCommunicationObjects[0];
+                Assert.Equal(new[] { "0", "1234", "Kitchen" }, new[] { Value(helper, "R_Mode"), Value(helper, "R_C"), Value(helper, "R_Text") });
+                IDeviceCommunicationObject co = target.DeviceCommunicationObjects[1];
                 Assert.Equal(new[] { true, false, true, true, false },
                     new[] { co.ReadEnabled, co.WriteEnabled, co.TransmissionEnabled, co.UpdateEnabled, co.CommunicationEnabled });
-                List<string> links = new List<string>();
-                foreach (IAssociation association in co.Associations)
-                {
-                    links.Add(association.GroupAddress.GroupAddress + (association.Send ? " send" : ""));
-                }
-                Assert.Equal(new[] { ((1 << 11) | (2 << 8) | 5) + " send", ((1 << 11) | (2 << 8) | 6).ToString() }, links);
+                Assert.Equal(new[] { "1/0/2 send", "1/0/3" }, Links(co));
+                Assert.Equal(new[] { "1/0/1 send" }, Links(target.DeviceCommunicationObjects[0]));
                 Assert.Empty(dialogs.Texts);
                 File.Delete(file);
             }
@@ -160,13 +139,14 @@ namespace GenericPlugIn.Tests
             {
                 string file = Export(SourceDevice());
                 File.WriteAllText(file, File.ReadAllText(file).Replace("1234", "4321"));
-                DeviceClass target = NewDevice(0xA1);
+                DeviceClass target = NewDevice();
                 HelperApplicationProgram helper;
 
                 Assert.False(Import(target, file, out helper));
 
                 Assert.Contains("Checksum error", dialogs.AllText);
-                Assert.Equal(0, target.DeviceCommunicationObjects[0].Associations.Count);
+                Assert.Empty(Links(target.DeviceCommunicationObjects[1]));
+                Assert.Equal("55", Value(helper, "R_C"));
                 File.Delete(file);
             }
         }
@@ -183,7 +163,8 @@ namespace GenericPlugIn.Tests
                 Assert.False(Import(target, file, out helper));
 
                 Assert.Contains("Wrong device type data found in the import file", dialogs.AllText);
-                Assert.Equal(0, target.DeviceCommunicationObjects[0].Associations.Count);
+                Assert.Empty(Links(target.DeviceCommunicationObjects[1]));
+                Assert.Equal("55", Value(helper, "R_C"));
                 File.Delete(file);
             }
         }
@@ -227,8 +208,7 @@ namespace GenericPlugIn.Tests
             using (DialogCloser dialogs = new DialogCloser(DialogResult.OK))
             {
                 DeviceClass device = SourceDevice();
-                HelperApplicationProgram helper = Open(true);
-                LoadPages(helper);
+                HelperApplicationProgram helper = PageModelTests.Start(Settings);
                 new HelperEtsApi(device).SetApplProgHandle(helper);
                 BitmapPrintEngine engine = new BitmapPrintEngine(helper);
 
@@ -272,11 +252,12 @@ namespace GenericPlugIn.Tests
                 Assert.False(more);
                 List<string> lines = engine.Lines();
                 Assert.Contains("General", lines);
-                Assert.Contains("\tMode\t1", lines);
-                Assert.Contains("\tValue in mode on\t1234", lines);
+                Assert.Contains("\tMode\t0", lines);
+                Assert.Contains("\tValue in mode off\t1234", lines);
                 Assert.Contains("\tName\tKitchen", lines);
-                Assert.DoesNotContain("\tValue in mode auto\t2000", lines);
-                Assert.Contains("0\tSwitch\tLight\t1/2/5,\t1/2/6", lines);
+                Assert.DoesNotContain("\tValue in mode on\t1000", lines);
+                Assert.Contains("0\tSwitch\tOn/Off\t1/0/1", lines);
+                Assert.Contains("1\tStatus\tOn/Off\t1/0/2,\t1/0/3", lines);
                 Assert.Empty(dialogs.Texts);
             }
         }

@@ -1,75 +1,26 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using EIBA.Interop.EtecDOM;
+using XmlLib;
 using Xunit;
 
 namespace GenericPlugIn.Tests
 {
     /// <summary>
-    /// The parameter dialog as the host opens it (PlugInWrapper.SetObjects, ShowModal) on a stand-in
-    /// device of the sample application in Data/MainForm: on its first page "Value in mode on"
-    /// (R_A, 16 bit, 0..65535, default 1000) is shown while Mode is "on" (the default).
+    /// The parameter dialog as the host opens it (PlugInWrapper.SetObjects, ShowModal) on the
+    /// sample device: on its first page "Value in mode on" (R_A, 16 bit, 0..65535, default 1000)
+    /// is shown while Mode is "on" (the default).
     /// </summary>
-    public class MainFormTests
+    public class MainFormTests : SampleDeviceTests
     {
-        static readonly string AppFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "MainForm", "app.xml");
-
-        [DllImport("libc", SetLastError = true)]
-        static extern int symlink(string target, string linkPath);
-
-        /// <summary>
-        /// A working directory holding the baggage folder the plug-in looks in (relative to the
-        /// working directory under Mono), with the application file stamped with its checksum.
-        /// Mono's MONO_IOMAP maps the backslashes of that path for opening files but not for
-        /// File.Exists or FileInfo, so on Linux the folder is there both as nested directories and
-        /// as one directory whose name holds the backslashes (a link to the nested one).
-        /// </summary>
-        static string LayOutBaggage()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "p6-mainform-" + Guid.NewGuid().ToString("N"));
-            string baggage = new XmlLib.Helper().GetBaggagePath(0x83, "00A110");
-            string nested = Path.Combine(dir, baggage.Replace('\\', Path.DirectorySeparatorChar));
-            Directory.CreateDirectory(nested);
-            string file = Path.Combine(nested, "0083_00A1_10_GenericPlugInAll.xml");
-            File.Copy(AppFile, file);
-            uint crc = 0;
-            FileChecksum.Checksum.CalculateChecksum(file, ref crc, FileChecksum.HashOptions.WriteChecksum);
-            if (Path.DirectorySeparatorChar == '/' && baggage.IndexOf('\\') >= 0)
-                Assert.Equal(0, symlink(nested, Path.Combine(dir, baggage)));
-            return dir;
-        }
-
-        static DeviceClass NewDevice()
-        {
-            DeviceClass device = new DeviceClass();
-            device.ApplicationProgram.Manufacturer = new ManufacturerClass { ID = 0x83, Name = "M-0083" };
-            device.ApplicationProgram.DeviceType = 0xA1;
-            device.ApplicationProgram.Version = 0x10;
-            device.ProductName = "Test device";
-            device.IndividualAddressText = "1.1.1";
-            return device;
-        }
-
-        /// <summary>Stored settings in the long form the host keeps after a download.</summary>
-        static void StoreSettings(DeviceClass device, string refId, string value)
-        {
-            string xml = "<ApplicationProgramInstance><CurrentSettings Id=\"V01_00\" Name=\"M-0083_A-00A1-10\" LastModified=\"2024-01-01T00:00:00\"><ParameterInstanceRefs>" +
-                "<ParameterInstanceRef Id=\"idInst_" + refId + "\" RefId=\"" + refId + "\"><Value>" + value + "</Value></ParameterInstanceRef>" +
-                "</ParameterInstanceRefs><ComObjectInstanceRefs /></CurrentSettings></ApplicationProgramInstance>";
-            device.WriteExtData("BLOB_STRING", new UnicodeEncoding().GetBytes(xml));
-        }
-
         /// <summary>The stored value of a parameter reference, null when none is stored.</summary>
-        static string StoredValue(DeviceClass device, string refId)
+        string StoredValue(string refId)
         {
             string blob;
-            if (!new XmlLib.HelperEtsApi().LoadBlob(out blob, device))
+            if (!new HelperEtsApi().LoadBlob(out blob, Device))
                 return null;
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(blob);
@@ -79,24 +30,22 @@ namespace GenericPlugIn.Tests
 
         /// <summary>
         /// Opens the dialog through the plug-in's entry points on an STA thread of its own and runs
-        /// the script on the form once it is shown; the dialog closer answers message boxes.
+        /// the script on the form once it is shown; the returned closer answered the message boxes
+        /// (No) and holds their texts.
         /// </summary>
-        static void RunDialog(DeviceClass device, DialogCloser[] closerOut, Action<Form> script)
+        DialogCloser RunDialog(Action<Form> script)
         {
+            DialogCloser closer = null;
             Exception error = null;
             bool scriptRan = false;
             Thread thread = new Thread(() =>
             {
-                string oldDir = Environment.CurrentDirectory;
-                string workDir = LayOutBaggage();
                 try
                 {
-                    Environment.CurrentDirectory = workDir;
-                    using (DialogCloser closer = new DialogCloser(DialogResult.No))
+                    using (closer = new DialogCloser(DialogResult.No))
                     using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
                     {
                         closer.Skip = f => f is MainForm;
-                        closerOut[0] = closer;
                         timer.Interval = 50;
                         timer.Tick += (s, e) =>
                         {
@@ -122,7 +71,7 @@ namespace GenericPlugIn.Tests
                         timer.Start();
 
                         PlugInWrapper.PlugInWrapper wrapper = new PlugInWrapper.PlugInWrapper();
-                        object theDevice = device;
+                        object theDevice = Device;
                         wrapper.SetObjects(1, ref theDevice);
                         _RemotableHandle owner = new _RemotableHandle();
                         wrapper.ShowModal(ref owner);
@@ -133,11 +82,6 @@ namespace GenericPlugIn.Tests
                     if (error == null)
                         error = ex;
                 }
-                finally
-                {
-                    Environment.CurrentDirectory = oldDir;
-                    try { Directory.Delete(workDir, true); } catch (Exception) { }
-                }
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -146,6 +90,7 @@ namespace GenericPlugIn.Tests
             if (error != null)
                 throw new Exception("dialog run failed: " + error.Message, error);
             Assert.True(scriptRan, "the dialog was not shown");
+            return closer;
         }
 
         static List<T> Find<T>(Control parent, Predicate<T> match) where T : Control
@@ -163,9 +108,7 @@ namespace GenericPlugIn.Tests
 
         static TextBox ShownTextBox(Form form, string text)
         {
-            List<TextBox> boxes = Find<TextBox>(form, t => t.Visible && t.Text == text);
-            Assert.Single(boxes);
-            return boxes[0];
+            return Assert.Single(Find<TextBox>(form, t => t.Visible && t.Text == text));
         }
 
         static void Press(Form form, string text)
@@ -176,43 +119,41 @@ namespace GenericPlugIn.Tests
         [Fact]
         public void OkStoresTheChangedValueWithTheDevice()
         {
-            DeviceClass device = NewDevice();
-            DialogCloser[] closer = new DialogCloser[1];
-            RunDialog(device, closer, form =>
+            DialogCloser closer = RunDialog(form =>
             {
                 Assert.Contains("General", Find<ListBox>(form, l => true)[0].Items[0].ToString());
                 ShownTextBox(form, "1000").Text = "1234";
                 Press(form, "&OK");
             });
-            Assert.Equal("1234", StoredValue(device, "R_A"));
-            Assert.Empty(closer[0].Texts);
+            Assert.Equal("1234", StoredValue("R_A"));
+            Assert.Empty(closer.Texts);
         }
 
         [Fact]
         public void CancelLeavesTheStoredSettings()
         {
-            DeviceClass device = NewDevice();
-            StoreSettings(device, "R_A", "1500");
-            byte[] before = (byte[])device.ReadExtData("BLOB_STRING");
-            DialogCloser[] closer = new DialogCloser[1];
-            RunDialog(device, closer, form =>
+            // settings stored as the plug-in stores them
+            HelperEtsApi api = new HelperEtsApi(Device);
+            api.SetApplProgHandle(PageModelTests.Start("R_A", "1500"));
+            Assert.True(api.SaveBlobData(Device, null));
+            object before = Device.ReadExtData("BLOB_STRING");
+
+            DialogCloser closer = RunDialog(form =>
             {
                 ShownTextBox(form, "1500").Text = "1234";
                 Press(form, "&Cancel");
             });
-            Assert.Same(before, device.ReadExtData("BLOB_STRING"));
-            Assert.Equal("1500", StoredValue(device, "R_A"));
+            Assert.Same(before, Device.ReadExtData("BLOB_STRING"));
+            Assert.Equal("1500", StoredValue("R_A"));
             // asked whether to store the changes, answered No
-            Assert.Contains("Changes have to be stored first!", closer[0].AllText);
+            Assert.Contains("Changes have to be stored first!", closer.AllText);
         }
 
         [Fact]
         public void OkWithAValueOutOfRangeIsRefused()
         {
-            DeviceClass device = NewDevice();
-            DialogCloser[] closer = new DialogCloser[1];
             bool stayedOpen = false;
-            RunDialog(device, closer, form =>
+            RunDialog(form =>
             {
                 ShownTextBox(form, "1000").Text = "70000";
                 Press(form, "&OK");
@@ -220,7 +161,7 @@ namespace GenericPlugIn.Tests
                 Press(form, "&Cancel");
             });
             Assert.True(stayedOpen);
-            Assert.Null(device.ReadExtData("BLOB_STRING"));
+            Assert.Null(Device.ReadExtData("BLOB_STRING"));
         }
     }
 }

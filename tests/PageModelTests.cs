@@ -25,7 +25,7 @@ namespace GenericPlugIn.Tests
         /// settings (pairs of parameter reference id and value; none gives new default settings),
         /// page model, two value-changed passes.
         /// </summary>
-        static HelperApplicationProgram Start(params string[] settings)
+        internal static HelperApplicationProgram Start(params string[] settings)
         {
             using (DialogCloser dialogs = new DialogCloser(DialogResult.OK))
             {
@@ -134,16 +134,11 @@ namespace GenericPlugIn.Tests
         public void ValueOutsideTheLimitsIsAnErrorAndKeepsTheImage(string parameter, uint address, string text, bool error, string expected)
         {
             HelperApplicationProgram helper = Start();
-            ArrayList controls = new ArrayList(), assigns = new ArrayList();
-            helper.ApplProgramObject.GetAllVisibleControlObjectsForParameter(ref controls, ref assigns, parameter);
-            ControlObject control = Assert.IsType<ControlObject>(Assert.Single(controls));
-
             Panel panel = new Panel();
+            ControlObject control = ControlOnPanel(helper, parameter, panel);
             try
             {
-                control.CreateWindowElement(ref panel, new System.Drawing.Size(100, 21));
                 Assert.False(control.IsError());
-                Assert.Equal(1, panel.Controls.Count);
                 panel.Controls[0].Text = text;
 
                 Assert.Equal(error, control.IsError());
@@ -154,6 +149,25 @@ namespace GenericPlugIn.Tests
                 control.DisposeAllControls();
                 panel.Dispose();
             }
+        }
+
+        /// <summary>The control the page model built for the parameter, given a window element on the panel.</summary>
+        static ControlObject ControlOnPanel(HelperApplicationProgram helper, string parameter, Panel panel)
+        {
+            ArrayList controls = new ArrayList(), assigns = new ArrayList();
+            helper.ApplProgramObject.GetAllVisibleControlObjectsForParameter(ref controls, ref assigns, parameter);
+            ControlObject control = Assert.IsType<ControlObject>(Assert.Single(controls));
+            control.CreateWindowElement(ref panel, new System.Drawing.Size(100, 21));
+            Assert.Equal(1, panel.Controls.Count);
+            return control;
+        }
+
+        [Fact]
+        public void EnumerationListShowsTheStoredValueGivenInHex()
+        {
+            Panel panel = new Panel();
+            ControlOnPanel(Start("R_Mode", "0x02"), "P_Mode", panel);
+            Assert.Equal("auto", panel.Controls[0].Text);
         }
 
         [Theory]

@@ -280,6 +280,8 @@ namespace GenericPlugIn
 					oCombo.Items.Clear();
 					TypeRestrictionType oRestriction = (TypeRestrictionType)_oParameterType.Choice.First;
 					string sCurrent = _helperApplProg.GetValueIfEnumString(_oParameterRef.Attributes.Id.StringValue, CurrentValue);
+					if (sCurrent.StartsWith("0x"))
+						sCurrent = HexToDez(sCurrent.Substring(2));
 					string sHidden = ";" + GetHiddenEnumValues() + ";";
 					for (int i = 0; i < oRestriction.Enumeration.Count; i++)
 					{

@@ -620,6 +620,8 @@ namespace GenericPlugIn
 			if (oType != null && oType.Choice.Count > 0 && oType.Choice.First.ClassName == ClassNameEnumeration.TypeRestrictionType)
 			{
 				string sCurrent = _helperApplProg.GetValueIfEnumString(oPR.Attributes.Id.StringValue, oPrint.Value);
+				if (sCurrent.StartsWith("0x"))
+					sCurrent = ControlObject.HexToDez(sCurrent.Substring(2));
 				TypeRestrictionType oRestriction = (TypeRestrictionType)oType.Choice.First;
 				for (int i = 0; i < oRestriction.Enumeration.Count; i++)
 				{
