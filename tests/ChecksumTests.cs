@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using FileChecksum;
 using Xunit;
 
@@ -16,12 +17,12 @@ namespace GenericPlugIn.Tests
 
             Assert.True(XmlLib.HelperStatic.CheckFileChecksum(file));
 
-            string text = File.ReadAllText(file);
-            File.WriteAllText(file, text.Replace("Id=\"A\"", "Id=\"B\""));
-            uint stored = 0, calculated = 0;
-            Assert.True(Checksum.ReadChecksum(file, ref stored));
-            Checksum.CalculateChecksum(file, ref calculated, HashOptions.FileWithChecksum);
-            Assert.NotEqual(stored, calculated);
+            File.WriteAllText(file, File.ReadAllText(file).Replace("Id=\"A\"", "Id=\"B\""));
+            using (DialogCloser dialogs = new DialogCloser(DialogResult.OK))
+            {
+                Assert.False(XmlLib.HelperStatic.CheckFileChecksum(file));
+                Assert.Contains("Checksum error in file", dialogs.AllText);
+            }
             File.Delete(file);
         }
     }

@@ -26,6 +26,9 @@ namespace GenericPlugIn.Tests
             Assert.Equal(new byte[] { 0x0C, 0x33 }, new[] { bus.Memory[0x4014], bus.Memory[0x4015] });  // 21.5 as bus float
             Assert.False(bus.Memory.ContainsKey(0x4023));           // locked while its switch is 0
             Assert.Contains("<ParameterInstanceRef", Program.StoredSettings(Device));
+            // pass 16: the tables' second allocations carry their lengths (one address, one association)
+            Assert.Contains("[13 0B 00 00 00 00 04 00 00]", first.ToString());
+            Assert.Contains("[23 0B 00 00 00 00 06 00 00]", first.ToString());
             int written = bus.BytesWritten;
 
             StringWriter second = new StringWriter();

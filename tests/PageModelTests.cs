@@ -158,7 +158,7 @@ namespace GenericPlugIn.Tests
             helper.ApplProgramObject.GetAllVisibleControlObjectsForParameter(ref controls, ref assigns, parameter);
             ControlObject control = Assert.IsType<ControlObject>(Assert.Single(controls));
             control.CreateWindowElement(ref panel, new System.Drawing.Size(100, 21));
-            Assert.Equal(1, panel.Controls.Count);
+            Assert.Single(panel.Controls);
             return control;
         }
 
