@@ -87,10 +87,6 @@ namespace GenericPlugIn
 
 			switch (buttons)
 			{
-				case MessageBoxButtons.OKCancel:
-					AddButton(oButtons, "Cancel", DialogResult.Cancel);
-					AddButton(oButtons, "OK", DialogResult.OK);
-					break;
 				case MessageBoxButtons.YesNo:
 					AddButton(oButtons, "No", DialogResult.No);
 					AddButton(oButtons, "Yes", DialogResult.Yes);
@@ -99,15 +95,6 @@ namespace GenericPlugIn
 					AddButton(oButtons, "Cancel", DialogResult.Cancel);
 					AddButton(oButtons, "No", DialogResult.No);
 					AddButton(oButtons, "Yes", DialogResult.Yes);
-					break;
-				case MessageBoxButtons.RetryCancel:
-					AddButton(oButtons, "Cancel", DialogResult.Cancel);
-					AddButton(oButtons, "Retry", DialogResult.Retry);
-					break;
-				case MessageBoxButtons.AbortRetryIgnore:
-					AddButton(oButtons, "Ignore", DialogResult.Ignore);
-					AddButton(oButtons, "Retry", DialogResult.Retry);
-					AddButton(oButtons, "Abort", DialogResult.Abort);
 					break;
 				default:
 					AddButton(oButtons, "OK", DialogResult.OK);
