@@ -106,6 +106,24 @@ namespace GenericPlugIn.Tests
         }
 
         [Fact]
+        public void IdsArePrefixedAndASavedFileCarriesItsChecksum()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "ids.xml"), File.ReadAllText(Path.Combine(DataDir, "app.xml")).Replace("Id=\"M-0083-0010-01\"", "Id=\"AP-0131-0010-01\""));
+
+            XmlDocument prefixed = ReadAndConvertXmlFile.MakeIdPrefix(dir, "ids.xml");
+            Assert.NotNull(prefixed.SelectSingleNode("//Parameter[@Id='M-0083-0010-01-P-1']"));
+            Assert.NotNull(prefixed.SelectSingleNode("//ParameterRef[@Id='M-0083-0010-01-P-1_R-1'][@RefId='M-0083-0010-01-P-1']"));
+
+            ApplicationProgram app = new ApplicationProgram();
+            app.Load(Utils.GetRootElement(prefixed));
+            ReadAndConvertXmlFile.SaveApplicationProgramXml(dir, "saved.xml", app, true);
+            Assert.True(HelperStatic.CheckFileChecksum(Path.Combine(dir, "saved.xml")));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void SchemaVersion3IsUpgradedAndAnUnknownVersionRefused()
         {
             string text = File.ReadAllText(Path.Combine(DataDir, "app.xml"));
