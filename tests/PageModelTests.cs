@@ -129,6 +129,7 @@ namespace GenericPlugIn.Tests
         [InlineData("P_A", 0x4002u, "65536", true, "03 E8")]
         [InlineData("P_A", 0x4002u, "-1", true, "03 E8")]
         [InlineData("P_A", 0x4002u, "65535", false, "FF FF")]
+        [InlineData("P_A", 0x4002u, " 0x10 ", false, "00 10")]    // hex, typed with spaces
         [InlineData("P_Time", 0x401Cu, "3601", true, "01 2C")]
         [InlineData("P_S16", 0x4016u, "-32769", true, "FE FF")]
         public void ValueOutsideTheLimitsIsAnErrorAndKeepsTheImage(string parameter, uint address, string text, bool error, string expected)

@@ -376,7 +376,7 @@ namespace GenericPlugIn
 			string sError = CheckValue(_oControl.Text);
 			SetError(sError);
 			if (sError.Length == 0)
-				StoreValue(_oControl.Text);
+				StoreValue(TypeClass == ClassNameEnumeration.TypeTextType ? _oControl.Text : _oControl.Text.Trim());
 		}
 
 		/// <summary>

@@ -18,26 +18,6 @@ namespace GenericPlugIn
             CreateChildren(_me);
         }
 
-        #region Properties
-        /// <summary>
-        /// Zero-based, valid from 0 to Count - 1.
-        /// </summary>
-        public GenericBase this[int i]
-        {
-            get
-            {
-                return (GenericBase)_children[i];
-            }
-        }
-        public int Count
-        {
-            get
-            {
-                return _children.Count;
-            }
-        }
-        #endregion
-
         private CustomElementBase _me;
     }
 }

@@ -493,7 +493,7 @@ namespace GenericPlugIn
 		}
 
 		/// <summary>
-		/// The file's values replace the settings (after asking), then the communication objects
+		/// After asking, the file's values replace the settings, then the communication objects
 		/// take the file's data, with its group addresses when wanted.
 		/// </summary>
 		private void Import_Click(object sender, EventArgs e)
@@ -507,13 +507,17 @@ namespace GenericPlugIn
 					return;
 				sFileName = oDlg.FileName;
 			}
+			if (ShowMessage("QuestionOverwriteAllValues", "Question", MessageBoxButtons.YesNo, SystemIcons.Question) != DialogResult.Yes)
+				return;
 			IDevice oDevice = _theDevice;
 			ApplicationExport oExport = new ApplicationExport();
 			if (!_HelperEtsApi.ImportFromFile(ref oDevice, ref oExport, sFileName))
 				return;
-			if (ShowMessage("QuestionOverwriteAllValues", "Question", MessageBoxButtons.YesNo, SystemIcons.Question) != DialogResult.Yes)
-				return;
-			ApplicationProgramInstance oBlob = _helperApplProg.Blob;
+			// the file's values go into a copy, so a failed import leaves the settings as they are
+			XmlDocument oCopy = new XmlDocument();
+			_helperApplProg.Blob.Save(oCopy, null);
+			ApplicationProgramInstance oBlob = new ApplicationProgramInstance();
+			oBlob.Load(Utils.GetRootElement(oCopy));
 			DropParameterValues(oBlob);
 			if (!_HelperEtsApi.SetBlobParameterDataFromImport(oExport, ref oBlob))
 				return;
