@@ -149,20 +149,8 @@ namespace GenericPlugIn
 					throw new Exception("unexpected type " + oChoose[i].Type.ToString());
 				}
 				When oWhen = (When)oChoose[i];
-				string sTest = oWhen.Test.StringValue;
-				VisibleObject oVO;
-				if (sTest.Length == 0)
-				{
-					oVO = new VisibleObject(_helperApplProg, oInstanceRef, sDefaultTestCondition, true);
-				}
-				else
-				{
-					oVO = new VisibleObject(_helperApplProg, oInstanceRef, sTest);
-				}
-				oVO.SearchForCurrentActiveInstanceRef = oChoose.SearchForActiveReference.Value;
-
 				ArrayList alWhenConditions = new ArrayList(alConditions);
-				alWhenConditions.Add(oVO);
+				alWhenConditions.Add(ObjectCollector.CreateWhenCondition(oWhen, sDefaultTestCondition, oInstanceRef, oChoose.SearchForActiveReference.Value, _helperApplProg));
 				AddElements(oWhen, alWhenConditions);
 			}
 		}

@@ -71,16 +71,21 @@ namespace GenericPlugIn
 
       _sTest = oWhen.Test.StringValue;
       _bDefaultElement = _sTest.Length == 0;
-      ParameterInstanceRef_tType oInstanceRef = _helperApplProg.GetInstanceParameterRefFromRefPar(_sRefId);
-      if(_bDefaultElement)
-      {
-        _visibleObject = new VisibleObject(_helperApplProg, oInstanceRef, sDefaultTestCondition, true);
-      }
-      else
-      {
-        _visibleObject = new VisibleObject(_helperApplProg, oInstanceRef, _sTest);
-      }
-      _visibleObject.SearchForCurrentActiveInstanceRef = _bSearchForActiveRefId;
+      _visibleObject = CreateWhenCondition(oWhen, sDefaultTestCondition, _helperApplProg.GetInstanceParameterRefFromRefPar(_sRefId), _bSearchForActiveRefId, _helperApplProg);
+    }
+
+    /// <summary>
+    /// The condition under which a when branch is visible: its test, or for the default branch
+    /// (empty test) none of sDefaultTestCondition.
+    /// </summary>
+    public static VisibleObject CreateWhenCondition(When oWhen, string sDefaultTestCondition, ParameterInstanceRef_tType oInstanceRef, bool bSearchForActiveRefId, HelperApplicationProgram helperApplProg)
+    {
+      string sTest = oWhen.Test.StringValue;
+      VisibleObject oVisibleObject = (sTest.Length == 0) ?
+        new VisibleObject(helperApplProg, oInstanceRef, sDefaultTestCondition, true) :
+        new VisibleObject(helperApplProg, oInstanceRef, sTest);
+      oVisibleObject.SearchForCurrentActiveInstanceRef = bSearchForActiveRefId;
+      return oVisibleObject;
     }
 
     /// <summary>
