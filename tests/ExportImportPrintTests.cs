@@ -31,18 +31,11 @@ namespace GenericPlugIn.Tests
             return cos;
         }
 
-        /// <summary>
-        /// ExampleHost's device (object 0 sends on 1/0/1), its objects keyed with parent value 1
-        /// as the plug-in keys 1-bit objects without one.
-        /// </summary>
+        /// <summary>ExampleHost's device (object 0 sends on 1/0/1).</summary>
         static DeviceClass NewDevice(int deviceType = 0xA1)
         {
             DeviceClass device = Program.CreateDevice(SampleDeviceTests.SampleFolder);
             device.ApplicationProgram.DeviceType = deviceType;
-            foreach (IDeviceCommunicationObject co in device.DeviceCommunicationObjects)
-            {
-                co.CommunicationObject.ParentParameterValue = 1;
-            }
             return device;
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -127,6 +128,20 @@ namespace GenericPlugIn.Tests
             });
             Assert.Equal("1234", StoredValue("R_A"));
             Assert.Empty(closer.Texts);
+        }
+
+        [Fact]
+        public void OkShowsTheVisibleObjectsWithTheirFlagsAndHidesTheOthers()
+        {
+            // object 2 lies in Channel 1's choose on mode "auto", which mode "on" hides
+            Device.DeviceParameters[2].Value = 1;
+            RunDialog(form => Press(form, "&OK"));
+
+            Assert.Equal(new[] { "1", "1", "0" }, Device.DeviceParameters.Select(p => p.Value.ToString()));
+            IDeviceCommunicationObject[] cos = Device.DeviceCommunicationObjects.ToArray();
+            Assert.Equal(new[] { true, false, true, false }, new[] { cos[0].CommunicationEnabled, cos[0].ReadEnabled, cos[0].WriteEnabled, cos[0].TransmissionEnabled });
+            Assert.Equal(new[] { true, true, false, true }, new[] { cos[1].CommunicationEnabled, cos[1].ReadEnabled, cos[1].WriteEnabled, cos[1].TransmissionEnabled });
+            Assert.False(cos[2].CommunicationEnabled);
         }
 
         [Fact]

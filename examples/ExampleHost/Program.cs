@@ -126,13 +126,17 @@ namespace ExampleHost
         /// <summary>
         /// A device for the application program in the folder: its ids come from
         /// the file name prefix (manufacturer_application_version_), one communication object per
-        /// ComObject, three group addresses and one association.
+        /// ComObject, keyed by the parent value the plug-in gives it (its ComObjectRef's ParentValue,
+        /// else the bit size of its Size), with a "CoShow" parameter at display order
+        /// (number + 1) * 10, three group addresses and one association.
         /// </summary>
         public static DeviceClass CreateDevice(string deviceFolder)
         {
             string file = Directory.GetFiles(deviceFolder, "*_GenericPlugInAll.xml")[0];
             string[] ids = Path.GetFileName(file).Split('_');
             DeviceClass device = new DeviceClass { ProductName = "Example device", ProgramName = "Example program", OrderNumber = "EX-1", IndividualAddressText = "1.1.1" };
+            device.CatalogEntry = new CatalogEntryClass { Name = device.ProductName, OrderNumber = device.OrderNumber };
+            device.ApplicationProgram.Name = device.ProgramName;
             device.ApplicationProgram.Manufacturer = new ManufacturerClass { ID = Convert.ToInt32(ids[0], 16), Name = "Example manufacturer" };
             device.ApplicationProgram.DeviceType = Convert.ToInt32(ids[1], 16);
             device.ApplicationProgram.Version = Convert.ToInt32(ids[2], 16);
@@ -142,11 +146,20 @@ namespace ExampleHost
             doc.Load(file);
             foreach (XmlElement comObject in doc.SelectNodes("//ComObject"))
             {
+                XmlElement reference = (XmlElement)doc.SelectSingleNode("//ComObjectRef[@RefId='" + comObject.GetAttribute("Id") + "']");
+                string size = reference.GetAttribute("Size").Length > 0 ? reference.GetAttribute("Size") : comObject.GetAttribute("Size");
+                int parentValue = reference.GetAttribute("ParentValue").Length > 0 ? int.Parse(reference.GetAttribute("ParentValue")) : 0;
+                int number = int.Parse(comObject.GetAttribute("Number"));
                 device.DeviceCommunicationObjects.Add(new DeviceCommunicationObjectClass
                 {
                     Name = comObject.GetAttribute("Text"),
                     CommunicationObjectFunction = comObject.GetAttribute("FunctionText"),
-                    CommunicationObject = new CommunicationObjectClass { Number = int.Parse(comObject.GetAttribute("Number")) }
+                    CommunicationObject = new CommunicationObjectClass { Number = number, ParentParameterValue = parentValue != 0 ? parentValue : (int)XmlLib.Helper.CoSizeStringToBitSize(size) }
+                });
+                device.DeviceParameters.Add(new DeviceParameterClass
+                {
+                    Parameter = new UIParameterClass { DisplayOrder = (number + 1) * 10, ParameterType = new ParameterTypeClass { Name = "CoShow" } },
+                    Value = 0
                 });
             }
             GroupAddresses groupAddresses = device.Project.MainGroups.Add(1, "Lights").MiddleGroups.Add(0, "Ground floor").GroupAddresses;
@@ -196,6 +209,28 @@ namespace ExampleHost
             }
         }
 
+        /// <summary>Each communication object: number, name, flags, its CoShow value and its linked group addresses.</summary>
+        public static void PrintObjects(IDevice device, TextWriter output)
+        {
+            foreach (IDeviceCommunicationObject co in device.DeviceCommunicationObjects)
+            {
+                object coShow = null;
+                foreach (IDeviceParameter parameter in device.DeviceParameters)
+                {
+                    if (((IUIParameter)parameter.Parameter).DisplayOrder == (co.CommunicationObject.Number + 1) * 10) coShow = parameter.Value;
+                }
+                StringBuilder links = new StringBuilder();
+                foreach (IAssociation association in co.Associations)
+                {
+                    int address = association.GroupAddress.GroupAddress;
+                    links.AppendFormat(" {0}/{1}/{2}{3}", address >> 11, (address >> 8) & 7, address & 0xFF, association.Send ? " send" : "");
+                }
+                output.WriteLine("object {0} {1}: flags {2}{3}{4}{5}{6}, CoShow {7}, linked:{8}", co.CommunicationObject.Number, co.Name,
+                    co.CommunicationEnabled ? "C" : "-", co.ReadEnabled ? "R" : "-", co.WriteEnabled ? "W" : "-",
+                    co.TransmissionEnabled ? "T" : "-", co.UpdateEnabled ? "U" : "-", coShow, links);
+            }
+        }
+
         public static string StoredSettings(IDeviceExtData device)
         {
             byte[] data = device.ReadExtData("BLOB_STRING") as byte[];
@@ -228,6 +263,7 @@ namespace ExampleHost
                         plugIn.SetObjects(1, ref theDevice);
                         _RemotableHandle owner = new _RemotableHandle();
                         plugIn.ShowModal(ref owner);
+                        PrintObjects(device, Console.Out);
                         break;
                     case "download":
                         BusDevice bus = new BusDevice(device.ApplicationProgram.Manufacturer.ID, device.ApplicationProgram.DeviceType, device.ApplicationProgram.Version, HardwareType("."));

@@ -81,6 +81,7 @@ namespace GenericPlugIn
 			oButtons.AutoSize = true;
 			oButtons.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 			oButtons.FlowDirection = FlowDirection.RightToLeft;
+			oButtons.WrapContents = false;
 			oButtons.Anchor = AnchorStyles.Right;
 			oTable.Controls.Add(oButtons, 0, 1);
 			oTable.SetColumnSpan(oButtons, 2);

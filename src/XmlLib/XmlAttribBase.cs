@@ -70,12 +70,13 @@ namespace XmlLib
 		}
 
 		/// <summary>
-		/// The value as XML text. Setting converts the text into the typed value and marks the
-		/// value as set.
+		/// The value as XML text, "" while neither a value nor a default was given (an unset
+		/// enumeration would else read as its first member). Setting converts the text into the
+		/// typed value and marks the value as set.
 		/// </summary>
 		public string StringValue
 		{
-			get { return ConvertValueToString(); }
+			get { return (_bValueSet || _sDefaultValue.Length > 0) ? ConvertValueToString() : ""; }
 			set
 			{
 				ConvertToValue(value == null ? "" : value);
