@@ -128,6 +128,7 @@ namespace GenericPlugIn
                     case "descriptiontype":
                         break;
                     case "choose":
+                    case "choosetype":
                     case "choose1type":
                     case "choose2type":
                     case "choose3type":
