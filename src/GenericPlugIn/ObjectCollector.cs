@@ -677,10 +677,11 @@ namespace GenericPlugIn
                                                             true);
           }
           LabelObject oLabelObject = new LabelObject(_helperApplProg, 
-                                                     sLabelText, oParameterRef.Attributes.Id.StringValue, bText, oGenericParameter.Id);
+                                                     sLabelText, oParameterRef.Attributes.Id.StringValue, bText, oGenericParameter != null ? oGenericParameter.Id : null);
           // An access value of 0 on the reference forces the label to invisible. Any other value
-          // takes the generic parameter's access, not the reference's own.
-          oLabelObject.Access = oParameterRef.Attributes.Access.Value==0 ? XmlAttribAccess_tEnum.Access_tEnumeration.einvisible : oGenericParameter.Access.Value;
+          // takes the generic parameter's access, when there is one, not the reference's own.
+          if(oParameterRef.Attributes.Access.Value==0 || oGenericParameter != null)
+            oLabelObject.Access = oParameterRef.Attributes.Access.Value==0 ? XmlAttribAccess_tEnum.Access_tEnumeration.einvisible : oGenericParameter.Access.Value;
           ParameterInstanceRef_tType oParameterInstance = _helperApplProg.GetInstanceParameterRefFromRefPar(oParameterRef);
           ControlObject oControl = new ControlObject(sLabelText,
                                                      oParameterRef,
