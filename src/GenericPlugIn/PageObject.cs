@@ -151,7 +151,18 @@ namespace GenericPlugIn
 				// change.
 				if (_bPageLoaded)	// lösche alle Objekte
 				{
+					Panel oOldPanel = _oMyPanel;
+					CreateNewPanelObject(oOldPanel);
+					Panel oNewPanel = _oMyPanel;
+					_oMyPanel = oOldPanel;
 					DisposeAllControls();
+					_oMyPanel = oNewPanel;
+					if (_oMyPanel != null)
+					{
+						_oMyPanel.Name = oOldPanel.Name;
+						_oMyPanel.Visible = false;
+					}
+					_bControlsCreated = false;
 					_listParamControlsOnPage = new ArrayList();
 					_listParamLabelsOnPage = new ArrayList();
 					_listCommObjectsOnPage = new ArrayList();
