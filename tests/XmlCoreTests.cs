@@ -106,6 +106,22 @@ namespace GenericPlugIn.Tests
         }
 
         [Fact]
+        public void LaterFilesIndependentBlockIsKeptWhenTheFirstHasNone()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            string chan = File.ReadAllText(Path.Combine(DataDir, "chan.xml"));
+            int start = chan.IndexOf("<ChannelIndependentBlock>"), end = chan.IndexOf("</ChannelIndependentBlock>") + "</ChannelIndependentBlock>".Length;
+            File.WriteAllText(Path.Combine(dir, "first.xml"), chan.Remove(start, end - start));
+            File.Copy(Path.Combine(DataDir, "app.xml"), Path.Combine(dir, "app.xml"));
+            File.WriteAllText(Path.Combine(dir, "lc.xml"), File.ReadAllText(Path.Combine(DataDir, "lc.xml")).Replace("\"app.xml\"", "\"first.xml\"").Replace("\"chan.xml\" Count=\"2\"", "\"app.xml\""));
+
+            XmlDocument merged = ReadAndConvertXmlFile.ReadAndConvert(dir, "lc.xml", true);
+            Assert.NotNull(merged.SelectSingleNode("/ApplicationProgram/Dynamic/ChannelIndependentBlock/ParameterBlock[@Id='PB-1']/choose"));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void IdsArePrefixedAndASavedFileCarriesItsChecksum()
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());

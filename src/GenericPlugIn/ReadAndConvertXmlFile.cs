@@ -601,6 +601,21 @@ namespace GenericPlugIn
         //---------------------------------
         private static void CheckFirstChannelIndependentBlock(ref XmlLib.ApplicationProgram appRoot, XmlLib.ChannelIndependentBlockType cibtMerge)
         {
+            // Without a channel-independent block in the root, take over the whole block
+            bool bRootFound = false;
+            for (int iRootC = 0; iRootC < appRoot.Dynamic.First.Choice.Count; iRootC++)
+            {
+                if (appRoot.Dynamic.First.Choice[iRootC].ClassName == XmlLib.ClassNameEnumeration.ChannelIndependentBlockType)
+                {
+                    bRootFound = true;
+                    break;
+                }
+            }
+            if (!bRootFound)
+            {
+                appRoot.Dynamic.First.Choice.Add(cibtMerge);
+                return;
+            }
             // Check all Parameterblocks
             for (int pbMerge = 0; pbMerge < cibtMerge._listParameterBlock4Type.Count; pbMerge++)
             {
@@ -618,7 +633,7 @@ namespace GenericPlugIn
         private static void AddChooseInIndependentBlock(ref XmlLib.ApplicationProgram appRoot, XmlLib.ParameterBlockChoose_tType chMerge)
         {
             // Choices are appended to the first channel-independent block in the root without a
-            // duplicate check; with no such block the choice is dropped.
+            // duplicate check.
             for (int iRootC = 0; iRootC < appRoot.Dynamic.First.Choice.Count; iRootC++)
             {
                 if (appRoot.Dynamic.First.Choice[iRootC].ClassName == XmlLib.ClassNameEnumeration.ChannelIndependentBlockType)
