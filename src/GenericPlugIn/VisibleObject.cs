@@ -75,12 +75,13 @@ namespace GenericPlugIn
         public XmlLib.ParameterInstanceRef_tType ParameterRef
         {
             get { return _oParamInstanceRef; }
-            // Changing the reference does not re-split the condition, so test values derived from
-            // the old reference's RefId stay in place.
+            // Changing the reference re-splits the condition, so test values follow the new
+            // reference's RefId.
             set
             {
                 _oParamInstanceRef = value;
                 CheckValidTest(); 
+                SplitTestCondition();
             }
         }
 
@@ -175,8 +176,8 @@ namespace GenericPlugIn
         {
             _bValidTestCondition = false;
             
-            // An empty condition is never valid, whatever the parameter reference holds.
-            if (_sVisibilityCondition.Length == 0)
+            // An empty condition, or one without a parameter reference, is never valid.
+            if (_sVisibilityCondition.Length == 0 || _oParamInstanceRef == null)
             {
                 return;
             }
@@ -201,7 +202,7 @@ namespace GenericPlugIn
 
         private void SplitTestCondition()
         {
-            if (_sVisibilityCondition.Length == 0)
+            if (_sVisibilityCondition.Length == 0 || _oParamInstanceRef == null)
             {
                 _bValidTestCondition = false;
                 return;
