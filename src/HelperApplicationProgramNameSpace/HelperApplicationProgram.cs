@@ -472,6 +472,10 @@ namespace HelperApplicationProgramNameSpace
 		public ComObjectType GetCommObjectFromRefRefId(string sCoRefId)
 		{
 			ComObjectRefType oCoRef = GetCommObjectRefFromRefRefId(sCoRefId);
+			if(oCoRef == null)
+			{
+				return(null);
+			}
 			return(GetCommObjectFromId(oCoRef.Attributes.RefId.StringValue));
 		}
 		public ComObjectRefType GetCommObjectRefFromId(string sCoRefId)
@@ -1857,7 +1861,8 @@ namespace HelperApplicationProgramNameSpace
 					if(sValue.ToLower().IndexOf("value=")==0)
 					{
 						// value is directly given
-						naRetValues[nIndex++] = uint.Parse(sValue.Substring(6), System.Globalization.CultureInfo.InvariantCulture);
+						uint uiDirectValue = uint.Parse(sValue.Substring(6), System.Globalization.CultureInfo.InvariantCulture);
+						naRetValues[nIndex++] = uiDirectValue;
 					}
 					else
 					{
@@ -1911,7 +1916,8 @@ namespace HelperApplicationProgramNameSpace
 					if(sValue.ToLower().IndexOf("value=")==0)
 					{
 						// value is directly given
-						naRetValues[nIndex++] = int.Parse(sValue.Substring(6), System.Globalization.CultureInfo.InvariantCulture);
+						int nDirectValue = int.Parse(sValue.Substring(6), System.Globalization.CultureInfo.InvariantCulture);
+						naRetValues[nIndex++] = nDirectValue;
 					}
 					else
 					{
