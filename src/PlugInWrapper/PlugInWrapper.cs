@@ -1535,7 +1535,7 @@ namespace PlugInWrapper
                         ImageSegment seg = helper.FindImageSegment(resLoc);
                         // For procedures on objects 1 and 2, a value beyond the segment's data is
                         // clamped to its last byte.
-                        uint dwLataToFix = (uint)(oProc.ProcedureData[3] | (uint)(oProc.ProcedureData[4] << 8) | (uint)(oProc.ProcedureData[5] << 16) | 0xf000000);
+                        uint dwLataToFix = (uint)((oProc.ProcedureData[3] << 8) | oProc.ProcedureData[4] | ((oProc.ProcedureData[5] & 0x0F) << 16));
                         if (dwLataToFix > seg.DataSize - 1)
                         {
                             dwLataToFix = seg.DataSize - 1;
