@@ -59,7 +59,7 @@ namespace XmlLib
 		public DeviceInstanceRef_tTypeAttributeList()
 		{
 			// Only the attribute in _alAttributes is handled by the base, so a replacement set
-			// through RefId is not added here.
+			// through RefId also replaces the entry there.
 			_alAttributes = new ArrayList(1);
 			_alAttributes.Add(_attrRefId);
 		}
@@ -72,6 +72,7 @@ namespace XmlLib
 			}
 			set
 			{
+				_alAttributes[_alAttributes.IndexOf(_attrRefId)] = value;
 				_attrRefId = value;
 			}
 		}
