@@ -121,7 +121,7 @@ namespace XmlLib
                 return;
             }
             string sDir = Path.GetDirectoryName(LogFileName);
-            if (Directory.Exists(sDir))
+            if (string.IsNullOrEmpty(sDir) || Directory.Exists(sDir))
             {
                 return;
             }
