@@ -352,7 +352,7 @@ namespace XmlLib
 			if (parts[nColumn].Length > nCharFitted) {
 
 				// shorten the line
-				columnBuff = parts[nColumn].Substring(0, nCharFitted - sAppend.Length);
+				columnBuff = parts[nColumn].Substring(0, Math.Max(0, nCharFitted - sAppend.Length));
 				// The cut keeps nCharFitted characters in total, ellipsis included. With 20
 				// fitted, 17 characters of text are kept plus "...".
 				columnBuff += sAppend;
