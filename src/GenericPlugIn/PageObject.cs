@@ -835,14 +835,13 @@ namespace GenericPlugIn
 					}
 				}
 
-				// oGP is dereferenced here without a null check; any exception is caught and
-				// logged below, and the line is then not added.
-				LabelObject oLO = new LabelObject(_helperApplProg, sLabelNameSpace,  oPR.Attributes.Id.StringValue, bUsedBecausePointer, oGP.Id);
+				LabelObject oLO = new LabelObject(_helperApplProg, sLabelNameSpace,  oPR.Attributes.Id.StringValue, bUsedBecausePointer, oGP != null ? oGP.Id : null);
 
 				// Invisible access on the reference wins; otherwise the parameter's own access
-				// applies.
-				oLO.Access = oPR.Attributes.Access.Value == XmlAttribAccess_tEnum.Access_tEnumeration.einvisible ? 
-					XmlAttribAccess_tEnum.Access_tEnumeration.einvisible : oGP.Access.Value;
+				// applies, when there is one.
+				if (oPR.Attributes.Access.Value == XmlAttribAccess_tEnum.Access_tEnumeration.einvisible || oGP != null)
+					oLO.Access = oPR.Attributes.Access.Value == XmlAttribAccess_tEnum.Access_tEnumeration.einvisible ? 
+						XmlAttribAccess_tEnum.Access_tEnumeration.einvisible : oGP.Access.Value;
 
 				// get the default value for the parameter control
 				ParameterInstanceRef_tType oPIR = _helperApplProg.GetInstanceParameterRefFromRefPar(oPR);
