@@ -114,7 +114,7 @@ namespace ExampleHost
         /// </summary>
         public static void InstallBaggage(string deviceFolder, IDevice device)
         {
-            string baggage = new XmlLib.Helper().GetBaggagePath((uint)((IManufacturer)device.ApplicationProgram.Manufacturer).ID,
+            string baggage = new XmlLib.Helper().GetBaggagePath((uint)device.ApplicationProgram.Manufacturer.ID,
                 device.ApplicationProgram.DeviceType.ToString("X4") + device.ApplicationProgram.Version.ToString("X2"));
             Directory.CreateDirectory(baggage);
             foreach (string file in Directory.GetFiles(deviceFolder, "*.xml"))
@@ -166,7 +166,7 @@ namespace ExampleHost
             IGroupAddress first = groupAddresses.Add(1, "Switch");
             groupAddresses.Add(2, "Status");
             groupAddresses.Add(3, "Central");
-            ((DeviceCommunicationObjectClass)device.DeviceCommunicationObjects[0]).Associations.Add(first, true);
+            device.DeviceCommunicationObjects[0].Associations.Add(first, true);
             return device;
         }
 
