@@ -55,7 +55,7 @@ namespace PlugInWrapper
         /// <summary>
         /// This is the last pass number. Only a counter above it sets the progress to 100.
         /// </summary>
-        byte s_totalPasses = 24;
+        byte _nLastPass = (byte)dlPasses.DL_STORE_DATA_PASS;
 
         enum PropertyObjectIdSysB
         {
@@ -221,7 +221,7 @@ namespace PlugInWrapper
                     throw new InvalidOperationException("SetObjects() has not been called! This must be done by ETS 3 previous to this call");
                 }
 
-                UInt32 nLanguageId = (UInt32)((UInt32)(Ets3Helper.CurrentRunningEts3Language));
+                UInt32 nLanguageId = (UInt32)(Ets3Helper.CurrentRunningEts3Language);
 
                 // Create the form
                 MainForm theMainForm = new MainForm(this._theDevice, nLanguageId);
@@ -607,7 +607,7 @@ namespace PlugInWrapper
 
                     byte[] naImage = _helperApplProg.MemoryGetImage();
                     byte[] naImageMask = _helperApplProg.MemoryGetImageMask();
-                    byte[] naCandidate = null;
+                    byte[] naDownloadedImage = null;
 
                     byte[] naData;
                     uint dwIndex, dwBlockEnd = 0;
@@ -623,9 +623,9 @@ namespace PlugInWrapper
                         HelperLogging.LogInfoString(String.Format("   Relative Download Offset and received segment pointer value not equal!?!?!?"));
                     }
                     LogMemoryImage(naImage, naImageMask, nMapStartAddress);
-                    // The stored image is needed only for a differential download, and naCandidate
+                    // The stored image is needed only for a differential download, and naDownloadedImage
                     // stays null during a full one.
-                    if (!_bFullDownload) naCandidate = _Blob.DownloadedSettings.First.MemoryImage.First.Attributes.Data.Value;
+                    if (!_bFullDownload) naDownloadedImage = _Blob.DownloadedSettings.First.MemoryImage.First.Attributes.Data.Value;
 
                     HelperLogging.LogInfoString(String.Format("   Downloading parameter {0} download...", _bFullDownload ? "full" : "differential"));
 
@@ -645,11 +645,11 @@ namespace PlugInWrapper
                             }
                             // In a differential download, a byte equal to the stored image ends
                             // the block, so only changed runs get written.
-                            if ((!_bFullDownload) && (naImage[dwIndex] == naCandidate[dwIndex]))
+                            if ((!_bFullDownload) && (naImage[dwIndex] == naDownloadedImage[dwIndex]))
                             {
                                 break; // unchanged data ends the block
                             }
-                            naData[nDataLength] = (byte)naImage[dwIndex];
+                            naData[nDataLength] = naImage[dwIndex];
                             if (nDataLength == 0)
                             {
                                 // The first byte of a block fixes its absolute address, which is
@@ -694,11 +694,11 @@ namespace PlugInWrapper
                                     // The relative address is taken from the configured offset
                                     // when there is one, and otherwise from the segment pointer
                                     // read from the device.
-                                    oHelper.AddProcedure(Procedure.CreateWriteDirectRelMemProcedure(nSegmentOffset - nRelativeDownloadOffset, dwBlockEnd - nRelativeDownloadOffset, (byte)4, naData));
+                                    oHelper.AddProcedure(Procedure.CreateWriteDirectRelMemProcedure(nSegmentOffset - nRelativeDownloadOffset, dwBlockEnd - nRelativeDownloadOffset, (byte)PropertyObjectIdSysB.ApplicationObject, naData));
                                 }
                                 else
                                 {
-                                    oHelper.AddProcedure(Procedure.CreateWriteDirectRelMemProcedure(nSegmentOffset - _nApplicationSegmentBaseAddress, dwBlockEnd - _nApplicationSegmentBaseAddress, (byte)4, naData));
+                                    oHelper.AddProcedure(Procedure.CreateWriteDirectRelMemProcedure(nSegmentOffset - _nApplicationSegmentBaseAddress, dwBlockEnd - _nApplicationSegmentBaseAddress, (byte)PropertyObjectIdSysB.ApplicationObject, naData));
                                 }
 
                             }
@@ -848,9 +848,9 @@ namespace PlugInWrapper
                 _passCounter = (byte)dlPasses.DL_SET_LOADED_PASS;
             }
 
-            // s_totalPasses is 24, so the progress reads 100 only once the counter has moved past
-            // the store-data pass.
-            if (_passCounter > s_totalPasses)
+            // The last pass is the store-data pass, so the progress reads 100 only once the
+            // counter has moved past it.
+            if (_passCounter > _nLastPass)
             {
                 pnPercent = 100;
             }
@@ -887,12 +887,12 @@ namespace PlugInWrapper
         void StoreSegmentBaseAddress(ref ImageHelper helper)
         {
             _nApplicationSegmentBaseAddress = 0;
-            ImageSegment tableSeg = helper.FindImageSegment(new ResourceLocation(ADDRESS_SPACE.AS_SYSTEM, (byte)PropertyObjectIdSysB.ApplicationObject, (byte)PropertyIdSystemB.SegmentPointer));
-            if (tableSeg != null)
+            ImageSegment segmentPointerSeg = helper.FindImageSegment(new ResourceLocation(ADDRESS_SPACE.AS_SYSTEM, (byte)PropertyObjectIdSysB.ApplicationObject, (byte)PropertyIdSystemB.SegmentPointer));
+            if (segmentPointerSeg != null)
             {
                 // The value is big-endian: bytes 12 34 56 78 give 0x12345678. The address stays 0
                 // when the segment is missing.
-                _nApplicationSegmentBaseAddress = (uint)((tableSeg.Data[0] << 24) | (tableSeg.Data[1] << 16) | (tableSeg.Data[2] << 8) | (tableSeg.Data[3]));
+                _nApplicationSegmentBaseAddress = (uint)((segmentPointerSeg.Data[0] << 24) | (segmentPointerSeg.Data[1] << 16) | (segmentPointerSeg.Data[2] << 8) | (segmentPointerSeg.Data[3]));
                 HelperLogging.LogInfoString(String.Format("StoreSegmentBaseAddress: {0:X8}", _nApplicationSegmentBaseAddress));
             }
             else
@@ -1040,7 +1040,7 @@ namespace PlugInWrapper
             HelperLogging.LogInfoString("ReadProperty: " + nPropObj.ToString() + ", " + nPropId.ToString());
             // The empty buffer of nSize bytes is the target that the device's reply fills, and the
             // following passes read it back through FindImageSegment.
-            helper.AddImageSegment(new ImageSegment(new ResourceLocation(ADDRESS_SPACE.AS_SYSTEM, (byte)nPropObj, (byte)nPropId),new byte[nSize]));
+            helper.AddImageSegment(new ImageSegment(new ResourceLocation(ADDRESS_SPACE.AS_SYSTEM, nPropObj, nPropId),new byte[nSize]));
             helper.AddProcedure(Procedure.CreateStartProcedure());
             helper.AddProcedure(Procedure.CreateConnectProcedure());
             helper.AddProcedure(Procedure.CreateLoadImagePropertyProcedure(nPropObj, nPropId, 1, 1));
@@ -1236,7 +1236,7 @@ namespace PlugInWrapper
                 naData = new byte[10];
                 for (dwLength = 0; (dwLength < 10) && (dwIndex + dwLength < naTableData.Length); dwLength++)
                 {
-                    naData[dwLength] = (byte)naTableData[dwIndex + dwLength];
+                    naData[dwLength] = naTableData[dwIndex + dwLength];
                 }
                 oHelper.AddProcedure(Procedure.CreateWriteDirectProcedure(dwStartAddress, (ushort)(dwStartAddress + dwLength - 1), naData));
                 dwStartAddress += dwLength;
@@ -1483,7 +1483,7 @@ namespace PlugInWrapper
                     {
                         if (dwCountOfAddressTable == 1)
                         {
-                            ResourceLocation resLoc = new ResourceLocation((ADDRESS_SPACE)12, 0x1, 0x07);
+                            ResourceLocation resLoc = new ResourceLocation((ADDRESS_SPACE)12, (byte)PropertyObjectIdSysB.AddrTableObject, 0x07);
                             ImageSegment seg = helper.FindImageSegment(resLoc);
                             ushort nCnt = (ushort)((seg.Data[0] << 8) | seg.Data[1]);
                             // The address table length is 2 plus 2 bytes per entry, so 5 entries
@@ -1509,7 +1509,7 @@ namespace PlugInWrapper
                     {
                         if (dwCountOfAssociationTable == 1)
                         {
-                            ResourceLocation resLoc = new ResourceLocation((ADDRESS_SPACE)12, 0x2, 0x07);
+                            ResourceLocation resLoc = new ResourceLocation((ADDRESS_SPACE)12, (byte)PropertyObjectIdSysB.AssocTableObject, 0x07);
                             ImageSegment seg = helper.FindImageSegment(resLoc);
                             ushort nCnt = (ushort)((seg.Data[0] << 8) | seg.Data[1]);
                             int nMultiplier = bigAssocTableFormat ? 4 : 2;  // 4 byte associations or 2 byte associations?
@@ -1535,13 +1535,13 @@ namespace PlugInWrapper
                         ImageSegment seg = helper.FindImageSegment(resLoc);
                         // For procedures on objects 1 and 2, a value beyond the segment's data is
                         // clamped to its last byte.
-                        uint dwLataToFix = (uint)((oProc.ProcedureData[3] << 8) | oProc.ProcedureData[4] | ((oProc.ProcedureData[5] & 0x0F) << 16));
-                        if (dwLataToFix > seg.DataSize - 1)
+                        uint dwDataToFix = (uint)((oProc.ProcedureData[3] << 8) | oProc.ProcedureData[4] | ((oProc.ProcedureData[5] & 0x0F) << 16));
+                        if (dwDataToFix > seg.DataSize - 1)
                         {
-                            dwLataToFix = seg.DataSize - 1;
-                            oProc.ProcedureData[3] = (byte)((dwLataToFix & 0xFF00) >> 8);
-                            oProc.ProcedureData[4] = (byte)((dwLataToFix & 0xFF) >> 0);
-                            oProc.ProcedureData[5] = (byte)((oProc.ProcedureData[5] & 0xF0) | (byte)((dwLataToFix & 0xF0000) >> 16));
+                            dwDataToFix = seg.DataSize - 1;
+                            oProc.ProcedureData[3] = (byte)((dwDataToFix & 0xFF00) >> 8);
+                            oProc.ProcedureData[4] = (byte)((dwDataToFix & 0xFF) >> 0);
+                            oProc.ProcedureData[5] = (byte)((oProc.ProcedureData[5] & 0xF0) | (byte)((dwDataToFix & 0xF0000) >> 16));
                         }
                     }
                 }
