@@ -157,7 +157,7 @@ namespace Logger
         /// Unused reverse mapping. Debugging collapses into Detail, so the two mappings are not
         /// exact inverses.
         /// </summary>
-        private static LogLevel LogLevelToEts3Level(LOGSEVERITY ets3Level)
+        private static LogLevel Ets3LevelToLogLevel(LOGSEVERITY ets3Level)
         {
             LogLevel loglevel = LogLevel.Error;
             switch (ets3Level)

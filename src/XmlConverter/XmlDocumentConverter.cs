@@ -108,9 +108,9 @@ namespace XmlConverter
                     if (masterNode.HasAttribute("ObjectId"))
                     {
                         String objectid = masterNode.GetAttribute("ObjectId");
-                        XmlAttribute objectid2 = doc.CreateAttribute("ObjectIndex");
-                        objectid2.Value = objectid;
-                        masterNode.Attributes.Append(objectid2);
+                        XmlAttribute objectIndex = doc.CreateAttribute("ObjectIndex");
+                        objectIndex.Value = objectid;
+                        masterNode.Attributes.Append(objectIndex);
                         masterNode.RemoveAttribute("ObjectId");
                     }
                 }
