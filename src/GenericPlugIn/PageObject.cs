@@ -348,9 +348,9 @@ namespace GenericPlugIn
 				// untranslatable prefix is then not added.
 				if (PageTextOverwrite.Length <= 0)
 				{
-					string m_sLocalNameSpace = _oParameterBlock.TextPrefixUntranslatable.Value;
-					m_sLocalNameSpace += _helperApplProg.GetLanguageString(_oParameterBlock.Id.StringValue, _oParameterBlock.Text.Name.ToString(), _oParameterBlock.Text.StringValue, true);
-					return m_sLocalNameSpace;
+					string sPageText = _oParameterBlock.TextPrefixUntranslatable.Value;
+					sPageText += _helperApplProg.GetLanguageString(_oParameterBlock.Id.StringValue, _oParameterBlock.Text.Name.ToString(), _oParameterBlock.Text.StringValue, true);
+					return sPageText;
 				}
 				else
 				{
@@ -753,15 +753,15 @@ namespace GenericPlugIn
 		{
 			try
 			{
-				ChooseObject oLO = new ChooseObject(oCH, _helperApplProg);
-				oLO.TriggerPanelValueChanged += new Event_PanelValueChanged(this.PanelValueChangedTriggered);
+				ChooseObject oChooseObject = new ChooseObject(oCH, _helperApplProg);
+				oChooseObject.TriggerPanelValueChanged += new Event_PanelValueChanged(this.PanelValueChangedTriggered);
 				
-				oLO.SetControlSizes(_sizeLabel, _sizeControl, _nSpaceBetweenLabels, _nSpaceBetweenControls);
+				oChooseObject.SetControlSizes(_sizeLabel, _sizeControl, _nSpaceBetweenLabels, _nSpaceBetweenControls);
 				
 				// liste mit parameterobjekten auf dieser seite zusammengestellen
-				_listParamLabelsOnPage.Add(oLO);
+				_listParamLabelsOnPage.Add(oChooseObject);
 				_listParamControlsOnPage.Add(null);
-				oLO.LoadChooseElements();
+				oChooseObject.LoadChooseElements();
 			}
 			catch (Exception ex)
 			{
@@ -802,40 +802,40 @@ namespace GenericPlugIn
 				if (oPR == null)
 					return;
 				
-				// get name space for label
-				string sLabelNameSpace = "";
+				// get the label text
+				string sLabelText = "";
 				GenericParameter oGP = _helperApplProg.GetParameterFromRef(oPR);
 
 				// A label text on the reference itself is flagged; that flag is cleared again when
 				// the parameter's own text is used instead.
-				bool bUsedBecausePointer = oPR.Attributes.Text.StringValue.Length > 0;
+				bool bTextFromRef = oPR.Attributes.Text.StringValue.Length > 0;
 
 				if (oPR.Attributes.Text.StringValue.Length > 0)
 				{
-					sLabelNameSpace += oPR.Attributes.TextPrefixUntranslatable.Value;
+					sLabelText += oPR.Attributes.TextPrefixUntranslatable.Value;
 				}
 				else if (oGP != null)
 				{
 					if (oGP.TextPrefixUntranslatable.Value.Length > 0)
-						sLabelNameSpace += oGP.TextPrefixUntranslatable.Value;
+						sLabelText += oGP.TextPrefixUntranslatable.Value;
 				}
 
 				if (oPR.Attributes.Text.StringValue.Length > 0)
 				{
 					// get the name of the refref
-					sLabelNameSpace += _helperApplProg.GetLanguageString(oPR.Attributes.Id.StringValue, oPR.Attributes.Text.Name.ToString( ), oPR.Attributes.Text.StringValue, true);
+					sLabelText += _helperApplProg.GetLanguageString(oPR.Attributes.Id.StringValue, oPR.Attributes.Text.Name.ToString( ), oPR.Attributes.Text.StringValue, true);
 				}
 				else if (oGP != null)
 				{
 					if (oGP.Text.StringValue.Length > 0)
 					{
 						// if no useful refref text then load prameter text
-						sLabelNameSpace += _helperApplProg.GetLanguageString(oGP.Id, oGP.Text.Name.ToString( ), oGP.Text.StringValue, true);
-						bUsedBecausePointer = false;
+						sLabelText += _helperApplProg.GetLanguageString(oGP.Id, oGP.Text.Name.ToString( ), oGP.Text.StringValue, true);
+						bTextFromRef = false;
 					}
 				}
 
-				LabelObject oLO = new LabelObject(_helperApplProg, sLabelNameSpace,  oPR.Attributes.Id.StringValue, bUsedBecausePointer, oGP != null ? oGP.Id : null);
+				LabelObject oLO = new LabelObject(_helperApplProg, sLabelText,  oPR.Attributes.Id.StringValue, bTextFromRef, oGP != null ? oGP.Id : null);
 
 				// Invisible access on the reference wins; otherwise the parameter's own access
 				// applies, when there is one.
@@ -846,7 +846,7 @@ namespace GenericPlugIn
 				// get the default value for the parameter control
 				ParameterInstanceRef_tType oPIR = _helperApplProg.GetInstanceParameterRefFromRefPar(oPR);
 
-				ControlObject oCO = new ControlObject(sLabelNameSpace, oPR, oPIR, _helperApplProg);
+				ControlObject oCO = new ControlObject(sLabelText, oPR, oPIR, _helperApplProg);
 				
 				if (_listVisibleObject != null && _listVisibleObject.Count > 0 && ((VisibleObject)_listVisibleObject[0]).ParameterRef != null)
 				{

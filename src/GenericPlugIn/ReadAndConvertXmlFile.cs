@@ -165,27 +165,27 @@ namespace GenericPlugIn
             try
             {
                 // get LoadControl file attributes
-                XmlLibQuaveLia.LoadControl localQuavelia = new XmlLibQuaveLia.LoadControl();
-                localQuavelia.Load(XmlLib.Utils.GetRootElement(docLoadControl));
+                XmlLibQuaveLia.LoadControl loadControl = new XmlLibQuaveLia.LoadControl();
+                loadControl.Load(XmlLib.Utils.GetRootElement(docLoadControl));
 
                 // load CounterValues
-                if (localQuavelia._listCounterValuesType.Count > 0)
+                if (loadControl._listCounterValuesType.Count > 0)
                 {
                     // Global counters live for the whole run. Each entry holds {current value,
                     // increment}; a duplicate CounterId makes Hashtable.Add throw and the whole
                     // load fails.
-                    for (int i = 0; i < localQuavelia.CounterValues.First._listCounterValueType.Count; i++)
+                    for (int i = 0; i < loadControl.CounterValues.First._listCounterValueType.Count; i++)
                     {
-                        XmlLibQuaveLia.CounterValueType cvt = localQuavelia.CounterValues.First._listCounterValueType[i];
+                        XmlLibQuaveLia.CounterValueType cvt = loadControl.CounterValues.First._listCounterValueType[i];
                         int[] counterValues = new int[] { (int)XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueStart.Value), (int)XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueIncrement.Value) };
                         htCounter.Add(cvt.Attributes.CounterId.Value, counterValues);
                     }
                 }
 
                 // load loadFiles
-                for (int i = 0; i < localQuavelia._listLoadFileType.Count; i++)
+                for (int i = 0; i < loadControl._listLoadFileType.Count; i++)
                 {
-                    XmlLibQuaveLia.LoadFileType lft = localQuavelia._listLoadFileType[i];
+                    XmlLibQuaveLia.LoadFileType lft = loadControl._listLoadFileType[i];
                     String currentFileName = Path.Combine(baggagePath, lft.Attributes.FileName.Value);
                     // Missing files and files with Count 0 are skipped silently.
                     if (File.Exists(currentFileName))
@@ -570,8 +570,8 @@ namespace GenericPlugIn
                         {
                             if (chRoot.Choice[rbRootC].ClassName == XmlLib.ClassNameEnumeration.ComObjectRefRef_tType)
                             {
-                                XmlLib.ComObjectRefRef_tType pbLocalRoot = (XmlLib.ComObjectRefRef_tType)chRoot.Choice[rbRootC];
-                                if (pbLocalRoot.Attributes.RefId.Value == rbLocalMerge.Attributes.RefId.Value)
+                                XmlLib.ComObjectRefRef_tType rbLocalRoot = (XmlLib.ComObjectRefRef_tType)chRoot.Choice[rbRootC];
+                                if (rbLocalRoot.Attributes.RefId.Value == rbLocalMerge.Attributes.RefId.Value)
                                 {
                                     // in root ComObjectRefRef already available
                                     bRbFound = true;
