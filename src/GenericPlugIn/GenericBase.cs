@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using XmlLib;
-using XmlElement = XmlLib.CustomElementBase;
 using Parameter = XmlLib.Parameter_tType;
 using ParameterChoose_tType = XmlLib.ParameterChoose_tType;
 using ParameterBlockComObjectChoose_tType = XmlLib.ParameterBlockComObjectChoose_tType;
@@ -114,14 +113,12 @@ namespace GenericPlugIn
                     case "parameterblock_ttype":
                     case "comobjectparameterblock_ttype":
                     {
-                        ParameterBlock block = new ParameterBlock(child);
-                        _children.Add(block);
+                        _children.Add(new ParameterBlock(child));
                         break;
                     }
                     case "channelindependentblocktype":
                     {
-                        ChannelIndependentBlock block = new ChannelIndependentBlock(child);
-                        _children.Add(block);
+                        _children.Add(new ChannelIndependentBlock(child));
                         break;
                     }
                     // the description text of a block is no part of the page model
@@ -144,8 +141,7 @@ namespace GenericPlugIn
                     case "comobjectparameterchoose_ttype":
                     case "channelchoose_ttype":
                     {
-                        Choose block = new Choose(child);
-                        _children.Add(block);
+                        _children.Add(new Choose(child));
                         break;
                     }
                     case "parameterseparator":
@@ -155,8 +151,7 @@ namespace GenericPlugIn
                     case "parameterseparator3type":
                     case "parameterseparator_ttype":
                     {
-                        ParameterSeparator block = new ParameterSeparator(child);
-                        _children.Add(block);
+                        _children.Add(new ParameterSeparator(child));
                         break;
                     }
                     case "parameterrefref":
@@ -166,8 +161,7 @@ namespace GenericPlugIn
                     case "parameterrefref3type":
                     case "parameterrefref_ttype":
                     {
-                        ParameterRefRef block = new ParameterRefRef(child);
-                        _children.Add(block);
+                        _children.Add(new ParameterRefRef(child));
                         break;
                     }
                     case "when":
@@ -178,16 +172,14 @@ namespace GenericPlugIn
                     case "when4type":
                     case "when5type":
                     {
-                        When block = new When(child);
-                        _children.Add(block);
+                        _children.Add(new When(child));
                         break;
                     }
                     case "channeltype":
                     case "channel1type":
                     case "channel_ttype":
                     {
-                        Channel block = new Channel(child);
-                        _children.Add(block);
+                        _children.Add(new Channel(child));
                         break;
                     }
                     case "comobjectrefref":
@@ -198,16 +190,14 @@ namespace GenericPlugIn
                     case "comobjectrefref4type":
                     case "comobjectrefref_ttype":
                     {
-                        ComObjectRefRef block = new ComObjectRefRef(child);
-                        _children.Add(block);
+                        _children.Add(new ComObjectRefRef(child));
                         break;
                     }
                     case "dynamic":
                     case "dynamictype":
                     case "applicationdynamic_ttype":
                     {
-                        Dynamic block = new Dynamic(child);
-                        _children.Add(block);
+                        _children.Add(new Dynamic(child));
                         break;
                     }
                     case "parameterblockrename":
@@ -215,8 +205,7 @@ namespace GenericPlugIn
                     case "parameterblockrename1type":
                     case "parameterblockrename_ttype":
                     {
-                        ParameterBlockRename block = new ParameterBlockRename(child);
-                        _children.Add(block);
+                        _children.Add(new ParameterBlockRename(child));
                         break;
                     }
                     case "assign":
@@ -226,8 +215,7 @@ namespace GenericPlugIn
                     case "assign3type":
                     case "assign_ttype":
                     {
-                        Assign block = new Assign(child);
-                        _children.Add(block);
+                        _children.Add(new Assign(child));
                         break;
                     }
                    
@@ -249,121 +237,121 @@ namespace GenericPlugIn
             {
                 //---- Anfang PlugIn Projektspezifischer Teil
                 case XmlLib.ClassNameEnumeration.ParameterBlockType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock2Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock3Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock4Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlock_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectParameterBlock_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.chooseType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.choose1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.choose2Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.choose3Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.choose4Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.choose5Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.choose6Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.choose8Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.Choose_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterChoose_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlockChoose_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlockComObjectChoose_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectChoose_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectParameterChoose_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ChannelChoose_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparatorType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparator1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparator2Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparator3Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterSeparator_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRefType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRef1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRef2Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRef3Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterRefRef_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.whenType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.when1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.when2Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.when3Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.when4Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.when5Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.Channel1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ChannelType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.Channel_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRefType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef2Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef3Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef4Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ComObjectRefRef_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ApplicationDynamic_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.DynamicType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlockRenameType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlockRename1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ParameterBlockRename_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.AssignType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.Assign1Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.Assign2Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.Assign3Type:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.Assign_tType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 case XmlLib.ClassNameEnumeration.ChannelIndependentBlockType:
-                    return ((XmlElement)element).Children;
+                    return element.Children;
                 //---- Ende PlugIn Projektspezifischer Teil
                 default: throw new Exception("unbekannter ClassName " + element.ClassName);
             }
