@@ -82,8 +82,7 @@ namespace GenericPlugIn
             {
                 for (int i = 0; i < _listVisibleObject.Count; ++i)
                 {
-                    VisibleObject oVO = ((VisibleObject) _listVisibleObject[i]);
-                    oVO.CurrentVisibleState = value;
+                    ((VisibleObject) _listVisibleObject[i]).CurrentVisibleState = value;
                 }
 
                 if (value == false)

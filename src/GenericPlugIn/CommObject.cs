@@ -80,7 +80,7 @@ namespace GenericPlugIn
             {
                 // A zero ParentValue means none was given, so the bit size derived from Size is
                 // used in its place.
-                if (_oCoRef.Attributes.ParentValue.Value == (uint)0)
+                if (_oCoRef.Attributes.ParentValue.Value == 0)
                 {
                     return Helper.CoSizeToBitSize((uint)Size);
                 }
@@ -302,11 +302,11 @@ namespace GenericPlugIn
                 string sText = TextPrefix;
                 if (_oCoRef.Attributes.Text.StringValue.Length > 0)
                 {
-                    sText += _helperAppProg.GetLanguageString(_oCoRef.Attributes.Id.StringValue, _oCoRef.Attributes.Text.Name.ToString(), _oCoRef.Attributes.Text.StringValue, true);
+                    sText += _helperAppProg.GetLanguageString(_oCoRef.Attributes.Id.StringValue, _oCoRef.Attributes.Text.Name, _oCoRef.Attributes.Text.StringValue, true);
                 }
                 else
                 {
-                    sText += _helperAppProg.GetLanguageString(_oCo.Attributes.Id.StringValue, _oCo.Attributes.Text.Name.ToString(), _oCo.Attributes.Text.StringValue, true);
+                    sText += _helperAppProg.GetLanguageString(_oCo.Attributes.Id.StringValue, _oCo.Attributes.Text.Name, _oCo.Attributes.Text.StringValue, true);
                 }
 
                 return sText;
@@ -346,11 +346,11 @@ namespace GenericPlugIn
                 // one too.
                 if (_oCoRef.Attributes.FunctionText.StringValue.Length > 0)
                 {
-                    sFuncText += _helperAppProg.GetLanguageString(_oCoRef.Attributes.Id.StringValue, _oCoRef.Attributes.FunctionText.Name.ToString(), _oCoRef.Attributes.FunctionText.StringValue, true);
+                    sFuncText += _helperAppProg.GetLanguageString(_oCoRef.Attributes.Id.StringValue, _oCoRef.Attributes.FunctionText.Name, _oCoRef.Attributes.FunctionText.StringValue, true);
                 }
                 else
                 {
-                    sFuncText += _helperAppProg.GetLanguageString(_oCo.Attributes.Id.StringValue, _oCo.Attributes.FunctionText.Name.ToString(), _oCo.Attributes.FunctionText.StringValue, true);
+                    sFuncText += _helperAppProg.GetLanguageString(_oCo.Attributes.Id.StringValue, _oCo.Attributes.FunctionText.Name, _oCo.Attributes.FunctionText.StringValue, true);
                 }
 
                 return sFuncText;

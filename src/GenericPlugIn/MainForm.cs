@@ -615,9 +615,9 @@ namespace GenericPlugIn
 				return false;
 
 			if (oPR.Attributes.Text.StringValue.Length > 0)
-				oPrint.ParameterName = oPR.Attributes.TextPrefixUntranslatable.Value + _helperApplProg.GetLanguageString(oPR.Attributes.Id.StringValue, oPR.Attributes.Text.Name.ToString(), oPR.Attributes.Text.StringValue, true);
+				oPrint.ParameterName = oPR.Attributes.TextPrefixUntranslatable.Value + _helperApplProg.GetLanguageString(oPR.Attributes.Id.StringValue, oPR.Attributes.Text.Name, oPR.Attributes.Text.StringValue, true);
 			else
-				oPrint.ParameterName = oGP.TextPrefixUntranslatable.Value + _helperApplProg.GetLanguageString(oGP.Id, oGP.Text.Name.ToString(), oGP.Text.StringValue, true);
+				oPrint.ParameterName = oGP.TextPrefixUntranslatable.Value + _helperApplProg.GetLanguageString(oGP.Id, oGP.Text.Name, oGP.Text.StringValue, true);
 
 			oPrint.Value = (oInstance.Value.Count > 0) ? oInstance.Value.First.ElementValue.StringValue : "";
 			ParameterTypeType oType = _helperApplProg.GetParamTypeFromParamRefId(oPR.Attributes.Id.StringValue);

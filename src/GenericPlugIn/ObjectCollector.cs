@@ -428,8 +428,7 @@ namespace GenericPlugIn
       }
       for(int i=0;i<_listParamControls.Count;i++)
       {
-        PanelBaseObject.PanelObjectTypeEnum paneltype = ((PanelBaseObject)_listParamLabels[i]).PanelObjectType;
-        if(paneltype == PanelBaseObject.PanelObjectTypeEnum.ChooseObject)
+        if(((PanelBaseObject)_listParamLabels[i]).PanelObjectType == PanelBaseObject.PanelObjectTypeEnum.ChooseObject)
         {
           ((ChooseObject)_listParamLabels[i]).GetAllVisibleCOs(alVisibileObjects);
         }
@@ -521,7 +520,7 @@ namespace GenericPlugIn
     {
       // The final argument passed as true matches the other label lookups in this class.
       string sLanguageLabelText = _helperApplProg.GetLanguageString(oPBR.Id.StringValue,
-                                                                    oPBR.Text.Name.ToString(), 
+                                                                    oPBR.Text.Name, 
                                                                     oPBR.Text.StringValue, 
                                                                     true);
       // The untranslatable prefix goes in front of the translated text.
@@ -562,7 +561,7 @@ namespace GenericPlugIn
       {
         // A non-zero global variable reference means the source instance is created from the
         // global reference instead of being looked up.
-        if(oParameterRef.Attributes.GlobalVariableReference.Value != 0)
+        if(oParameterRef.Attributes.GlobalVariableReference.Value != XmlAttribGlobalVariable_tEnum.GlobalVariable_tEnumeration.eNo)
         {
             oSourceInstanceRef = _helperApplProg.CreateAndSetInstanceFromGlobalRef(oParameterRef);
         }
@@ -624,8 +623,8 @@ namespace GenericPlugIn
     
     private void CreateSeparatorLine(ParameterSeparator oPS)
     {
-      string sLanguageLabelText = _helperApplProg.GetLanguageString(oPS.Id.StringValue.ToString(),
-                                                                    oPS.Text.Name.ToString(), 
+      string sLanguageLabelText = _helperApplProg.GetLanguageString(oPS.Id.StringValue,
+                                                                    oPS.Text.Name, 
                                                                     oPS.Text.StringValue, 
                                                                     true);
       string sLabelText = oPS.TextPrefixUntranslatable.Value + sLanguageLabelText;
@@ -665,14 +664,14 @@ namespace GenericPlugIn
           if(oParameterRef.Attributes.Text.StringValue.Length > 0)
           {
             sLabelText += _helperApplProg.GetLanguageString(oParameterRef.Attributes.Id.StringValue, 
-                                                            oParameterRef.Attributes.Text.Name.ToString(),
+                                                            oParameterRef.Attributes.Text.Name,
                                                             oParameterRef.Attributes.Text.StringValue,
                                                             true);
           }
           else if(oGenericParameter != null && oGenericParameter.Text.StringValue.Length > 0)
           {
             sLabelText += _helperApplProg.GetLanguageString(oGenericParameter.Id, 
-                                                            oGenericParameter.Text.Name.ToString(),
+                                                            oGenericParameter.Text.Name,
                                                             oGenericParameter.Text.StringValue,
                                                             true);
           }
@@ -680,8 +679,8 @@ namespace GenericPlugIn
                                                      sLabelText, oParameterRef.Attributes.Id.StringValue, bText, oGenericParameter != null ? oGenericParameter.Id : null);
           // An access value of 0 on the reference forces the label to invisible. Any other value
           // takes the generic parameter's access, when there is one, not the reference's own.
-          if(oParameterRef.Attributes.Access.Value==0 || oGenericParameter != null)
-            oLabelObject.Access = oParameterRef.Attributes.Access.Value==0 ? XmlAttribAccess_tEnum.Access_tEnumeration.einvisible : oGenericParameter.Access.Value;
+          if(oParameterRef.Attributes.Access.Value==XmlAttribAccess_tEnum.Access_tEnumeration.einvisible || oGenericParameter != null)
+            oLabelObject.Access = oParameterRef.Attributes.Access.Value==XmlAttribAccess_tEnum.Access_tEnumeration.einvisible ? XmlAttribAccess_tEnum.Access_tEnumeration.einvisible : oGenericParameter.Access.Value;
           ParameterInstanceRef_tType oParameterInstance = _helperApplProg.GetInstanceParameterRefFromRefPar(oParameterRef);
           ControlObject oControl = new ControlObject(sLabelText,
                                                      oParameterRef,

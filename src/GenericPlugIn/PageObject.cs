@@ -349,7 +349,7 @@ namespace GenericPlugIn
 				if (PageTextOverwrite.Length <= 0)
 				{
 					string sPageText = _oParameterBlock.TextPrefixUntranslatable.Value;
-					sPageText += _helperApplProg.GetLanguageString(_oParameterBlock.Id.StringValue, _oParameterBlock.Text.Name.ToString(), _oParameterBlock.Text.StringValue, true);
+					sPageText += _helperApplProg.GetLanguageString(_oParameterBlock.Id.StringValue, _oParameterBlock.Text.Name, _oParameterBlock.Text.StringValue, true);
 					return sPageText;
 				}
 				else
@@ -707,7 +707,7 @@ namespace GenericPlugIn
 			ParameterInstanceRef_tType oAssignInstance;
 			// A source flagged as a global variable gets its instance created from the global
 			// reference instead of looked up.
-			if (oSourceRef != null && oSourceRef.Attributes.GlobalVariableReference.Value != 0)
+			if (oSourceRef != null && oSourceRef.Attributes.GlobalVariableReference.Value != XmlAttribGlobalVariable_tEnum.GlobalVariable_tEnumeration.eNo)
 				oAssignInstance = _helperApplProg.CreateAndSetInstanceFromGlobalRef(oSourceRef);
 			else
 				oAssignInstance = (oSourceRef != null) ? _helperApplProg.GetInstanceParameterRefFromRefPar(oSourceRef) : null;
@@ -729,7 +729,7 @@ namespace GenericPlugIn
 			// to the page.
 			if (oAssignInstance == null && sValue.Length == 0)		// Fehlermeldung ausgeben, wenn weder Ref - noch Value-Attribute vorhanden
 			{
-				string sMessage = "Assign without SourceID and without a value attribute found!" + "\r\n" + "TargetId = " + sTargetRefRefId.ToString();
+				string sMessage = "Assign without SourceID and without a value attribute found!" + "\r\n" + "TargetId = " + sTargetRefRefId;
 				MyMessageBox oMB = new MyMessageBox(sMessage, "Error", MessageBoxButtons.OK, SystemIcons.Error);
 				try
 				{
@@ -771,7 +771,7 @@ namespace GenericPlugIn
 
 		private void CreateSeparatorLine(ParameterSeparator oPS)
 		{
-			string sText = _helperApplProg.GetLanguageString(oPS.Id.StringValue, oPS.Text.Name.ToString(), oPS.Text.StringValue, true);
+			string sText = _helperApplProg.GetLanguageString(oPS.Id.StringValue, oPS.Text.Name, oPS.Text.StringValue, true);
 			LabelObject oSepLO = new LabelObject(_helperApplProg, oPS.TextPrefixUntranslatable.Value + sText ,oPS.Id.StringValue, true, null);
 			
 			// liste mit parameterobjekten auf dieser seite zusammengestellen
@@ -823,14 +823,14 @@ namespace GenericPlugIn
 				if (oPR.Attributes.Text.StringValue.Length > 0)
 				{
 					// get the name of the refref
-					sLabelText += _helperApplProg.GetLanguageString(oPR.Attributes.Id.StringValue, oPR.Attributes.Text.Name.ToString( ), oPR.Attributes.Text.StringValue, true);
+					sLabelText += _helperApplProg.GetLanguageString(oPR.Attributes.Id.StringValue, oPR.Attributes.Text.Name, oPR.Attributes.Text.StringValue, true);
 				}
 				else if (oGP != null)
 				{
 					if (oGP.Text.StringValue.Length > 0)
 					{
 						// if no useful refref text then load prameter text
-						sLabelText += _helperApplProg.GetLanguageString(oGP.Id, oGP.Text.Name.ToString( ), oGP.Text.StringValue, true);
+						sLabelText += _helperApplProg.GetLanguageString(oGP.Id, oGP.Text.Name, oGP.Text.StringValue, true);
 						bTextFromRef = false;
 					}
 				}

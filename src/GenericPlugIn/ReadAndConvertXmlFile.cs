@@ -148,9 +148,7 @@ namespace GenericPlugIn
                 }
 
                 // convert to newest version
-                XmlDocument docUpd = XmlConverter.XmlDocumentConverter.ConvertXmlFile(xmlFileVersion, expectedVersion, docInput);
-
-                return docUpd;
+                return XmlConverter.XmlDocumentConverter.ConvertXmlFile(xmlFileVersion, expectedVersion, docInput);
             }
             return null;
         }
@@ -177,7 +175,7 @@ namespace GenericPlugIn
                     for (int i = 0; i < loadControl.CounterValues.First._listCounterValueType.Count; i++)
                     {
                         XmlLibQuaveLia.CounterValueType cvt = loadControl.CounterValues.First._listCounterValueType[i];
-                        int[] counterValues = new int[] { (int)XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueStart.Value), (int)XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueIncrement.Value) };
+                        int[] counterValues = new int[] { XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueStart.Value), XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueIncrement.Value) };
                         htCounter.Add(cvt.Attributes.CounterId.Value, counterValues);
                     }
                 }
@@ -202,7 +200,7 @@ namespace GenericPlugIn
                                 for (int j = 0; j < lft.CounterValues.First._listCounterValueType.Count; j++)
                                 {
                                     XmlLibQuaveLia.CounterValueType cvt = lft.CounterValues.First._listCounterValueType[j];
-                                    int[] cv = new int[] { (int)XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueStart.Value), (int)XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueIncrement.Value) };
+                                    int[] cv = new int[] { XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueStart.Value), XmlLib.Helper.GetHexDecIntValueFromString(cvt.Attributes.CounterValueIncrement.Value) };
                                     counterValues.Add(cvt.Attributes.CounterId.Value, cv);
                                 }
                             }
@@ -619,8 +617,7 @@ namespace GenericPlugIn
             // Check all Parameterblocks
             for (int pbMerge = 0; pbMerge < cibtMerge._listParameterBlock4Type.Count; pbMerge++)
             {
-                XmlLib.ParameterBlock4Type localPBMerge = (XmlLib.ParameterBlock4Type)cibtMerge._listParameterBlock4Type[pbMerge];
-                CheckParameterBlockInIndependentBlock(ref appRoot, localPBMerge);
+                CheckParameterBlockInIndependentBlock(ref appRoot, cibtMerge._listParameterBlock4Type[pbMerge]);
             }
             // Check all Choices
             for (int pbMerge = 0; pbMerge < cibtMerge._listchoose8Type.Count; pbMerge++)
@@ -656,7 +653,7 @@ namespace GenericPlugIn
                     cibt = (XmlLib.ChannelIndependentBlockType)appRoot.Dynamic.First.Choice[iRootC];
                     for (int pbRootC = 0; pbRootC < cibt._listParameterBlock4Type.Count; pbRootC++)
                     {
-                        XmlLib.ParameterBlock4Type pb = (XmlLib.ParameterBlock4Type)cibt._listParameterBlock4Type[pbRootC];
+                        XmlLib.ParameterBlock4Type pb = cibt._listParameterBlock4Type[pbRootC];
                         if (pb.Attributes.Id.Value == pbMerge.Attributes.Id.Value)
                         {
                             // in root ChannelParameterBlock already available
