@@ -236,8 +236,7 @@ namespace HelperApplicationProgramNameSpace
 		// globalvariables
         public string GetGlobalValueFromType(XmlAttribGlobalVariable_tEnum.GlobalVariable_tEnumeration globalTypeEnum)
         {
-            XmlAttribGlobalVariable_tEnum.GlobalVariable_tEnumeration globalVarTypeEnum = (XmlAttribGlobalVariable_tEnum.GlobalVariable_tEnumeration)globalTypeEnum;
-            switch(globalVarTypeEnum)
+            switch(globalTypeEnum)
             {
                 case XmlAttribGlobalVariable_tEnum.GlobalVariable_tEnumeration.eDeviceOrderNumber:
                         return(EtsDeviceMlfb);
@@ -371,7 +370,7 @@ namespace HelperApplicationProgramNameSpace
 			for(int i=0; i<_applProg.Static.First.ParameterRefs.First.ParameterRef.Count ; i++)
 			{
 				ParameterRef_tType oParRef = _applProg.Static.First.ParameterRefs.First.ParameterRef[i];
-				_htParameterRefs.Add((string)oParRef.Attributes.Id.StringValue, oParRef);
+				_htParameterRefs.Add(oParRef.Attributes.Id.StringValue, oParRef);
 			}
 		}
 		public ParameterRef_tType GetParameterRefFromRefId(string sRefId)
@@ -391,8 +390,7 @@ namespace HelperApplicationProgramNameSpace
 			}
 			else
 			{
-				ParameterRef_tType oParRef = (ParameterRef_tType)_htParameterRefs[sRefId];
-				return(oParRef);
+				return((ParameterRef_tType)_htParameterRefs[sRefId]);
 			}
 		}
 		public ParameterRef_tType GetParameterRefFromRefRef(ParameterRefRef_tType pRefRef)
@@ -488,8 +486,7 @@ namespace HelperApplicationProgramNameSpace
 			}
 			else
 			{
-				ComObjectRefType oCoRef = (ComObjectRefType)_htComObjectRefs[sCoRefId];
-				return(oCoRef);
+				return((ComObjectRefType)_htComObjectRefs[sCoRefId]);
 			}
 		}
 		public ComObjectRefType GetCommObjectRefFromRefRefId(string sCoRefId)
@@ -502,8 +499,7 @@ namespace HelperApplicationProgramNameSpace
 			}
 			else
 			{
-				ComObjectRefType oCoRef = (ComObjectRefType)_htComObjectRefs[sCoRefId];
-				return(oCoRef);
+				return((ComObjectRefType)_htComObjectRefs[sCoRefId]);
 			}
 		}
 		public ComObjectType GetCommObjectFromId(string sCoId)
@@ -520,8 +516,7 @@ namespace HelperApplicationProgramNameSpace
 			}
 			else
 			{
-				ComObjectType oCo = (ComObjectType)_htComObjects[sCoId];
-				return(oCo);
+				return((ComObjectType)_htComObjects[sCoId]);
 			}
 		}
 		public ComObjectType GetCommObjectFromRef(ComObjectRef_tType oCoRef)
@@ -534,7 +529,7 @@ namespace HelperApplicationProgramNameSpace
 			for(int i=0; i<_applProg.Static.First.ComObjectRefs.First.ComObjectRef.Count ; i++)
 			{
 				ComObjectRefType oCoRef = _applProg.Static.First.ComObjectRefs.First.ComObjectRef[i];
-				_htComObjectRefs.Add((string)oCoRef.Attributes.Id.StringValue, oCoRef);
+				_htComObjectRefs.Add(oCoRef.Attributes.Id.StringValue, oCoRef);
 			}
 		}
 		public void CreateComObjectHashtable()
@@ -543,7 +538,7 @@ namespace HelperApplicationProgramNameSpace
 			for(int i=0; i<_applProg.Static.First.ComObjectTable.First.ComObject.Count ; i++)
 			{
 				ComObjectType oCo = _applProg.Static.First.ComObjectTable.First.ComObject[i];
-				_htComObjects.Add((string)oCo.Attributes.Id.StringValue, oCo);
+				_htComObjects.Add(oCo.Attributes.Id.StringValue, oCo);
 			}
 		}
 		#endregion
@@ -586,7 +581,7 @@ namespace HelperApplicationProgramNameSpace
 			for(int i=0; i<_applProg.Static.First.ParameterTypes.First.ParameterType.Count; i++)
 			{
 				ParameterTypeType oType = _applProg.Static.First.ParameterTypes.First.ParameterType[i];
-				_htParameterTypes.Add((string)oType.Attributes.Id.StringValue, oType);
+				_htParameterTypes.Add(oType.Attributes.Id.StringValue, oType);
             }
 		}
 		public ParameterTypeType GetParameterType(string sTypeId)  
@@ -600,8 +595,7 @@ namespace HelperApplicationProgramNameSpace
 			}
 			else
 			{
-				ParameterTypeType oType = (ParameterTypeType)this._htParameterTypes[sTypeId];
-				return(oType);
+				return((ParameterTypeType)this._htParameterTypes[sTypeId]);
 			}
 		}
 		#endregion
@@ -697,8 +691,7 @@ namespace HelperApplicationProgramNameSpace
 			}
 			else
 			{
-				GenericParameter oPar = (GenericParameter)_htParameters[sId];
-				return(oPar);
+				return((GenericParameter)_htParameters[sId]);
 			}
 		}
 		public string GetParameterIdFromParamRefId(string sParamRefId)
@@ -909,8 +902,7 @@ namespace HelperApplicationProgramNameSpace
 				Hashtable htVE = _htEnumFromParTypeId[sParTypeId] as Hashtable;
 				if(htVE != null && htVE.ContainsKey(sValue))
 				{
-					string sOut = htVE[ sValue ] as string;
-					return(sOut);
+					return(htVE[ sValue ] as string);
 				}
 				// A cached type without a matching name returns the value unchanged, without hex
 				// conversion.
@@ -964,8 +956,7 @@ namespace HelperApplicationProgramNameSpace
 				Hashtable htVE = _htEnumFromRefId[sParRefId] as Hashtable;
 				if(htVE != null && htVE.ContainsKey(sValue))
 				{
-					string sOut = htVE[ sValue ] as string;
-					return(sOut);
+					return(htVE[ sValue ] as string);
 				}
 				return(sValue);
 			}
@@ -1226,7 +1217,7 @@ namespace HelperApplicationProgramNameSpace
 					// fill hashtable with texts from the PlugIn file
 					for(int i=0; i<this._oLanguage.PlugInData.Count; i++)
 					{
-						PlugInDataType oData = (PlugInDataType)this._oLanguage.PlugInData[i];
+						PlugInDataType oData = this._oLanguage.PlugInData[i];
 						_htLanguagePlugIn.Add(oData.Attributes.DefaultText.StringValue, oData.Attributes.Text.StringValue);
 					}
 				}
@@ -1684,7 +1675,7 @@ namespace HelperApplicationProgramNameSpace
 			    }
                 // The language is moved out of the temporary program into this one, so it is owned
                 // by only one tree.
-                LanguageType toBeMoved = (LanguageType)progLanguage.Languages.First.Language.First;
+                LanguageType toBeMoved = progLanguage.Languages.First.Language.First;
                 progLanguage.Languages.First.Language.DeleteFromList(progLanguage.Languages.First.Language.First);
                 _applProg.Languages.First._listLanguageType.Add(toBeMoved);
                 return(true);
@@ -2082,7 +2073,7 @@ namespace HelperApplicationProgramNameSpace
 			{
 				if(GetSegmentLengthFromApplProgByIndex(i) > nMaxLen)
 				{
-                    nMaxLen = (uint)GetSegmentLengthFromApplProgByIndex(i);
+                    nMaxLen = GetSegmentLengthFromApplProgByIndex(i);
                     XmlLib.HelperLogging.LogInfoString(@"GetMaxSegmentLengthFromApplProg: AllocLength found - " + nMaxLen);
 				}
 			}
@@ -2112,7 +2103,7 @@ namespace HelperApplicationProgramNameSpace
                         else
                         {
                             XmlLib.HelperLogging.LogInfoString(@"GetSegmentRelativeDownloadOffset: XML-UseRelDownloadSubThisOffset found - " + _applProg.Static.First.CodeSegments.First.CodeSegment[i].Attributes.UseRelDownloadSubThisOffset.StringValue);
-							nOffset = (uint)XmlLib.Helper.GetHexDecUintValueFromString(_applProg.Static.First.CodeSegments.First.CodeSegment[i].Attributes.UseRelDownloadSubThisOffset.Value);
+							nOffset = XmlLib.Helper.GetHexDecUintValueFromString(_applProg.Static.First.CodeSegments.First.CodeSegment[i].Attributes.UseRelDownloadSubThisOffset.Value);
                             bFound = true;
                         }
                     }
@@ -2166,8 +2157,7 @@ namespace HelperApplicationProgramNameSpace
         {
 			// The object id goes into the upper 16 bits; e.g. object 3, property 5 gives
 			// 0x00030005. A property id of 0x10000 or more would overlap the object id.
-			uint key = ((objectId<<16)+propId);
-			return(key);
+			return((objectId<<16)+propId);
         }
 
         public void SetProperty(uint objectId, uint propertyId, uint index, byte[] data)
