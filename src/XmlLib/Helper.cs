@@ -244,7 +244,7 @@ namespace XmlLib
             }
 
             // we expect a schemaVersionExpectedBlank = String xx.yymmn_zzzU0vvv
-            // since TBX0010693 we accept least five chars only:   xx.yymmn?U0vvv
+            // we accept at least five chars only:   xx.yymmn?U0vvv
             if (schemaVersionExpected.Length < 5)
             {
                 HelperLogging.LogErrorString("GetSchemaVersion: invalid schemaVersionExpected parameter = " + schemaVersionExpected);
@@ -318,7 +318,7 @@ namespace XmlLib
         }
 
         /// <summary>
-        /// Maps a com object size code to bits: 0..3 give 1..4 bits, 4..7 give 8, 8..18 give 16..88
+        /// Maps a com object size code to bits: 0..3 give 1..4 bits, 4..7 give 8, 8..18 give 16..96
         /// (for example 10 gives 32), 19 gives 112. Anything else gives 0.
         /// </summary>
         public static UInt32 CoSizeToBitSize(UInt32 nCoSize)
@@ -340,7 +340,7 @@ namespace XmlLib
         /// up to 8, and unknown strings give 0.
         /// </summary>
         public static UInt32 CoSizeStringToBitSize(string sSize)
-        {   // the size used when inserting a com object via wizard inside an application program - TBX0010858, TBX0010839
+        {   // the size used when inserting a com object via wizard inside an application program
             sSize = sSize.Replace("Bytes", "Byte");
             
             if (sSize == "1 Bit")
@@ -396,7 +396,7 @@ namespace XmlLib
         /// </summary>
         public string GetBaggagePath(UInt32 nManufacturer, string sApplIdVersion)
         {
-            string sPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "EIBA sc", "Baggage");   // #101
+            string sPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "EIBA sc", "Baggage");
             sPath = Path.Combine(sPath, nManufacturer.ToString(), sApplIdVersion);
             HelperLogging.LogInfoString("GetBaggagePath return = " + sPath);
             return sPath;
@@ -404,7 +404,7 @@ namespace XmlLib
 
         public string GetKnxLogPath()
         {
-            string sPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "EIBA sc", "Log");   // #101
+            string sPath = Path.Combine(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonProgramFiles), "EIBA sc", "Log");
             HelperLogging.LogInfoString("GetKnxLogPath return = " + sPath);
             return sPath;
         }
