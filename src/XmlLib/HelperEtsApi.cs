@@ -451,7 +451,7 @@ namespace XmlLib
 		{
 			try
 			{
-				HelperLogging.LogInfoString(string.Format("SetCoDataFromImport called (CO: {0}, Ref: {1})", oCO.Name, ((XmlAttribBase) oCoInstRefExport.Attributes.RefId).StringValue));
+				HelperLogging.LogInfoString(string.Format("SetCoDataFromImport called (CO: {0}, Ref: {1})", oCO.Name, oCoInstRefExport.Attributes.RefId.StringValue));
 				oCO.ReadEnabled = (oCoInstRefExport.Attributes.ReadFlag.StringValue == "Enabled" ? true : false);
 				oCO.WriteEnabled = (oCoInstRefExport.Attributes.WriteFlag.StringValue == "Enabled" ? true : false);
 				oCO.TransmissionEnabled = (oCoInstRefExport.Attributes.TransmitFlag.StringValue == "Enabled" ? true : false);
@@ -707,7 +707,6 @@ namespace XmlLib
 						foreach(IDeviceCommunicationObject oDevCO in theDevice.DeviceCommunicationObjects)
 						{
 							htAllCOs.Add(oDevCO.CommunicationObject.Number.ToString() + "_" + oDevCO.CommunicationObject.ParentParameterValue.ToString(), oDevCO);
-							IDeviceCommunicationObject oHtCO = (IDeviceCommunicationObject) htAllCOs[oDevCO.CommunicationObject.Number.ToString() + "_" + oDevCO.CommunicationObject.ParentParameterValue.ToString()];
 							// All existing links of every visible object are removed before
 							// import, so afterwards only the connections from the file remain.
 							DeleteAllAssociations(oDevCO);
@@ -763,10 +762,10 @@ namespace XmlLib
 											// Only the first send connection is applied. Receive
 											// connections are applied only when the object has a
 											// send connection.
-											SetAssociation(ref oKomObject, oGroupAddressListExport, ((XmlAttribBase) oCoInstRefExport.Connections.First.Send.First.Attributes.GroupAddressRefId).StringValue.Substring(3), true, ref theDevice, ref gaErrorCount);
+											SetAssociation(ref oKomObject, oGroupAddressListExport, oCoInstRefExport.Connections.First.Send.First.Attributes.GroupAddressRefId.StringValue.Substring(3), true, ref theDevice, ref gaErrorCount);
 											for(int gaCount = 0; gaCount < oCoInstRefExport.Connections.First._listReceiveType.Count; gaCount++)
 											{
-												SetAssociation(ref oKomObject, oGroupAddressListExport, ((XmlAttribBase) oCoInstRefExport.Connections.First.Receive[gaCount].Attributes.GroupAddressRefId).StringValue.Substring(3), false, ref theDevice, ref gaErrorCount);
+												SetAssociation(ref oKomObject, oGroupAddressListExport, oCoInstRefExport.Connections.First.Receive[gaCount].Attributes.GroupAddressRefId.StringValue.Substring(3), false, ref theDevice, ref gaErrorCount);
 											}
 										}
 									}
@@ -947,8 +946,8 @@ namespace XmlLib
 
 		public void SetCommunicationObjectValues(ArrayList alVisibleCOs, IDevice theDevice)
 		{
-			string sMethodName = "SetCommunicationObjectValues: visible objects count = " + alVisibleCOs.Count;
-			HelperLogging.LogInfoString(sMethodName);
+			string sLogMessage = "SetCommunicationObjectValues: visible objects count = " + alVisibleCOs.Count;
+			HelperLogging.LogInfoString(sLogMessage);
 			bool bErrorThrow = false;
 			Hashtable htAllParams = new Hashtable();
 			Hashtable htAllCOs = new Hashtable();
@@ -1015,11 +1014,11 @@ namespace XmlLib
 								if (htAllCOs.ContainsKey(key))
 								{
 									IDeviceCommunicationObject oKomObject = (IDeviceCommunicationObject) htAllCOs[key];
-									if (oCommObj.TransmitFlag.ToString().Length > 0) {oKomObject.TransmissionEnabled = oCommObj.TransmitFlag == "Enabled";}
+									if (oCommObj.TransmitFlag.Length > 0) {oKomObject.TransmissionEnabled = oCommObj.TransmitFlag == "Enabled";}
 									if (oCommObj.WriteFlag.Length > 0) {oKomObject.WriteEnabled = oCommObj.WriteFlag == "Enabled";}
-									if (oCommObj.ReadFlag.ToString().Length > 0) {oKomObject.ReadEnabled = oCommObj.ReadFlag == "Enabled";}
-									if (oCommObj.CommunicationFlag.ToString().Length > 0) {oKomObject.CommunicationEnabled = oCommObj.CommunicationFlag == "Enabled";}
-									if (oCommObj.UpdateFlag.ToString().Length > 0) {oKomObject.UpdateEnabled = oCommObj.UpdateFlag == "Enabled";}
+									if (oCommObj.ReadFlag.Length > 0) {oKomObject.ReadEnabled = oCommObj.ReadFlag == "Enabled";}
+									if (oCommObj.CommunicationFlag.Length > 0) {oKomObject.CommunicationEnabled = oCommObj.CommunicationFlag == "Enabled";}
+									if (oCommObj.UpdateFlag.Length > 0) {oKomObject.UpdateEnabled = oCommObj.UpdateFlag == "Enabled";}
 									// Names are cut to at most 50 characters.
 									oKomObject.Name = oCommObj.Text.Substring(0, (oCommObj.Text.Length < 50) ? oCommObj.Text.Length : 50);
 								}

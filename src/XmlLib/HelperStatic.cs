@@ -133,8 +133,7 @@ namespace XmlLib
         }
         public static string GetWindowLocation(Form oForm)
         {
-            var s = "" + oForm.Location.X + " " + oForm.Location.Y;
-            return s;
+            return "" + oForm.Location.X + " " + oForm.Location.Y;
         }
         /// <summary>
         /// Needs at least two words and ignores any extra; a non-numeric word throws to the caller.
@@ -150,8 +149,7 @@ namespace XmlLib
         }
         public static string GetWindowSize(Form oForm)
         {
-            var s = "" + oForm.Size.Width + " " + oForm.Size.Height;
-            return s;
+            return "" + oForm.Size.Width + " " + oForm.Size.Height;
         }
         /// <summary>
         /// Same format as GetWindowSize, e.g. "640 480"; a bad number throws to the caller.
@@ -177,8 +175,7 @@ namespace XmlLib
             if (oSiemens == null)
             {
                 // CreateSubKey returns a writable key even when bWritable is false.
-                RegistryKey key = Registry.CurrentUser.CreateSubKey(sRegKey);
-                return key;
+                return Registry.CurrentUser.CreateSubKey(sRegKey);
             }
 
             return oSiemens;

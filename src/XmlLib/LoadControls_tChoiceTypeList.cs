@@ -287,7 +287,7 @@ namespace XmlLib
   {
    get
    {
-    return (CustomElementBase)((ElementListBase)_list)[i];
+    return (CustomElementBase)_list[i];
    }
   }
   /// <summary>

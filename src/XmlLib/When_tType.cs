@@ -41,7 +41,7 @@ namespace XmlLib {
 		/// </summary>
 		public When_tTypeAttributeList Attributes
 		{
-			get{ return (When_tTypeAttributeList)(object)_attributeList;}
+			get{ return (When_tTypeAttributeList)_attributeList;}
 			set	{ _attributeList = value; }
 		}
 		#endregion

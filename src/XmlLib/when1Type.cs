@@ -78,7 +78,7 @@ namespace XmlLib {
 		/// </summary>
 		public when1TypeAttributeList Attributes
 		{
-			get{ return (when1TypeAttributeList)(object)_attributeList;}
+			get{ return (when1TypeAttributeList)_attributeList;}
 			set	{ _attributeList = value; }
 		}
 		#endregion

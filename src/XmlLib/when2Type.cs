@@ -77,7 +77,7 @@ namespace XmlLib {
 		/// </summary>
 		public when2TypeAttributeList Attributes
 		{
-			get{ return (when2TypeAttributeList)(object)_attributeList;}
+			get{ return (when2TypeAttributeList)_attributeList;}
 			set	{ _attributeList = value; }
 		}
 		#endregion

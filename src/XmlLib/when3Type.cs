@@ -76,7 +76,7 @@ namespace XmlLib {
 		/// </summary>
 		public when3TypeAttributeList Attributes
 		{
-			get{ return (when3TypeAttributeList)(object)_attributeList;}
+			get{ return (when3TypeAttributeList)_attributeList;}
 			set	{ _attributeList = value; }
 		}
 		#endregion

@@ -76,7 +76,7 @@ namespace XmlLib {
 		/// </summary>
 		public when4TypeAttributeList Attributes
 		{
-			get{ return (when4TypeAttributeList)(object)_attributeList;}
+			get{ return (when4TypeAttributeList)_attributeList;}
 			set	{ _attributeList = value; }
 		}
 		#endregion

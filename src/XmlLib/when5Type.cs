@@ -76,7 +76,7 @@ namespace XmlLib {
 		/// </summary>
 		public when5TypeAttributeList Attributes
 		{
-			get{ return (when5TypeAttributeList)(object)_attributeList;}
+			get{ return (when5TypeAttributeList)_attributeList;}
 			set	{ _attributeList = value; }
 		}
 		#endregion

@@ -75,7 +75,7 @@ namespace XmlLib {
 		/// </summary>
 		public whenTypeAttributeList Attributes
 		{
-			get{ return (whenTypeAttributeList)(object)_attributeList;}
+			get{ return (whenTypeAttributeList)_attributeList;}
 			set	{ _attributeList = value; }
 		}
 		#endregion
