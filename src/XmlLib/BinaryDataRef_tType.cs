@@ -23,7 +23,7 @@ namespace XmlLib
             _attributeList = new BinaryDataRef_tTypeAttributeList();
 
             // sequence (order) follows the schema sequence
-            _listData1Type = new Data1TypeList(_sListData1Type, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listData1Type 
+            _listData1Type = new Data1TypeList(_sListData1Type, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listData1Type 
 
             //within here you should add the new element-type(s) to the _alElementList by call addchild e.g.: addchild (_listData1Type);
             _alElementList = new ArrayList(1);
@@ -47,7 +47,7 @@ namespace XmlLib
             _value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "complexType"); 
 
             // sequence (order) follows the schema sequence
-            _listData1Type = new Data1TypeList(_sListData1Type, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listData1Type 
+            _listData1Type = new Data1TypeList(_sListData1Type, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listData1Type 
 
             //within here you should add the new element-type(s) to the _alElementList by call addchild e.g.: addchild (_listData1Type);
             _alElementList = new ArrayList(1);

@@ -6,7 +6,7 @@ namespace XmlLib
 	public class BinaryDataRef_tTypeAttributeList : AttributeList
 	{
 		//the id of each attribute  and set the default value and usage (optional, required,...)
-		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.required, "IDREF");
+		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
 
 		/// <summary>
 		/// ctor of BinaryDataRef_tTypeAttributeList

@@ -22,7 +22,7 @@ namespace XmlLib
             _attributeList = new ChannelChoose_tTypeAttributeList();
 
             // sequence (order) follows the schema sequence
-            _listwhen5Type = new when5TypeList(_sListwhen5Type, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listwhen5Type 
+            _listwhen5Type = new when5TypeList(_sListwhen5Type, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listwhen5Type 
 
             //within here you should add the new element-type(s) to the _alElementList by call addchild e.g.: addchild (_listwhen5Type);
             _alElementList = new ArrayList(1);
@@ -45,7 +45,7 @@ namespace XmlLib
             _value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "complexType"); 
 
             // sequence (order) follows the schema sequence
-            _listwhen5Type = new when5TypeList(_sListwhen5Type, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listwhen5Type 
+            _listwhen5Type = new when5TypeList(_sListwhen5Type, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listwhen5Type 
 
             //within here you should add the new element-type(s) to the _alElementList by call addchild e.g.: addchild (_listwhen5Type);
             _alElementList = new ArrayList(1);

@@ -6,12 +6,12 @@ namespace XmlLib
 	public class ChannelChoose_tTypeAttributeList : AttributeList
 	{
 		//the id of each attribute  and set the default value and usage (optional, required,...)
-		private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.required, "IDREF");
+		private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.Required, "IDREF");
 		/// <summary>
 		/// Uses default usage with the value "false", so if the attribute is left out it is read as
 		/// false.
 		/// </summary>
-		private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.@default,"xs:boolean");
+		private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.Default,"xs:boolean");
 
 		/// <summary>
 		/// ctor of ChannelChoose_tTypeAttributeList

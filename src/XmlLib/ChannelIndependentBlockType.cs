@@ -31,11 +31,11 @@ namespace XmlLib
         public ChannelIndependentBlockType() : base("ChannelIndependentBlockType", ClassNameEnumeration.ChannelIndependentBlockType)
         {
             // sequence (order) follows the schema sequence
-            _listDescriptionType = new DescriptionTypeList(_sListDescriptionType, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listDescriptionType 
+            _listDescriptionType = new DescriptionTypeList(_sListDescriptionType, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listDescriptionType 
             // The lists are created in schema order. Description comes first, so it precedes the
             // blocks in the document.
-            _listParameterBlock4Type = new ParameterBlock4TypeList(_sListParameterBlock4Type, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listParameterBlock4Type 
-            _listchoose8Type = new ParameterBlockChoose_tTypeList(_sListchoose8Type, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listchoose8Type 
+            _listParameterBlock4Type = new ParameterBlock4TypeList(_sListParameterBlock4Type, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listParameterBlock4Type 
+            _listchoose8Type = new ParameterBlockChoose_tTypeList(_sListchoose8Type, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listchoose8Type 
 
             //within here you should add the new element-type(s) to the _alElementList by call addchild e.g.: addchild (_listDescriptionType);
             _alElementList = new ArrayList(3);
@@ -60,9 +60,9 @@ namespace XmlLib
             _value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, ""); 
 
             // sequence (order) follows the schema sequence
-            _listDescriptionType = new DescriptionTypeList(_sListDescriptionType, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listDescriptionType 
-            _listParameterBlock4Type = new ParameterBlock4TypeList(_sListParameterBlock4Type, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listParameterBlock4Type 
-            _listchoose8Type = new ParameterBlockChoose_tTypeList(_sListchoose8Type, "", XmlElementUsage.optional, this); // initialize the elements in child classes, e.g.: _listchoose8Type 
+            _listDescriptionType = new DescriptionTypeList(_sListDescriptionType, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listDescriptionType 
+            _listParameterBlock4Type = new ParameterBlock4TypeList(_sListParameterBlock4Type, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listParameterBlock4Type 
+            _listchoose8Type = new ParameterBlockChoose_tTypeList(_sListchoose8Type, "", XmlElementUsage.Optional, this); // initialize the elements in child classes, e.g.: _listchoose8Type 
 
             //within here you should add the new element-type(s) to the _alElementList by call addchild e.g.: addchild (_listDescriptionType);
             _alElementList = new ArrayList(3);

@@ -21,9 +21,9 @@ namespace XmlLib
 		/// </summary>
 		public Channel_tChoiceTypeList(ElementBase parent) : base(parent)
 		{
-			_listComObjectParameterBlock_tTypeInfo = new ListElementInfos("ParameterBlock", typeof(ComObjectParameterBlock_tType), "", XmlElementUsage.optional);
-			_listComObjectRefRef_tTypeInfo = new ListElementInfos("ComObjectRefRef", typeof(ComObjectRefRef_tType), "", XmlElementUsage.optional);
-			_listComObjectChoose_tTypeInfo = new ListElementInfos("choose", typeof(ComObjectChoose_tType), "", XmlElementUsage.optional);
+			_listComObjectParameterBlock_tTypeInfo = new ListElementInfos("ParameterBlock", typeof(ComObjectParameterBlock_tType), "", XmlElementUsage.Optional);
+			_listComObjectRefRef_tTypeInfo = new ListElementInfos("ComObjectRefRef", typeof(ComObjectRefRef_tType), "", XmlElementUsage.Optional);
+			_listComObjectChoose_tTypeInfo = new ListElementInfos("choose", typeof(ComObjectChoose_tType), "", XmlElementUsage.Optional);
 
 			// put all _listXXXTypeInfos in the list of available objects
 			base.AddElementInfo(_listComObjectParameterBlock_tTypeInfo);

@@ -6,20 +6,20 @@ namespace XmlLib
 	public class Channel_tTypeAttributeList : AttributeList
 	{
 		//the id of each attribute  and set the default value and usage (optional, required,...)
-		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.required, "ID");
+		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
 		/// <summary>
 		/// Only Id and Number are required. Name, Text, TextPrefixUntranslatable and Description
 		/// are optional, all with empty defaults.
 		/// </summary>
-		private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.optional, "xs:string");
-		private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.optional, "LanguageDependentString_t");
-		private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.optional, "xs:string");
+		private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Optional, "LanguageDependentString_t");
+		private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
 		/// Number is an unsigned int, so negative values fall outside its type. Like Id, it must be
 		/// set, since its default is empty.
 		/// </summary>
-		private XmlAttribUnsignedInt _attrNumber = new XmlAttribUnsignedInt("Number", "", XmlElementUsage.required, "xs:unsignedInt");
-		private XmlAttribString _attrDescription = new XmlAttribString("Description", "", XmlElementUsage.optional, "Description_t");
+		private XmlAttribUnsignedInt _attrNumber = new XmlAttribUnsignedInt("Number", "", XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribString _attrDescription = new XmlAttribString("Description", "", XmlElementUsage.Optional, "Description_t");
 
 		/// <summary>
 		/// ctor of Channel_tTypeAttributeList

@@ -6,11 +6,11 @@ namespace XmlLib
 	public class Choose_tTypeAttributeList : AttributeList
 	{
 		//the id of each attribute  and set the default value and usage (optional, required,...)
-		private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.required, "IDREF");
+		private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.Required, "IDREF");
 		/// <summary>
 		/// When SearchForActiveReferenceValue is absent, it is read as its default, "false".
 		/// </summary>
-		private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.@default, "xs:boolean");
+		private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.Default, "xs:boolean");
 
 		/// <summary>
 		/// ctor of Choose_tTypeAttributeList

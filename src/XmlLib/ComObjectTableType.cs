@@ -18,7 +18,7 @@ namespace XmlLib
 			_attributeList = new ComObjectTableTypeAttributeList();
 
 			_listComObjectType = 
-				new ComObjectTypeList(_sListComObjectType,"",XmlElementUsage.kuptNullifiable, this);
+				new ComObjectTypeList(_sListComObjectType,"",XmlElementUsage.Optional, this);
 
 			// Child lists are found through _alElementList, so a list that is not added here is
 			// not reached through it.
@@ -38,7 +38,7 @@ namespace XmlLib
 				elementInfos.XmlElementUsage, "");
 
 			_listComObjectType = 
-				new ComObjectTypeList(_sListComObjectType,"",XmlElementUsage.kuptNullifiable, this);
+				new ComObjectTypeList(_sListComObjectType,"",XmlElementUsage.Optional, this);
 
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listComObjectType);

@@ -11,9 +11,9 @@ namespace XmlLib
 		/// This holds an IDREF, so it must name an ID declared elsewhere in the document.
 		/// </summary>
 		private XmlAttribRefId _attrCodeSegment = 
-			new XmlAttribRefId("CodeSegment","",XmlElementUsage.kuptNullifiable, "IDREF");
+			new XmlAttribRefId("CodeSegment","",XmlElementUsage.Optional, "IDREF");
 		private XmlAttribString _attrOffset = 
-			new XmlAttribString("Offset","",XmlElementUsage.kuptNullifiable, "HexDecValue_t");
+			new XmlAttribString("Offset","",XmlElementUsage.Optional, "HexDecValue_t");
 		
 		public ComObjectTableTypeAttributeList() 
 		{

@@ -12,41 +12,41 @@ namespace XmlLib
 		/// nullifiable.
 		/// </summary>
 		private XmlAttribId _attrId = 
-			new XmlAttribId("Id","",XmlElementUsage.kuptNecessaryAttribute, "ID");
+			new XmlAttribId("Id","",XmlElementUsage.Required, "ID");
 		private XmlAttribString _attrNumber = 
-			new XmlAttribString("Number","",XmlElementUsage.kuptNecessaryAttribute, "HexDecValue_t");
+			new XmlAttribString("Number","",XmlElementUsage.Required, "HexDecValue_t");
 		private XmlAttribComObjectSize_tEnum _attrSize = 
-			new XmlAttribComObjectSize_tEnum("Size","",XmlElementUsage.kuptNecessaryAttribute, "ComObjectSize_t");
+			new XmlAttribComObjectSize_tEnum("Size","",XmlElementUsage.Required, "ComObjectSize_t");
 		private XmlAttribString _attrText = 
-			new XmlAttribString("Text","",XmlElementUsage.kuptNecessaryAttribute, "LanguageDependentString_t");
+			new XmlAttribString("Text","",XmlElementUsage.Required, "LanguageDependentString_t");
 		private XmlAttribString _attrTextPrefixUntranslatable = 
-			new XmlAttribString("TextPrefixUntranslatable","",XmlElementUsage.kuptNullifiable, "xs:string");
+			new XmlAttribString("TextPrefixUntranslatable","",XmlElementUsage.Optional, "xs:string");
 		private XmlAttribString _attrFunctionText = 
-			new XmlAttribString("FunctionText","",XmlElementUsage.kuptNullifiable, "LanguageDependentString_t");
+			new XmlAttribString("FunctionText","",XmlElementUsage.Optional, "LanguageDependentString_t");
 		private XmlAttribString _attrFunctionTextPrefixUntranslatable = 
-			new XmlAttribString("FunctionTextPrefixUntranslatable","",XmlElementUsage.kuptNullifiable, "xs:string");
+			new XmlAttribString("FunctionTextPrefixUntranslatable","",XmlElementUsage.Optional, "xs:string");
 		/// <summary>
 		/// All six flags are optional and default to "Disabled".
 		/// </summary>
 		private XmlAttribEnable_tEnum _attrReadFlag = 
-			new XmlAttribEnable_tEnum("ReadFlag","Disabled",XmlElementUsage.kuptOptionalAttribute, "Enable_t");
+			new XmlAttribEnable_tEnum("ReadFlag","Disabled",XmlElementUsage.Optional, "Enable_t");
 		private XmlAttribEnable_tEnum _attrWriteFlag = 
-			new XmlAttribEnable_tEnum("WriteFlag","Disabled",XmlElementUsage.kuptOptionalAttribute, "Enable_t");
+			new XmlAttribEnable_tEnum("WriteFlag","Disabled",XmlElementUsage.Optional, "Enable_t");
 		private XmlAttribEnable_tEnum _attrCommunicationFlag = 
-			new XmlAttribEnable_tEnum("CommunicationFlag","Disabled",XmlElementUsage.kuptOptionalAttribute, "Enable_t");
+			new XmlAttribEnable_tEnum("CommunicationFlag","Disabled",XmlElementUsage.Optional, "Enable_t");
 		private XmlAttribEnable_tEnum _attrTransmitFlag = 
-			new XmlAttribEnable_tEnum("TransmitFlag","Disabled",XmlElementUsage.kuptOptionalAttribute, "Enable_t");
+			new XmlAttribEnable_tEnum("TransmitFlag","Disabled",XmlElementUsage.Optional, "Enable_t");
 		private XmlAttribEnable_tEnum _attrUpdateFlag = 
-			new XmlAttribEnable_tEnum("UpdateFlag","Disabled",XmlElementUsage.kuptOptionalAttribute, "Enable_t");
+			new XmlAttribEnable_tEnum("UpdateFlag","Disabled",XmlElementUsage.Optional, "Enable_t");
 		private XmlAttribEnable_tEnum _attrReadOnInitFlag = 
-			new XmlAttribEnable_tEnum("ReadOnInitFlag","Disabled",XmlElementUsage.kuptOptionalAttribute, "Enable_t");
+			new XmlAttribEnable_tEnum("ReadOnInitFlag","Disabled",XmlElementUsage.Optional, "Enable_t");
 		/// <summary>
 		/// Name passes an empty schema type string, unlike the other attributes.
 		/// </summary>
 		private XmlAttribString _attrName = 
-			new XmlAttribString("Name","",XmlElementUsage.kuptNullifiable, "");
+			new XmlAttribString("Name","",XmlElementUsage.Optional, "");
 		private XmlAttribString _attrDescription = 
-			new XmlAttribString("Description","",XmlElementUsage.kuptNullifiable, "Description_t");
+			new XmlAttribString("Description","",XmlElementUsage.Optional, "Description_t");
 
 		
 	

@@ -219,14 +219,14 @@ namespace XmlLib
     public class ParameterBlock4TypeAttributeList : AttributeList
     {
         /// <summary>
-        /// Id and Text are marked xcquired. Name and TextPrefixUntranslatable are marked
-        /// repeatable. Access is optional and defaults to "read/write".
+        /// Id and Text are marked Required. Name and TextPrefixUntranslatable are marked
+        /// Optional. Access is optional and defaults to "read/write".
         /// </summary>
-        private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.xcquired, "ID");
-        private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.repeatable, "xs:string");
-        private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.xcquired, "LanguageDependentString_t");
-        private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.repeatable, "xs:string");
-        private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.optional, "Access_t");
+        private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+        private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.Optional, "xs:string");
+        private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Required, "LanguageDependentString_t");
+        private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.Optional, "xs:string");
+        private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.Optional, "Access_t");
 
        
         public ParameterBlock4TypeAttributeList()
@@ -395,13 +395,13 @@ namespace XmlLib
     }
 
     /// <summary>
-    /// Attributes of a choose element on parameter blocks. ParamRefId is an IDREF marked xcquired.
+    /// Attributes of a choose element on parameter blocks. ParamRefId is an IDREF marked Required.
     /// SearchForActiveReferenceValue is an optional boolean held as the text "false" by default.
     /// </summary>
     public class ParameterBlockChoose_tTypeAttributeList : AttributeList
     {
-        private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.xcquired, "IDREF");
-        private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.optional, "xs:boolean");
+        private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.Required, "IDREF");
+        private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.Optional, "xs:boolean");
 
 
         public ParameterBlockChoose_tTypeAttributeList()
@@ -449,9 +449,9 @@ namespace XmlLib
 
             #region Create list for non custom derived sub elements
 
-            // Branches get an empty default and are marked repeatable, so a choose element may
+            // Branches get an empty default and are marked Optional, so a choose element may
             // hold any number of "when" children, including none.
-            _listwhen4Type = new when4TypeList(_sListwhen4Type, "", XmlElementUsage.repeatable, this);
+            _listwhen4Type = new when4TypeList(_sListwhen4Type, "", XmlElementUsage.Optional, this);
 
             _alElementList = new ArrayList(1);
             _alElementList.Add(_listwhen4Type);
@@ -473,7 +473,7 @@ namespace XmlLib
 
             #region Create list for non custom derived sub elements
 
-            _listwhen4Type = new when4TypeList(_sListwhen4Type, "", XmlElementUsage.repeatable, this);
+            _listwhen4Type = new when4TypeList(_sListwhen4Type, "", XmlElementUsage.Optional, this);
 
             _alElementList = new ArrayList(1);
             _alElementList.Add(_listwhen4Type);
@@ -556,15 +556,15 @@ namespace XmlLib
     /// </summary>
     public class ParameterBlockComObjectChoose_tTypeAttributeList : AttributeList
     {
-        private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.xcquired, "ID");
-        private XmlAttribRefId _attrParamRef = new XmlAttribRefId("ParamRef", "", XmlElementUsage.xcquired, "IDREF");
-        private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.optional, "xs:boolean");
+        private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+        private XmlAttribRefId _attrParamRef = new XmlAttribRefId("ParamRef", "", XmlElementUsage.Required, "IDREF");
+        private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.Optional, "xs:boolean");
 
         
         public ParameterBlockComObjectChoose_tTypeAttributeList()
         {
             // The order here is Id, ParamRef, SearchForActiveReferenceValue. Both Id and ParamRef
-            // are marked xcquired.
+            // are marked Required.
             _alAttributes = new ArrayList(3);
             _alAttributes.Add(_attrId);
             _alAttributes.Add(_attrParamRef);
@@ -609,7 +609,7 @@ namespace XmlLib
             #region Create list for non custom derived sub elements
 
             // This is a repeatable list of "when" children with an empty default.
-            _listwhen1Type = new when1TypeList(_sListwhen1Type, "", XmlElementUsage.repeatable, this);
+            _listwhen1Type = new when1TypeList(_sListwhen1Type, "", XmlElementUsage.Optional, this);
 
             _alElementList = new ArrayList(1);
             _alElementList.Add(_listwhen1Type);
@@ -630,7 +630,7 @@ namespace XmlLib
 
             #region Create list for non custom derived sub elements
 
-            _listwhen1Type = new when1TypeList(_sListwhen1Type, "", XmlElementUsage.repeatable, this);
+            _listwhen1Type = new when1TypeList(_sListwhen1Type, "", XmlElementUsage.Optional, this);
 
             _alElementList = new ArrayList(1);
             _alElementList.Add(_listwhen1Type);
@@ -702,16 +702,16 @@ namespace XmlLib
     }
 
     /// <summary>
-    /// Attributes of a block rename. Id, RefId and Text are marked xcquired. Name and
-    /// TextPrefixUntranslatable are marked repeatable.
+    /// Attributes of a block rename. Id, RefId and Text are marked Required. Name and
+    /// TextPrefixUntranslatable are marked Optional.
     /// </summary>
     public class ParameterBlockRename_tTypeAttributeList : AttributeList
     {
-        private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.xcquired, "ID");
-        private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.xcquired, "IDREF");
-        private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.repeatable, "xs:string");
-        private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.xcquired, "LanguageDependentString_t");
-        private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.repeatable, "xs:string");
+        private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+        private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
+        private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.Optional, "xs:string");
+        private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Required, "LanguageDependentString_t");
+        private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.Optional, "xs:string");
 
         
         public ParameterBlockRename_tTypeAttributeList()
@@ -1053,13 +1053,13 @@ namespace XmlLib
     }
 
     /// <summary>
-    /// Attributes of a parameter choose element. ParamRefId is an IDREF marked xcquired.
+    /// Attributes of a parameter choose element. ParamRefId is an IDREF marked Required.
     /// SearchForActiveReferenceValue defaults to the text "false".
     /// </summary>
     public class ParameterChoose_tTypeAttributeList : AttributeList
     {
-        private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.xcquired, "IDREF");
-        private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.optional, "xs:boolean");
+        private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.Required, "IDREF");
+        private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.Optional, "xs:boolean");
 
 
         public ParameterChoose_tTypeAttributeList()
@@ -1102,7 +1102,7 @@ namespace XmlLib
             #region Create list for non custom derived sub elements
 
             // This is a repeatable list of "when" children with an empty default.
-            _listwhen2Type = new when2TypeList(_sListwhen2Type, "", XmlElementUsage.repeatable, this);
+            _listwhen2Type = new when2TypeList(_sListwhen2Type, "", XmlElementUsage.Optional, this);
 
             _alElementList = new ArrayList(1);
             _alElementList.Add(_listwhen2Type);
@@ -1122,7 +1122,7 @@ namespace XmlLib
 
             #region Create list for non custom derived sub elements
 
-            _listwhen2Type = new when2TypeList(_sListwhen2Type, "", XmlElementUsage.repeatable, this);
+            _listwhen2Type = new when2TypeList(_sListwhen2Type, "", XmlElementUsage.Optional, this);
 
             _alElementList = new ArrayList(1);
             _alElementList.Add(_listwhen2Type);
@@ -1195,13 +1195,13 @@ namespace XmlLib
     }
 
     /// <summary>
-    /// Attributes of a parameter instance reference. Here Id is marked repeatable and only RefId is
-    /// marked xcquired.
+    /// Attributes of a parameter instance reference. Here Id is marked Optional and only RefId is
+    /// marked Required.
     /// </summary>
     public class ParameterInstanceRef_tTypeAttributeList : AttributeList
     {
-        private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.repeatable, "ID");
-        private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.xcquired, "IDREF");
+        private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Optional, "ID");
+        private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
 
         
         public ParameterInstanceRef_tTypeAttributeList()
@@ -1246,9 +1246,9 @@ namespace XmlLib
 
             #region Create list for non custom derived sub elements
 
-            // The value list is marked repeatable and has an empty default, so zero or more
+            // The value list is marked Optional and has an empty default, so zero or more
             // "Value" children are allowed.
-            _listValueType = new ValueTypeList(_sListValueType, "", XmlElementUsage.repeatable, this);
+            _listValueType = new ValueTypeList(_sListValueType, "", XmlElementUsage.Optional, this);
 
             _alElementList = new ArrayList(1);
             _alElementList.Add(_listValueType);
@@ -1269,7 +1269,7 @@ namespace XmlLib
 
             #region Create list for non custom derived sub elements
 
-            _listValueType = new ValueTypeList(_sListValueType, "", XmlElementUsage.repeatable, this);
+            _listValueType = new ValueTypeList(_sListValueType, "", XmlElementUsage.Optional, this);
 
             _alElementList = new ArrayList(1);
             _alElementList.Add(_listValueType);

@@ -11,7 +11,7 @@ namespace XmlLib
 		/// Declared as a plain string, not as an IDREF attribute.
 		/// </summary>
 		private XmlAttribString _attrGroupAddressRefId = 
-			new XmlAttribString("GroupAddressRefId","",XmlElementUsage.kuptNullifiable, "");
+			new XmlAttribString("GroupAddressRefId","",XmlElementUsage.Optional, "");
 
 		
 	

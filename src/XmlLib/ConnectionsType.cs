@@ -20,9 +20,9 @@ namespace XmlLib
 		{
 
 			_listSendType = 
-				new Connection_tTypeList(_sListSendType,"",XmlElementUsage.kuptNullifiable, this);
+				new Connection_tTypeList(_sListSendType,"",XmlElementUsage.Optional, this);
 			_listReceiveType = 
-				new Connection_tTypeList(_sListReceiveType,"",XmlElementUsage.kuptNullifiable, this);
+				new Connection_tTypeList(_sListReceiveType,"",XmlElementUsage.Optional, this);
 
 			// Send is added before Receive, which sets the order in which the child lists are
 			// enumerated.
@@ -43,9 +43,9 @@ namespace XmlLib
 				elementInfos.XmlElementUsage, "");
 
 			_listSendType = 
-				new Connection_tTypeList(_sListSendType,"",XmlElementUsage.kuptNullifiable, this);
+				new Connection_tTypeList(_sListSendType,"",XmlElementUsage.Optional, this);
 			_listReceiveType = 
-				new Connection_tTypeList(_sListReceiveType,"",XmlElementUsage.kuptNullifiable, this);
+				new Connection_tTypeList(_sListReceiveType,"",XmlElementUsage.Optional, this);
 
 			_alElementList = new ArrayList(2);
 			_alElementList.Add(_listSendType);

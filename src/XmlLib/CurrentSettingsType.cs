@@ -26,11 +26,11 @@ namespace XmlLib
 			_attributeList = new CurrentSettingsTypeAttributeList();
 
 			_listParameterInstanceRefs1Type = 
-				new ParameterInstanceRefs1TypeList(_sListParameterInstanceRefs1Type,"",XmlElementUsage.kuptNullifiable, this);
+				new ParameterInstanceRefs1TypeList(_sListParameterInstanceRefs1Type,"",XmlElementUsage.Optional, this);
 			_listComObjectInstanceRefs1Type = 
-				new ComObjectInstanceRefs1TypeList(_sListComObjectInstanceRefs1Type,"",XmlElementUsage.kuptNullifiable, this);
+				new ComObjectInstanceRefs1TypeList(_sListComObjectInstanceRefs1Type,"",XmlElementUsage.Optional, this);
 			_listMemoryImageType = 
-				new MemoryImageTypeList(_sListMemoryImageType,"",XmlElementUsage.kuptNullifiable, this);
+				new MemoryImageTypeList(_sListMemoryImageType,"",XmlElementUsage.Optional, this);
 
 			// Capacity 3 matches the three lists. Their order sets the order in which child lists
 			// are enumerated.
@@ -51,11 +51,11 @@ namespace XmlLib
 				elementInfos.XmlElementUsage, "");
 
 			_listParameterInstanceRefs1Type = 
-				new ParameterInstanceRefs1TypeList(_sListParameterInstanceRefs1Type,"",XmlElementUsage.kuptNullifiable, this);
+				new ParameterInstanceRefs1TypeList(_sListParameterInstanceRefs1Type,"",XmlElementUsage.Optional, this);
 			_listComObjectInstanceRefs1Type = 
-				new ComObjectInstanceRefs1TypeList(_sListComObjectInstanceRefs1Type,"",XmlElementUsage.kuptNullifiable, this);
+				new ComObjectInstanceRefs1TypeList(_sListComObjectInstanceRefs1Type,"",XmlElementUsage.Optional, this);
 			_listMemoryImageType = 
-				new MemoryImageTypeList(_sListMemoryImageType,"",XmlElementUsage.kuptNullifiable, this);
+				new MemoryImageTypeList(_sListMemoryImageType,"",XmlElementUsage.Optional, this);
 
 			_alElementList = new ArrayList(3);
 			_alElementList.Add(_listParameterInstanceRefs1Type);

@@ -11,16 +11,16 @@ namespace XmlLib
 		/// Id and LastModified are necessary attributes. Name and Description are nullifiable.
 		/// </summary>
 		private XmlAttribId _attrId = 
-			new XmlAttribId("Id","",XmlElementUsage.kuptNecessaryAttribute, "ID");
+			new XmlAttribId("Id","",XmlElementUsage.Required, "ID");
 		private XmlAttribString _attrName = 
-			new XmlAttribString("Name","",XmlElementUsage.kuptNullifiable, "xs:string");
+			new XmlAttribString("Name","",XmlElementUsage.Optional, "xs:string");
 		/// <summary>
 		/// This holds a date and time with the xs:dateTime schema type.
 		/// </summary>
 		private XmlAttribDateTime _attrLastModified = 
-			new XmlAttribDateTime("LastModified","",XmlElementUsage.kuptNecessaryAttribute, "xs:dateTime");
+			new XmlAttribDateTime("LastModified","",XmlElementUsage.Required, "xs:dateTime");
 		private XmlAttribString _attrDescription = 
-			new XmlAttribString("Description","",XmlElementUsage.kuptNullifiable, "Description_t");
+			new XmlAttribString("Description","",XmlElementUsage.Optional, "Description_t");
 
 	
 		public CurrentSettingsTypeAttributeList() 

@@ -17,7 +17,7 @@ namespace XmlLib
 			_attributeList = new Data2TypeAttributeList();
 		
 			_listTranslationType = 
-				new TranslationTypeList(_sListTranslationType,"",XmlElementUsage.kuptNullifiable, this);
+				new TranslationTypeList(_sListTranslationType,"",XmlElementUsage.Optional, this);
 
 			// The Translation list is reached only through _alElementList.
 			_alElementList = new ArrayList(1);
@@ -36,7 +36,7 @@ namespace XmlLib
 				elementInfos.XmlElementUsage, "");
 
 			_listTranslationType = 
-				new TranslationTypeList(_sListTranslationType,"",XmlElementUsage.kuptNullifiable, this);
+				new TranslationTypeList(_sListTranslationType,"",XmlElementUsage.Optional, this);
 
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listTranslationType);

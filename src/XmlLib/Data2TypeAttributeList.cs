@@ -12,9 +12,9 @@ namespace XmlLib
 		/// nullifiable.
 		/// </summary>
 		private XmlAttribRefId _attrRefId = 
-			new XmlAttribRefId("RefId","",XmlElementUsage.kuptNecessaryAttribute, "IDREF");
+			new XmlAttribRefId("RefId","",XmlElementUsage.Required, "IDREF");
 		private XmlAttribString _attrValue = 
-			new XmlAttribString("Value","",XmlElementUsage.kuptNullifiable, "xs:string");
+			new XmlAttribString("Value","",XmlElementUsage.Optional, "xs:string");
 
 	
 		public Data2TypeAttributeList() 

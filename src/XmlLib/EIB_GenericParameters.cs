@@ -217,7 +217,7 @@ namespace XmlLib
 			// Both constructors build the child list and register it in _alElementList. A
 			// ParameterInstanceRef property therefore never returns null after construction,
 			// whichever constructor ran.
-			_listParameterInstanceRef1Type = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRef1Type, "", XmlElementUsage.kOptional, this);
+			_listParameterInstanceRef1Type = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRef1Type, "", XmlElementUsage.Optional, this);
 			// Capacity 1 matches the single child list. If a child list is added, it must also be
 			// added here.
 			_alElementList = new ArrayList(1);
@@ -233,7 +233,7 @@ namespace XmlLib
 			_value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
 			// The child list is optional, starts with an empty default, and has this element as
 			// its parent.
-			_listParameterInstanceRef1Type = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRef1Type, "", XmlElementUsage.kOptional, this);
+			_listParameterInstanceRef1Type = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRef1Type, "", XmlElementUsage.Optional, this);
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listParameterInstanceRef1Type);
 		}
@@ -311,7 +311,7 @@ namespace XmlLib
 		public ParameterInstanceRefs2Type() : base("ParameterInstanceRefs2Type",ClassNameEnumeration.ParameterInstanceRefs2Type)
 		{
 			// Built in both constructors, so the list exists on every instance.
-			_listParameterInstanceRef2Type = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRef2Type, "", XmlElementUsage.kOptional, this);
+			_listParameterInstanceRef2Type = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRef2Type, "", XmlElementUsage.Optional, this);
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listParameterInstanceRef2Type);
 		}
@@ -320,7 +320,7 @@ namespace XmlLib
 		{
 			// This _value also gets an empty type name; the references are kept in the child list.
 			_value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listParameterInstanceRef2Type = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRef2Type, "", XmlElementUsage.kOptional, this);
+			_listParameterInstanceRef2Type = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRef2Type, "", XmlElementUsage.Optional, this);
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listParameterInstanceRef2Type);
 		}
@@ -398,7 +398,7 @@ namespace XmlLib
 		{
 			// Built in both constructors, so the ParameterInstanceRef property always has a list
 			// to return.
-			_listParameterInstanceRefType = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRefType, "", XmlElementUsage.kOptional, this);
+			_listParameterInstanceRefType = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRefType, "", XmlElementUsage.Optional, this);
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listParameterInstanceRefType);
 		}
@@ -407,7 +407,7 @@ namespace XmlLib
 		{
 			// This _value also gets an empty type name; the references are kept in the child list.
 			_value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listParameterInstanceRefType = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRefType, "", XmlElementUsage.kOptional, this);
+			_listParameterInstanceRefType = new ParameterInstanceRef_tTypeList(_sListParameterInstanceRefType, "", XmlElementUsage.Optional, this);
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listParameterInstanceRefType);
 		}
@@ -539,39 +539,39 @@ namespace XmlLib
 		/// Id and RefId are the only required attributes. Both start empty, so a caller has to fill
 		/// them before the element is complete.
 		/// </summary>
-		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.kRequired, "ID");
-		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.kRequired, "IDREF");
-		private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.kOptional, "xs:string");
-		private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.kOptional, "LanguageDependentString_t");
-		private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.kOptional, "xs:string");
+		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
+		private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Optional, "LanguageDependentString_t");
+		private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
-		/// Access is the only attribute with kDefault usage besides GlobalVariableReference. It
+		/// Access is the only attribute with Default usage besides GlobalVariableReference. It
 		/// starts as "read/write" instead of empty.
 		/// </summary>
-		private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.kDefault, "Access_t");
+		private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.Default, "Access_t");
 		/// <summary>
 		/// Value, FormatValue and the download-check attributes are all free strings. No type check
 		/// is made on them here.
 		/// </summary>
-		private XmlAttribString _attrValue = new XmlAttribString("Value", "", XmlElementUsage.kOptional, "Value_t");
-		private XmlAttribString _attrHiddenEnumValues = new XmlAttribString("HiddenEnumValues", "", XmlElementUsage.kOptional, "xs:string");
-		private XmlAttribString _attrRegEx = new XmlAttribString("RegEx", "", XmlElementUsage.kOptional, "xs:string");
+		private XmlAttribString _attrValue = new XmlAttribString("Value", "", XmlElementUsage.Optional, "Value_t");
+		private XmlAttribString _attrHiddenEnumValues = new XmlAttribString("HiddenEnumValues", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrRegEx = new XmlAttribString("RegEx", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
 		/// Format and ErrorMessage are given an empty type name, unlike the other string
 		/// attributes, which name "xs:string" or a schema type.
 		/// </summary>
-		private XmlAttribString _attrFormat = new XmlAttribString("Format", "", XmlElementUsage.kOptional, "");
-		private XmlAttribString _attrFormatValue = new XmlAttribString("FormatValue", "", XmlElementUsage.kOptional, "Value_t");
-		private XmlAttribString _attrFormatString = new XmlAttribString("FormatString", "", XmlElementUsage.kOptional, "xs:string");
-		private XmlAttribString _attrErrorMessage = new XmlAttribString("ErrorMessage", "", XmlElementUsage.kOptional, "");
-		private XmlAttribString _attrAfterDownloadCheckIfValueEqual = new XmlAttribString("AfterDownloadCheckIfValueEqual", "", XmlElementUsage.kOptional, "xs:string");
-		private XmlAttribString _attrAfterDownloadNewValue = new XmlAttribString("AfterDownloadNewValue", "", XmlElementUsage.kOptional, "xs:string");
-		private XmlAttribString _attrDownloadIfParameterRefId = new XmlAttribString("DownloadIfParameterRefId", "", XmlElementUsage.kOptional, "xs:string");
-		private XmlAttribString _attrCodePageParRefId = new XmlAttribString("CodePageParRefId", "", XmlElementUsage.kOptional, "xs:string");
+		private XmlAttribString _attrFormat = new XmlAttribString("Format", "", XmlElementUsage.Optional, "");
+		private XmlAttribString _attrFormatValue = new XmlAttribString("FormatValue", "", XmlElementUsage.Optional, "Value_t");
+		private XmlAttribString _attrFormatString = new XmlAttribString("FormatString", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrErrorMessage = new XmlAttribString("ErrorMessage", "", XmlElementUsage.Optional, "");
+		private XmlAttribString _attrAfterDownloadCheckIfValueEqual = new XmlAttribString("AfterDownloadCheckIfValueEqual", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrAfterDownloadNewValue = new XmlAttribString("AfterDownloadNewValue", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrDownloadIfParameterRefId = new XmlAttribString("DownloadIfParameterRefId", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrCodePageParRefId = new XmlAttribString("CodePageParRefId", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
-		/// GlobalVariableReference defaults to "No" with kDefault usage.
+		/// GlobalVariableReference defaults to "No" with Default usage.
 		/// </summary>
-		private XmlAttribGlobalVariable_tEnum _attrGlobalVariableReference = new XmlAttribGlobalVariable_tEnum("GlobalVariableReference", "No", XmlElementUsage.kDefault, "GlobalVariable_t");
+		private XmlAttribGlobalVariable_tEnum _attrGlobalVariableReference = new XmlAttribGlobalVariable_tEnum("GlobalVariableReference", "No", XmlElementUsage.Default, "GlobalVariable_t");
 
 		/// <summary>
 		/// The order of the Add calls fixes the order of the attributes in _alAttributes. The
@@ -828,8 +828,8 @@ namespace XmlLib
 			// Attributes always casts it back to ParameterRef_tTypeAttributeList.
 			_attributeList = new ParameterRef_tTypeAttributeList();
 
-			_listMinInclusive1Type = new MinMaxInclusive_tTypeList(_sListMinInclusive1Type, "", XmlElementUsage.kOptional, this);
-			_listMaxInclusive1Type = new MinMaxInclusive_tTypeList(_sListMaxInclusive1Type, "", XmlElementUsage.kOptional, this);
+			_listMinInclusive1Type = new MinMaxInclusive_tTypeList(_sListMinInclusive1Type, "", XmlElementUsage.Optional, this);
+			_listMaxInclusive1Type = new MinMaxInclusive_tTypeList(_sListMaxInclusive1Type, "", XmlElementUsage.Optional, this);
 			// Capacity 2 is for the Min list followed by the Max list. The Add order below fixes
 			// their order in _alElementList.
 			_alElementList = new ArrayList(2);
@@ -843,8 +843,8 @@ namespace XmlLib
 			// The _value type name here is "complexType", and only this constructor sets it.
 			_value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "complexType");
 
-			_listMinInclusive1Type = new MinMaxInclusive_tTypeList(_sListMinInclusive1Type, "", XmlElementUsage.kOptional, this);
-			_listMaxInclusive1Type = new MinMaxInclusive_tTypeList(_sListMaxInclusive1Type, "", XmlElementUsage.kOptional, this);
+			_listMinInclusive1Type = new MinMaxInclusive_tTypeList(_sListMinInclusive1Type, "", XmlElementUsage.Optional, this);
+			_listMaxInclusive1Type = new MinMaxInclusive_tTypeList(_sListMaxInclusive1Type, "", XmlElementUsage.Optional, this);
 			_alElementList = new ArrayList(2);
 			_alElementList.Add(_listMinInclusive1Type);
 			_alElementList.Add(_listMaxInclusive1Type);
@@ -933,7 +933,7 @@ namespace XmlLib
 		/// <summary>
 		/// RefId is the only attribute, required and empty at first.
 		/// </summary>
-		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.kRequired, "IDREF");
+		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
 
 		public ParameterRefRef_tTypeAttributeList()
 		{

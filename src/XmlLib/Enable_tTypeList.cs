@@ -46,7 +46,7 @@ namespace XmlLib
 		"Disabled"};
 
 		public XmlAttribEnable_tEnum(  string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString) :
-			base( sName,  sDefaultValue,  XmlType.eEnumeration,  tUsage,  sSchemaTypeString)
+			base( sName,  sDefaultValue,  XmlType.Enumeration,  tUsage,  sSchemaTypeString)
 		{
 			// An empty default skips conversion and leaves both fields at eEnabled.
 			if ( sDefaultValue != "")

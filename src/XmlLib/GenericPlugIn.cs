@@ -961,7 +961,7 @@ namespace XmlLib
 	/// <summary>
 	/// Attribute holding a ComObjectSize_t value as an enum and converting it to and from its
 	/// schema text, such as "2 Bytes" or "LegacyVarData". It is declared to the base as
-	/// XmlType.Enum.
+	/// XmlType.Enumeration.
 	/// </summary>
 	public class XmlAttribComObjectSize_tEnum : XmlAttribBase
 	{
@@ -1047,7 +1047,7 @@ namespace XmlLib
 		};
 
 		public XmlAttribComObjectSize_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.Enum, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Enumeration, tUsage, sSchemaTypeString)
 		{
 			// With an empty default, neither field is assigned and both keep the enum's zero value
 			// e1_Bit. ConvertDefaultValueToString then reports "1 Bit" even though no default was

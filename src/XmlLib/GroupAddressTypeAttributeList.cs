@@ -8,17 +8,17 @@ namespace XmlLib
 	/// </summary>
 	public class GroupAddressTypeAttributeList : AttributeList
 	{
-		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.eMandatory, "ID");
-		private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.eMandatory, "xs:string");
-		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.eMandatory, "xs:unsignedShort");
-		private XmlAttribString _attrComment = new XmlAttribString("Comment", "", XmlElementUsage.eOptional, "xs:string");
-		private XmlAttribString _attrDescription = new XmlAttribString("Description", "", XmlElementUsage.eOptional, "xs:string");
+		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+		private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.Required, "xs:string");
+		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.Required, "xs:unsignedShort");
+		private XmlAttribString _attrComment = new XmlAttribString("Comment", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrDescription = new XmlAttribString("Description", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
-		/// PassThrough and CentralFunction use eMDThenV with a default of "false"; the base class
+		/// PassThrough and CentralFunction use Default usage with a default of "false"; the base class
 		/// decides how that usage is treated when they are read and written.
 		/// </summary>
-		private XmlAttribBoolean _attrPassThrough = new XmlAttribBoolean("PassThrough", "false", XmlElementUsage.eMDThenV, "xs:boolean");
-		private XmlAttribBoolean _attrCentralFunction = new XmlAttribBoolean("CentralFunction", "false", XmlElementUsage.eMDThenV, "xs:boolean");
+		private XmlAttribBoolean _attrPassThrough = new XmlAttribBoolean("PassThrough", "false", XmlElementUsage.Default, "xs:boolean");
+		private XmlAttribBoolean _attrCentralFunction = new XmlAttribBoolean("CentralFunction", "false", XmlElementUsage.Default, "xs:boolean");
 
 		public GroupAddressTypeAttributeList()
 		{

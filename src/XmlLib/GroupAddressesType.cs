@@ -16,7 +16,7 @@ namespace XmlLib
 		/// </summary>
 		public GroupAddressesType() : base("GroupAddressesType", ClassNameEnumeration.GroupAddressesType)
 		{
-			_listGroupAddressType = new GroupAddressTypeList( _sListGroupAddressType, "", XmlElementUsage.eOptional, this );
+			_listGroupAddressType = new GroupAddressTypeList( _sListGroupAddressType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(1);
 			_alElementList.Add( _listGroupAddressType ); 
       }
@@ -27,7 +27,7 @@ namespace XmlLib
        // Elements built from list element infos also hold their text in a "value" attribute that
        // takes the list's default and usage.
        _value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listGroupAddressType = new GroupAddressTypeList( _sListGroupAddressType, "", XmlElementUsage.eOptional, this );
+			_listGroupAddressType = new GroupAddressTypeList( _sListGroupAddressType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(1);
 			_alElementList.Add( _listGroupAddressType ); 
 		}

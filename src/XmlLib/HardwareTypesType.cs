@@ -16,7 +16,7 @@ namespace XmlLib
 		/// </summary>
 		public HardwareTypesType() : base("HardwareTypesType", ClassNameEnumeration.HardwareTypesType)
 		{
-			_listHwTypeType = new HwTypeTypeList( _sListHwTypeType, "", XmlElementUsage.eOptional, this );
+			_listHwTypeType = new HwTypeTypeList( _sListHwTypeType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(1);
 			_alElementList.Add( _listHwTypeType ); 
       }
@@ -26,7 +26,7 @@ namespace XmlLib
 		{
        // Elements built from list element infos hold their text in a "value" attribute.
        _value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listHwTypeType = new HwTypeTypeList( _sListHwTypeType, "", XmlElementUsage.eOptional, this );
+			_listHwTypeType = new HwTypeTypeList( _sListHwTypeType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(1);
 			_alElementList.Add( _listHwTypeType ); 
 		}

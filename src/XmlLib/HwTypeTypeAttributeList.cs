@@ -7,7 +7,7 @@ namespace XmlLib
 		/// <summary>
 		/// Data is mandatory and is the only attribute of a hardware type entry.
 		/// </summary>
-		private XmlAttribString _attrData = new XmlAttribString("Data", "", XmlElementUsage.eMandatory, "xs:string");
+		private XmlAttribString _attrData = new XmlAttribString("Data", "", XmlElementUsage.Required, "xs:string");
 
 		public HwTypeTypeAttributeList()
 		{

@@ -19,8 +19,8 @@ namespace XmlLib
 		public LanguageData_tType() : base("LanguageData_tType", ClassNameEnumeration.LanguageData_tType)
 		{
 			_attributeList = new LanguageData_tTypeAttributeList();
-			_listData2Type = new Data2TypeList( _sListData2Type, "", XmlElementUsage.eOptional, this );
-			_listPlugInDataType = new PlugInDataTypeList( _sListPlugInDataType, "", XmlElementUsage.eOptional, this );
+			_listData2Type = new Data2TypeList( _sListData2Type, "", XmlElementUsage.Optional, this );
+			_listPlugInDataType = new PlugInDataTypeList( _sListPlugInDataType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(2);
 			_alElementList.Add( _listData2Type ); 
 			_alElementList.Add( _listPlugInDataType ); 
@@ -33,8 +33,8 @@ namespace XmlLib
        // Unlike the sibling types, this one passes "complexType" as the schema type string of its
        // "value" attribute.
        _value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "complexType");
-			_listData2Type = new Data2TypeList( _sListData2Type, "", XmlElementUsage.eOptional, this );
-			_listPlugInDataType = new PlugInDataTypeList( _sListPlugInDataType, "", XmlElementUsage.eOptional, this );
+			_listData2Type = new Data2TypeList( _sListData2Type, "", XmlElementUsage.Optional, this );
+			_listPlugInDataType = new PlugInDataTypeList( _sListPlugInDataType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(2);
 			_alElementList.Add( _listData2Type ); 
 			_alElementList.Add( _listPlugInDataType ); 

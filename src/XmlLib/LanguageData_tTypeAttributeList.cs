@@ -7,7 +7,7 @@ namespace XmlLib
 		/// <summary>
 		/// LanguageId is mandatory; the code keeps it as free text without checking its format.
 		/// </summary>
-		private XmlAttribString _attrLanguageId = new XmlAttribString("LanguageId", "", XmlElementUsage.eMandatory, "xs:string");
+		private XmlAttribString _attrLanguageId = new XmlAttribString("LanguageId", "", XmlElementUsage.Required, "xs:string");
 		
 		public LanguageData_tTypeAttributeList()
 		{

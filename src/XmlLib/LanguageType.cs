@@ -16,8 +16,8 @@ namespace XmlLib
 		public LanguageType() : base("LanguageType", ClassNameEnumeration.LanguageType)
 		{
 			_attributeList = new LanguageTypeAttributeList();
-			_listData2Type = new Data2TypeList( _sListData2Type, "", XmlElementUsage.eOptional, this );
-			_listPlugInDataType = new PlugInDataTypeList( _sListPlugInDataType, "", XmlElementUsage.eOptional, this );
+			_listData2Type = new Data2TypeList( _sListData2Type, "", XmlElementUsage.Optional, this );
+			_listPlugInDataType = new PlugInDataTypeList( _sListPlugInDataType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(2);
 			_alElementList.Add( _listData2Type ); 
 			_alElementList.Add( _listPlugInDataType ); 
@@ -29,8 +29,8 @@ namespace XmlLib
 			_attributeList = new LanguageTypeAttributeList();
        // Here the schema type string is empty, where LanguageData_tType passes "complexType".
        _value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listData2Type = new Data2TypeList( _sListData2Type, "", XmlElementUsage.eOptional, this );
-			_listPlugInDataType = new PlugInDataTypeList( _sListPlugInDataType, "", XmlElementUsage.eOptional, this );
+			_listData2Type = new Data2TypeList( _sListData2Type, "", XmlElementUsage.Optional, this );
+			_listPlugInDataType = new PlugInDataTypeList( _sListPlugInDataType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(2);
 			_alElementList.Add( _listData2Type ); 
 			_alElementList.Add( _listPlugInDataType ); 

@@ -7,7 +7,7 @@ namespace XmlLib
 		/// <summary>
 		/// LanguageId is mandatory and is the only attribute of a language entry.
 		/// </summary>
-		private XmlAttribString _attrLanguageId = new XmlAttribString("LanguageId", "", XmlElementUsage.eMandatory, "xs:string");
+		private XmlAttribString _attrLanguageId = new XmlAttribString("LanguageId", "", XmlElementUsage.Required, "xs:string");
 		
 		public LanguageTypeAttributeList()
 		{

@@ -15,7 +15,7 @@ namespace XmlLib
 		/// </summary>
 		public LanguagesType() : base("LanguagesType", ClassNameEnumeration.LanguagesType)
 		{
-			_listLanguageType = new LanguageTypeList( _sListLanguageType, "", XmlElementUsage.eOptional, this );
+			_listLanguageType = new LanguageTypeList( _sListLanguageType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(1);
 			_alElementList.Add( _listLanguageType ); 
       }
@@ -25,7 +25,7 @@ namespace XmlLib
 		{
        // Elements built from list element infos hold their text in a "value" attribute.
        _value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listLanguageType = new LanguageTypeList( _sListLanguageType, "", XmlElementUsage.eOptional, this );
+			_listLanguageType = new LanguageTypeList( _sListLanguageType, "", XmlElementUsage.Optional, this );
 			_alElementList = new ArrayList(1);
 			_alElementList.Add( _listLanguageType ); 
 		}

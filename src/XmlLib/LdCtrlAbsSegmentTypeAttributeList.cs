@@ -8,18 +8,18 @@ namespace XmlLib
 	/// </summary>
 	public class LdCtrlAbsSegmentTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.eMandatory, "xs:unsignedByte");
-		private XmlAttribUnsignedByte _attrSegType = new XmlAttribUnsignedByte("SegType", "", XmlElementUsage.eMandatory, "xs:unsignedByte");
-		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.eMandatory, "xs:unsignedShort");
-		private XmlAttribUnsignedShort _attrSize = new XmlAttribUnsignedShort("Size", "", XmlElementUsage.eMandatory, "xs:unsignedShort");
-		private XmlAttribUnsignedByte _attrAccess = new XmlAttribUnsignedByte("Access", "", XmlElementUsage.eMandatory, "xs:unsignedByte");
-		private XmlAttribUnsignedByte _attrMemType = new XmlAttribUnsignedByte("MemType", "", XmlElementUsage.eMandatory, "xs:unsignedByte");
-		private XmlAttribUnsignedByte _attrSegFlags = new XmlAttribUnsignedByte("SegFlags", "", XmlElementUsage.eMandatory, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrSegType = new XmlAttribUnsignedByte("SegType", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.Required, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrSize = new XmlAttribUnsignedShort("Size", "", XmlElementUsage.Required, "xs:unsignedShort");
+		private XmlAttribUnsignedByte _attrAccess = new XmlAttribUnsignedByte("Access", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrMemType = new XmlAttribUnsignedByte("MemType", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrSegFlags = new XmlAttribUnsignedByte("SegFlags", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
-		/// AppliesTo defaults to "all" under eMDThenV; that text must be a valid spelling for the
+		/// AppliesTo defaults to "all" under Default usage; that text must be a valid spelling for the
 		/// LdCtrlProcType_t enum.
 		/// </summary>
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.eMDThenV, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Default, "LdCtrlProcType_t");
 
 		public LdCtrlAbsSegmentTypeAttributeList()
 		{

@@ -6,14 +6,14 @@ namespace XmlLib
   /// </summary>
   public class LdCtrlLoadImageMemTypeAttributeList : AttributeList
   {
-    private XmlAttribLdCtrlMemAddrSpace_tEnum _attrAddrSpace = new XmlAttribLdCtrlMemAddrSpace_tEnum("AddrSpace", "Standard" , XmlElementUsage.optional, "LdCtrlMemAddrSpace_t");
+    private XmlAttribLdCtrlMemAddrSpace_tEnum _attrAddrSpace = new XmlAttribLdCtrlMemAddrSpace_tEnum("AddrSpace", "Standard" , XmlElementUsage.Optional, "LdCtrlMemAddrSpace_t");
     /// <summary>
     /// Kept as text rather than a number because its schema type is HexDecValue_t, so the written
     /// form is preserved as given.
     /// </summary>
-    private XmlAttribString _attrAddress = new XmlAttribString("Address", "" , XmlElementUsage.required, "HexDecValue_t");
-    private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "" , XmlElementUsage.required, "xs:unsignedInt");
-    private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.optional, "LdCtrlProcType_t");
+    private XmlAttribString _attrAddress = new XmlAttribString("Address", "" , XmlElementUsage.Required, "HexDecValue_t");
+    private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "" , XmlElementUsage.Required, "xs:unsignedInt");
+    private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.Optional, "LdCtrlProcType_t");
     public LdCtrlLoadImageMemTypeAttributeList()
     {
       // Attributes are added in declaration order, and this order is the one the base list walks

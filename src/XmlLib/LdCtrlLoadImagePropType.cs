@@ -6,18 +6,18 @@ namespace XmlLib
 	/// </summary>
 	public class LdCtrlLoadImagePropTypeAttributeList : AttributeList
 	{
-		private XmlAttribBoolean _attrAppObject = new XmlAttribBoolean("AppObject", "" , XmlElementUsage.required, "xs:boolean");
-		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "" , XmlElementUsage.required, "xs:unsignedByte");
-		private XmlAttribUnsignedByte _attrPropId = new XmlAttribUnsignedByte("PropId", "" , XmlElementUsage.required, "xs:unsignedByte");
+		private XmlAttribBoolean _attrAppObject = new XmlAttribBoolean("AppObject", "" , XmlElementUsage.Required, "xs:boolean");
+		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "" , XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrPropId = new XmlAttribUnsignedByte("PropId", "" , XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// Defaults to 1 when absent; as an unsigned short it reaches at most 65535.
 		/// </summary>
-		private XmlAttribUnsignedShort _attrStartElement = new XmlAttribUnsignedShort("StartElement", "1" , XmlElementUsage.optional, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrStartElement = new XmlAttribUnsignedShort("StartElement", "1" , XmlElementUsage.Optional, "xs:unsignedShort");
 		/// <summary>
 		/// Defaults to 1 when absent; as an unsigned byte it holds at most 255 elements.
 		/// </summary>
-		private XmlAttribUnsignedByte _attrCount = new XmlAttribUnsignedByte("Count", "1" , XmlElementUsage.optional, "xs:unsignedByte");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.optional, "LdCtrlProcType_t");
+		private XmlAttribUnsignedByte _attrCount = new XmlAttribUnsignedByte("Count", "1" , XmlElementUsage.Optional, "xs:unsignedByte");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlLoadImagePropTypeAttributeList()
 		{
 			// Six entries, in the same order as the fields above; reading and writing follow this

@@ -6,13 +6,13 @@ namespace XmlLib
 	/// </summary>
 	public class LdCtrlLoadImageRelMemTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "" , XmlElementUsage.required, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "" , XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// Offset and Size are unsigned 32-bit, so each stays within 0 to 4294967295.
 		/// </summary>
-		private XmlAttribUnsignedInt _attrOffset = new XmlAttribUnsignedInt("Offset", "" , XmlElementUsage.required, "xs:unsignedInt");
-		private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "" , XmlElementUsage.required, "xs:unsignedInt");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.optional, "LdCtrlProcType_t");
+		private XmlAttribUnsignedInt _attrOffset = new XmlAttribUnsignedInt("Offset", "" , XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "" , XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlLoadImageRelMemTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(4);

@@ -5,8 +5,8 @@ namespace XmlLib
 	/// </summary>
 	public class LdCtrlLoadTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "" , XmlElementUsage.required, "xs:unsignedByte");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.optional, "LdCtrlProcType_t");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "" , XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlLoadTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(2);

@@ -9,10 +9,10 @@ namespace XmlLib
 		/// <summary>
 		/// Optional; a value of 0 is written as its default when absent.
 		/// </summary>
-		private XmlAttribUnsignedByte _attrLdCtrlFilter = new XmlAttribUnsignedByte("LdCtrlFilter", "0" , XmlElementUsage.optional, "xs:unsignedByte");
-		private XmlAttribUnsignedInt _attrOriginalError = new XmlAttribUnsignedInt("OriginalError", "" , XmlElementUsage.required, "xs:unsignedInt");
-		private XmlAttribUnsignedInt _attrMappedError = new XmlAttribUnsignedInt("MappedError", "" , XmlElementUsage.required, "xs:unsignedInt");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.optional, "LdCtrlProcType_t");
+		private XmlAttribUnsignedByte _attrLdCtrlFilter = new XmlAttribUnsignedByte("LdCtrlFilter", "0" , XmlElementUsage.Optional, "xs:unsignedByte");
+		private XmlAttribUnsignedInt _attrOriginalError = new XmlAttribUnsignedInt("OriginalError", "" , XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribUnsignedInt _attrMappedError = new XmlAttribUnsignedInt("MappedError", "" , XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlMapErrorTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(4);

@@ -5,8 +5,8 @@ namespace XmlLib
 	/// </summary>
 	public class LdCtrlProgressTextTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedInt _attrTextId = new XmlAttribUnsignedInt("TextId", "" , XmlElementUsage.required, "xs:unsignedInt");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.optional, "LdCtrlProcType_t");
+		private XmlAttribUnsignedInt _attrTextId = new XmlAttribUnsignedInt("TextId", "" , XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all" , XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlProgressTextTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(2);

@@ -22,10 +22,10 @@ namespace XmlLib
 		}
 
 		/// <summary>
-		/// ObjIdx and PropId have an empty default and are SIM_REQUIRED, so nothing fills them in
+		/// ObjIdx and PropId have an empty default and are Required, so nothing fills them in
 		/// unless the data supplies a value.
 		/// </summary>
-		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute ObjIdx
 		/// </summary>
@@ -37,7 +37,7 @@ namespace XmlLib
 			set { _attrObjIdx = value; }
 		}
 
-		private XmlAttribUnsignedByte _attrPropId = new XmlAttribUnsignedByte("PropId", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrPropId = new XmlAttribUnsignedByte("PropId", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute PropId
 		/// </summary>
@@ -50,7 +50,7 @@ namespace XmlLib
 		/// <summary>
 		/// AppliesTo is the only optional attribute and the only one with a default value, "all".
 		/// </summary>
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		/// <summary>
 		/// provide access to the Attribute AppliesTo
 		/// </summary>

@@ -23,7 +23,7 @@ namespace XmlLib
 			_alAttributes.Add(_attrAppliesTo);
 		}
 
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Lsm
 		/// </summary>
@@ -39,7 +39,7 @@ namespace XmlLib
 		/// Size is the only unsigned int here, so it can take values up to 4294967295 where the
 		/// byte attributes stop at 255.
 		/// </summary>
-		private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedInt");
+		private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "", XmlElementUsage.Required, "xs:unsignedInt");
 		/// <summary>
 		/// provide access to the Attribute Size
 		/// </summary>
@@ -49,7 +49,7 @@ namespace XmlLib
 			set { _attrSize = value; }
 		}
 
-		private XmlAttribUnsignedByte _attrMode = new XmlAttribUnsignedByte("Mode", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrMode = new XmlAttribUnsignedByte("Mode", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Mode
 		/// </summary>
@@ -59,7 +59,7 @@ namespace XmlLib
 			set { _attrMode = value; }
 		}
 
-		private XmlAttribUnsignedByte _attrFill = new XmlAttribUnsignedByte("Fill", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrFill = new XmlAttribUnsignedByte("Fill", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Fill
 		/// </summary>
@@ -73,7 +73,7 @@ namespace XmlLib
 		/// This attribute is optional with default "all"; every other attribute in the list is
 		/// required and has an empty default.
 		/// </summary>
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		/// <summary>
 		/// provide access to the Attribute AppliesTo
 		/// </summary>

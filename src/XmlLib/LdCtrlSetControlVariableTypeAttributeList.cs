@@ -25,7 +25,7 @@ namespace XmlLib
 		/// Name is typed by LdCtrlControlVariable_t, and its empty default leaves it unset until
 		/// the data supplies one.
 		/// </summary>
-		private XmlAttribLdCtrlControlVariable_tEnum _attrName = new XmlAttribLdCtrlControlVariable_tEnum("Name", "", XmlElementUsage.SIM_REQUIRED, "LdCtrlControlVariable_t");
+		private XmlAttribLdCtrlControlVariable_tEnum _attrName = new XmlAttribLdCtrlControlVariable_tEnum("Name", "", XmlElementUsage.Required, "LdCtrlControlVariable_t");
 		/// <summary>
 		/// provide access to the Attribute Name
 		/// </summary>
@@ -40,7 +40,7 @@ namespace XmlLib
 		/// Value is a plain string typed xs:anySimpleType, so its content is not checked as a
 		/// number here.
 		/// </summary>
-		private XmlAttribString _attrValue = new XmlAttribString("Value", "", XmlElementUsage.SIM_REQUIRED, "xs:anySimpleType");
+		private XmlAttribString _attrValue = new XmlAttribString("Value", "", XmlElementUsage.Required, "xs:anySimpleType");
 		/// <summary>
 		/// provide access to the Attribute Value
 		/// </summary>
@@ -53,7 +53,7 @@ namespace XmlLib
 		/// <summary>
 		/// Optional with the default "all".
 		/// </summary>
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		/// <summary>
 		/// provide access to the Attribute AppliesTo
 		/// </summary>

@@ -21,7 +21,7 @@ namespace XmlLib
 			_alAttributes.Add(_attrAppliesTo);
 		}
 
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Lsm
 		/// </summary>
@@ -37,7 +37,7 @@ namespace XmlLib
 		/// Address is unsigned short, giving a range of 0 to 65535, while Lsm and Count are bytes
 		/// with a range of 0 to 255.
 		/// </summary>
-		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute Address
 		/// </summary>
@@ -47,7 +47,7 @@ namespace XmlLib
 			set { _attrAddress = value; }
 		}
 
-		private XmlAttribUnsignedByte _attrCount = new XmlAttribUnsignedByte("Count", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrCount = new XmlAttribUnsignedByte("Count", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Count
 		/// </summary>
@@ -61,7 +61,7 @@ namespace XmlLib
 		/// AppliesTo is optional and defaults to "all"; the other attributes are required and have
 		/// no default.
 		/// </summary>
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		/// <summary>
 		/// provide access to the Attribute AppliesTo
 		/// </summary>

@@ -23,7 +23,7 @@ namespace XmlLib
 			_alAttributes.Add(_attrAppliesTo);
 		}
 
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Lsm
 		/// </summary>
@@ -39,7 +39,7 @@ namespace XmlLib
 		/// Callback, Address, Seg0 and Seg1 are unsigned shorts with a range of 0 to 65535; only
 		/// Lsm is a byte.
 		/// </summary>
-		private XmlAttribUnsignedShort _attrCallback = new XmlAttribUnsignedShort("Callback", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrCallback = new XmlAttribUnsignedShort("Callback", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute Callback
 		/// </summary>
@@ -49,7 +49,7 @@ namespace XmlLib
 			set { _attrCallback = value; }
 		}
 
-		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute Address
 		/// </summary>
@@ -63,7 +63,7 @@ namespace XmlLib
 		/// Seg0 and Seg1 are separate required attributes, and neither one takes its value from the
 		/// other.
 		/// </summary>
-		private XmlAttribUnsignedShort _attrSeg0 = new XmlAttribUnsignedShort("Seg0", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrSeg0 = new XmlAttribUnsignedShort("Seg0", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute Seg0
 		/// </summary>
@@ -73,7 +73,7 @@ namespace XmlLib
 			set { _attrSeg0 = value; }
 		}
 
-		private XmlAttribUnsignedShort _attrSeg1 = new XmlAttribUnsignedShort("Seg1", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrSeg1 = new XmlAttribUnsignedShort("Seg1", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute Seg1
 		/// </summary>
@@ -87,7 +87,7 @@ namespace XmlLib
 		/// Optional with the default "all"; every other attribute in the list is required with an
 		/// empty default.
 		/// </summary>
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		/// <summary>
 		/// provide access to the Attribute AppliesTo
 		/// </summary>

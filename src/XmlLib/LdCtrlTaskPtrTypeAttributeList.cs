@@ -22,7 +22,7 @@ namespace XmlLib
 			_alAttributes.Add(_attrAppliesTo);
 		}
 
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Lsm
 		/// </summary>
@@ -37,7 +37,7 @@ namespace XmlLib
 		/// InitPtr, SavePtr and SerialPtr are unsigned shorts with a range of 0 to 65535, and all
 		/// are required with an empty default.
 		/// </summary>
-		private XmlAttribUnsignedShort _attrInitPtr = new XmlAttribUnsignedShort("InitPtr", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrInitPtr = new XmlAttribUnsignedShort("InitPtr", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute InitPtr
 		/// </summary>
@@ -47,7 +47,7 @@ namespace XmlLib
 			set { _attrInitPtr = value; }
 		}
 
-		private XmlAttribUnsignedShort _attrSavePtr = new XmlAttribUnsignedShort("SavePtr", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrSavePtr = new XmlAttribUnsignedShort("SavePtr", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute SavePtr
 		/// </summary>
@@ -57,7 +57,7 @@ namespace XmlLib
 			set { _attrSavePtr = value; }
 		}
 
-		private XmlAttribUnsignedShort _attrSerialPtr = new XmlAttribUnsignedShort("SerialPtr", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrSerialPtr = new XmlAttribUnsignedShort("SerialPtr", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute SerialPtr
 		/// </summary>
@@ -70,7 +70,7 @@ namespace XmlLib
 		/// <summary>
 		/// AppliesTo is optional and defaults to "all".
 		/// </summary>
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		/// <summary>
 		/// provide access to the Attribute AppliesTo
 		/// </summary>

@@ -25,7 +25,7 @@ namespace XmlLib
 			_alAttributes.Add(_attrAppliesTo);
 		}
 
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Lsm
 		/// </summary>
@@ -37,7 +37,7 @@ namespace XmlLib
 			set { _attrLsm = value; }
 		}
 
-		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrAddress = new XmlAttribUnsignedShort("Address", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute Address
 		/// </summary>
@@ -51,7 +51,7 @@ namespace XmlLib
 		/// Lsm, PeiType and Version are bytes with a range of 0 to 255, while Address,
 		/// ManufacturerId and DevType are unsigned shorts with a range of 0 to 65535.
 		/// </summary>
-		private XmlAttribUnsignedByte _attrPeiType = new XmlAttribUnsignedByte("PeiType", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrPeiType = new XmlAttribUnsignedByte("PeiType", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute PeiType
 		/// </summary>
@@ -61,7 +61,7 @@ namespace XmlLib
 			set { _attrPeiType = value; }
 		}
 
-		private XmlAttribUnsignedShort _attrManufacturerId = new XmlAttribUnsignedShort("ManufacturerId", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrManufacturerId = new XmlAttribUnsignedShort("ManufacturerId", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute ManufacturerId
 		/// </summary>
@@ -71,7 +71,7 @@ namespace XmlLib
 			set { _attrManufacturerId = value; }
 		}
 
-		private XmlAttribUnsignedShort _attrDevType = new XmlAttribUnsignedShort("DevType", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedShort");
+		private XmlAttribUnsignedShort _attrDevType = new XmlAttribUnsignedShort("DevType", "", XmlElementUsage.Required, "xs:unsignedShort");
 		/// <summary>
 		/// provide access to the Attribute DevType
 		/// </summary>
@@ -84,7 +84,7 @@ namespace XmlLib
 		/// <summary>
 		/// Version is an unsigned byte, so it is a single number and not a dotted version string.
 		/// </summary>
-		private XmlAttribUnsignedByte _attrVersion = new XmlAttribUnsignedByte("Version", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrVersion = new XmlAttribUnsignedByte("Version", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Version
 		/// </summary>
@@ -98,7 +98,7 @@ namespace XmlLib
 		/// This is the only optional attribute in the list; it defaults to "all" and the rest have
 		/// no default.
 		/// </summary>
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		/// <summary>
 		/// provide access to the Attribute AppliesTo
 		/// </summary>

@@ -23,7 +23,7 @@ namespace XmlLib
 		/// Lsm is required with an empty default, while AppliesTo is optional and defaults to
 		/// "all".
 		/// </summary>
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.SIM_REQUIRED, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.Required, "xs:unsignedByte");
 		/// <summary>
 		/// provide access to the Attribute Lsm
 		/// </summary>
@@ -33,7 +33,7 @@ namespace XmlLib
 			set { _attrLsm = value; }
 		}
 
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		/// <summary>
 		/// provide access to the Attribute AppliesTo
 		/// </summary>

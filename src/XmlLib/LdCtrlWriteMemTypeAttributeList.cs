@@ -12,9 +12,9 @@ namespace XmlLib
         /// <summary>
         /// Address is held as a string typed HexDecValue_t, so it is not parsed as a number here.
         /// </summary>
-        private XmlAttribString							_attrAddress				= new XmlAttribString(						"Address", "", XmlElementUsage.Mandatory, "HexDecValue_t");
-        private XmlAttribUnsignedInt					_attrSize					= new XmlAttribUnsignedInt(					"Size", "", XmlElementUsage.Mandatory, "xs:unsignedInt");
-        private XmlAttribBoolean						_attrVerify					= new XmlAttribBoolean(						"Verify", "", XmlElementUsage.Mandatory, "xs:boolean");
+        private XmlAttribString							_attrAddress				= new XmlAttribString(						"Address", "", XmlElementUsage.Required, "HexDecValue_t");
+        private XmlAttribUnsignedInt					_attrSize					= new XmlAttribUnsignedInt(					"Size", "", XmlElementUsage.Required, "xs:unsignedInt");
+        private XmlAttribBoolean						_attrVerify					= new XmlAttribBoolean(						"Verify", "", XmlElementUsage.Required, "xs:boolean");
         private XmlAttribBase64Binary					_attrInlineData				= new XmlAttribBase64Binary(				"InlineData", "", XmlElementUsage.Optional, "xs:base64Binary");
         private XmlAttribLdCtrlProcType_tEnum			_attrAppliesTo				= new XmlAttribLdCtrlProcType_tEnum(		"AppliesTo", "all", XmlElementUsage.Default, "LdCtrlProcType_t");
         

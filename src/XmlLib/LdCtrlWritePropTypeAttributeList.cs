@@ -8,15 +8,15 @@ namespace XmlLib
         /// ObjIdx and PropId are mandatory bytes, 0 to 255; StartElement defaults to "1" as an
         /// unsigned short, Count to "1" as a byte.
         /// </summary>
-        private XmlAttribUnsignedByte					_attrObjIdx					= new XmlAttribUnsignedByte(				"ObjIdx", "", XmlElementUsage.Mandatory, "xs:unsignedByte");
-        private XmlAttribUnsignedByte					_attrPropId					= new XmlAttribUnsignedByte(				"PropId", "", XmlElementUsage.Mandatory, "xs:unsignedByte");
+        private XmlAttribUnsignedByte					_attrObjIdx					= new XmlAttribUnsignedByte(				"ObjIdx", "", XmlElementUsage.Required, "xs:unsignedByte");
+        private XmlAttribUnsignedByte					_attrPropId					= new XmlAttribUnsignedByte(				"PropId", "", XmlElementUsage.Required, "xs:unsignedByte");
         private XmlAttribUnsignedShort					_attrStartElement			= new XmlAttribUnsignedShort(				"StartElement", "1", XmlElementUsage.Default, "xs:unsignedShort");
         private XmlAttribUnsignedByte					_attrCount					= new XmlAttribUnsignedByte(				"Count", "1", XmlElementUsage.Default, "xs:unsignedByte");
         /// <summary>
         /// Verify is mandatory with no default; InlineData is optional base64 and AppliesTo
         /// defaults to "all".
         /// </summary>
-        private XmlAttribBoolean						_attrVerify					= new XmlAttribBoolean(						"Verify", "", XmlElementUsage.Mandatory, "xs:boolean");
+        private XmlAttribBoolean						_attrVerify					= new XmlAttribBoolean(						"Verify", "", XmlElementUsage.Required, "xs:boolean");
         private XmlAttribBase64Binary					_attrInlineData				= new XmlAttribBase64Binary(				"InlineData", "", XmlElementUsage.Optional, "xs:base64Binary");
         private XmlAttribLdCtrlProcType_tEnum			_attrAppliesTo				= new XmlAttribLdCtrlProcType_tEnum(		"AppliesTo", "all", XmlElementUsage.Default, "LdCtrlProcType_t");
         

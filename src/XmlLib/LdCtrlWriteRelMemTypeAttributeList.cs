@@ -8,13 +8,13 @@ namespace XmlLib
         /// ObjIdx is a mandatory byte; Offset and Size are mandatory unsigned ints, 0 to
         /// 4294967295.
         /// </summary>
-        private XmlAttribUnsignedByte					_attrObjIdx					= new XmlAttribUnsignedByte(				"ObjIdx", "", XmlElementUsage.Mandatory, "xs:unsignedByte");
-        private XmlAttribUnsignedInt					_attrOffset					= new XmlAttribUnsignedInt(					"Offset", "", XmlElementUsage.Mandatory, "xs:unsignedInt");
-        private XmlAttribUnsignedInt					_attrSize					= new XmlAttribUnsignedInt(					"Size", "", XmlElementUsage.Mandatory, "xs:unsignedInt");
+        private XmlAttribUnsignedByte					_attrObjIdx					= new XmlAttribUnsignedByte(				"ObjIdx", "", XmlElementUsage.Required, "xs:unsignedByte");
+        private XmlAttribUnsignedInt					_attrOffset					= new XmlAttribUnsignedInt(					"Offset", "", XmlElementUsage.Required, "xs:unsignedInt");
+        private XmlAttribUnsignedInt					_attrSize					= new XmlAttribUnsignedInt(					"Size", "", XmlElementUsage.Required, "xs:unsignedInt");
         /// <summary>
         /// Verify is mandatory; InlineData optional; AppliesTo defaults to "all".
         /// </summary>
-        private XmlAttribBoolean						_attrVerify					= new XmlAttribBoolean(						"Verify", "", XmlElementUsage.Mandatory, "xs:boolean");
+        private XmlAttribBoolean						_attrVerify					= new XmlAttribBoolean(						"Verify", "", XmlElementUsage.Required, "xs:boolean");
         private XmlAttribBase64Binary					_attrInlineData				= new XmlAttribBase64Binary(				"InlineData", "", XmlElementUsage.Optional, "xs:base64Binary");
         private XmlAttribLdCtrlProcType_tEnum			_attrAppliesTo				= new XmlAttribLdCtrlProcType_tEnum(		"AppliesTo", "all", XmlElementUsage.Default, "LdCtrlProcType_t");
         

@@ -8,21 +8,21 @@ namespace XmlLib
         /// Every attribute except AppliesTo is mandatory and has no default; AppliesTo defaults to
         /// "all".
         /// </summary>
-        private XmlAttribUnsignedByte					_attrObjIdx					= new XmlAttribUnsignedByte(				"ObjIdx", "", XmlElementUsage.Mandatory, "xs:unsignedByte");
-        private XmlAttribUnsignedByte					_attrPropId					= new XmlAttribUnsignedByte(				"PropId", "", XmlElementUsage.Mandatory, "xs:unsignedByte");
-        private XmlAttribPropType_tEnum					_attrPropType				= new XmlAttribPropType_tEnum(				"PropType", "", XmlElementUsage.Mandatory, "PropType_t");
+        private XmlAttribUnsignedByte					_attrObjIdx					= new XmlAttribUnsignedByte(				"ObjIdx", "", XmlElementUsage.Required, "xs:unsignedByte");
+        private XmlAttribUnsignedByte					_attrPropId					= new XmlAttribUnsignedByte(				"PropId", "", XmlElementUsage.Required, "xs:unsignedByte");
+        private XmlAttribPropType_tEnum					_attrPropType				= new XmlAttribPropType_tEnum(				"PropType", "", XmlElementUsage.Required, "PropType_t");
         /// <summary>
         /// MaxElements is a plain string with an empty type name, so no numeric type is attached to
         /// it.
         /// </summary>
-        private XmlAttribString							_attrMaxElements			= new XmlAttribString(						"MaxElements", "", XmlElementUsage.Mandatory, "");
+        private XmlAttribString							_attrMaxElements			= new XmlAttribString(						"MaxElements", "", XmlElementUsage.Required, "");
         /// <summary>
         /// ReadAccess and WriteAccess share the AccessLevel_t enumeration but are set
         /// independently.
         /// </summary>
-        private XmlAttribAccessLevel_tEnum				_attrReadAccess				= new XmlAttribAccessLevel_tEnum(			"ReadAccess", "", XmlElementUsage.Mandatory, "AccessLevel_t");
-        private XmlAttribAccessLevel_tEnum				_attrWriteAccess			= new XmlAttribAccessLevel_tEnum(			"WriteAccess", "", XmlElementUsage.Mandatory, "AccessLevel_t");
-        private XmlAttribBoolean						_attrWritable				= new XmlAttribBoolean(						"Writable", "", XmlElementUsage.Mandatory, "xs:boolean");
+        private XmlAttribAccessLevel_tEnum				_attrReadAccess				= new XmlAttribAccessLevel_tEnum(			"ReadAccess", "", XmlElementUsage.Required, "AccessLevel_t");
+        private XmlAttribAccessLevel_tEnum				_attrWriteAccess			= new XmlAttribAccessLevel_tEnum(			"WriteAccess", "", XmlElementUsage.Required, "AccessLevel_t");
+        private XmlAttribBoolean						_attrWritable				= new XmlAttribBoolean(						"Writable", "", XmlElementUsage.Required, "xs:boolean");
         private XmlAttribLdCtrlProcType_tEnum			_attrAppliesTo				= new XmlAttribLdCtrlProcType_tEnum(		"AppliesTo", "all", XmlElementUsage.Default, "LdCtrlProcType_t");
         
         public LdDeclarePropDescTypeAttributeList()

@@ -66,7 +66,7 @@ namespace XmlLib
 	{
 		private XmlAttribId _attrId = new XmlAttribId("Id",
                                                   "",
-                                                  XmlElementUsage.Mandatory,
+                                                  XmlElementUsage.Required,
                                                   "ID");		
 		private XmlAttribString _attrFixedValue = new XmlAttribString("FixedValue",
                                                   "",

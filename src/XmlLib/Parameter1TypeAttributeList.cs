@@ -17,12 +17,12 @@ namespace XmlLib
 		/// Access is the only enumeration-typed attribute. It defaults to "read/write" when it is
 		/// missing from the file.
 		/// </summary>
-		private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.OptionalWithDefault, "Access_t");
+		private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.Default, "Access_t");
 		/// <summary>
 		/// DefaultUnionParameter defaults to "false". It is kept as a string and parsed by the
 		/// boolean attribute class.
 		/// </summary>
-		private XmlAttribBoolean _attrDefaultUnionParameter = new XmlAttribBoolean("DefaultUnionParameter", "false", XmlElementUsage.OptionalWithDefault, "xs:boolean");
+		private XmlAttribBoolean _attrDefaultUnionParameter = new XmlAttribBoolean("DefaultUnionParameter", "false", XmlElementUsage.Default, "xs:boolean");
 		private XmlAttribString _attrValue = new XmlAttribString("Value", "", XmlElementUsage.Required, "Value_t");
 		/// <summary>
 		/// Step is limited to the unsigned short range, 0 to 65535.

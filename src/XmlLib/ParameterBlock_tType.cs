@@ -65,7 +65,7 @@ namespace XmlLib
 	{
 		private XmlAttribId _attrId = new XmlAttribId("Id",
                                                   "",
-                                                  XmlElementUsage.Mandatory,
+                                                  XmlElementUsage.Required,
                                                   "ID");		
 		private XmlAttribString _attrName = new XmlAttribString("Name",
                                                   "",
@@ -73,7 +73,7 @@ namespace XmlLib
                                                   "xs:string");		
 		private XmlAttribString _attrText = new XmlAttribString("Text",
                                                   "",
-                                                  XmlElementUsage.Mandatory,
+                                                  XmlElementUsage.Required,
                                                   "LanguageDependentString_t");		
 		private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable",
                                                   "",
@@ -81,7 +81,7 @@ namespace XmlLib
                                                   "xs:string");		
 		private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access",
                                                   "read/write",
-                                                  XmlElementUsage.DefaultValue,
+                                                  XmlElementUsage.Default,
                                                   "Access_t");		
 
 		public ParameterBlock_tTypeAttributeList()

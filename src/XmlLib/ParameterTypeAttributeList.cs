@@ -16,7 +16,7 @@ namespace XmlLib
 		/// <summary>
 		/// The Access attribute defaults to "read/write" when absent.
 		/// </summary>
-		private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.OptionalWithDefault, "Access_t");
+		private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.Default, "Access_t");
 		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
 		private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Required, "LanguageDependentString_t");
 		/// <summary>

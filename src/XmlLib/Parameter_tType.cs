@@ -67,7 +67,7 @@ namespace XmlLib
 	{
 		private XmlAttribId _attrId = new XmlAttribId("Id",
                                                   "",
-                                                  XmlElementUsage.Mandatory,
+                                                  XmlElementUsage.Required,
                                                   "ID");		
 		private XmlAttribString _attrName = new XmlAttribString("Name",
                                                   "",
@@ -83,22 +83,22 @@ namespace XmlLib
                                                   "xs:unsignedInt");		
 		private XmlAttribString _attrValue = new XmlAttribString("Value",
                                                   "",
-                                                  XmlElementUsage.Mandatory,
+                                                  XmlElementUsage.Required,
                                                   "");		
 		/// <summary>
 		/// With DefaultValue usage, "read/write" is the default given to Access.
 		/// </summary>
 		private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access",
                                                   "read/write",
-                                                  XmlElementUsage.DefaultValue,
+                                                  XmlElementUsage.Default,
                                                   "Access_t");		
 		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId",
                                                   "",
-                                                  XmlElementUsage.Mandatory,
+                                                  XmlElementUsage.Required,
                                                   "IDREF");		
 		private XmlAttribString _attrText = new XmlAttribString("Text",
                                                   "",
-                                                  XmlElementUsage.Mandatory,
+                                                  XmlElementUsage.Required,
                                                   "LanguageDependentString_t");		
 		private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable",
                                                   "",
@@ -150,7 +150,7 @@ namespace XmlLib
 		/// </summary>
 		private XmlAttribString _attrDefaultUnionParameter = new XmlAttribString("DefaultUnionParameter",
                                                   "false",
-                                                  XmlElementUsage.DefaultValue,
+                                                  XmlElementUsage.Default,
                                                   "");
 
 		public Parameter_tTypeAttributeList()

@@ -111,7 +111,7 @@ namespace XmlLib
     {
       _listParameterRefType =
         new XmlLib.ParameterRef_tTypeList(_sListParameterRefType, "",
-                                          XmlElementUsage.opt, this);
+                                          XmlElementUsage.Optional, this);
 
       // The element list holds exactly one entry, the ParameterRef list; only lists registered
       // here are part of this element's children.
@@ -135,7 +135,7 @@ namespace XmlLib
       // children is valid.
       _listParameterRefType =
         new XmlLib.ParameterRef_tTypeList(_sListParameterRefType, "",
-                                          XmlElementUsage.opt, this);
+                                          XmlElementUsage.Optional, this);
 
       _alElementList = new ArrayList(1);
       _alElementList.Add(_listParameterRefType);
@@ -283,10 +283,10 @@ namespace XmlLib
     {
       _listParameter_tTypeInfo =
         new ListElementInfos("Parameter", typeof(Parameter_tType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listUnionTypeInfo =
         new ListElementInfos("Union", typeof(UnionType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
 
       // Registration order is the order in which the choice alternatives are known to the list;
       // both entries are optional.
@@ -415,19 +415,19 @@ namespace XmlLib
     /// Id is required and is the only attribute typed as an XML ID; the ID type implies it must be
     /// unique within the document.
     /// </summary>
-    private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.req, "ID");
-    private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.opt, "xs:string");
+    private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+    private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.Optional, "xs:string");
     /// <summary>
     /// Text is required; its type name marks it as a language-dependent string, while
     /// TextPrefixUntranslatable is a plain optional string.
     /// </summary>
-    private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.req, "LanguageDependentString_t");
-    private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.opt, "xs:string");
+    private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Required, "LanguageDependentString_t");
+    private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.Optional, "xs:string");
     /// <summary>
     /// Access uses usage def with the default "read/write", so an absent attribute reads as
     /// read/write.
     /// </summary>
-    private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.def, "Access_t");
+    private XmlAttribAccess_tEnum _attrAccess = new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.Default, "Access_t");
 
 
     /// <summary>
@@ -1249,37 +1249,37 @@ namespace XmlLib
     {
       _listTypeRestrictionTypeInfo =
         new ListElementInfos("TypeRestriction", typeof(TypeRestrictionType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeTextTypeInfo =
         new ListElementInfos("TypeText", typeof(TypeTextType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeNumberTypeInfo =
         new ListElementInfos("TypeNumber", typeof(TypeNumberType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeGenericByteTypeInfo =
         new ListElementInfos("TypeGenericByte", typeof(TypeGenericByteType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeTimeSecTypeInfo =
         new ListElementInfos("TypeTimeSec", typeof(TypeTimeSecType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeTimeSec10TypeInfo =
         new ListElementInfos("TypeTimeSec10", typeof(TypeTimeSec10Type), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeTimeSec100TypeInfo =
         new ListElementInfos("TypeTimeSec100", typeof(TypeTimeSec100Type), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeTimeMSecTypeInfo =
         new ListElementInfos("TypeTimeMSec", typeof(TypeTimeMSecType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeEibFloatTypeInfo =
         new ListElementInfos("TypeEibFloat", typeof(TypeEibFloatType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeFloatTypeInfo =
         new ListElementInfos("TypeFloat", typeof(TypeFloatType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
       _listTypeArrayTypeInfo =
         new ListElementInfos("TypeArray", typeof(TypeArrayType), "",
-                             XmlElementUsage.opt);
+                             XmlElementUsage.Optional);
 
       // Registration order matches the order the alternatives were defined above; every
       // alternative is optional.
@@ -1530,7 +1530,7 @@ namespace XmlLib
     {
       _listParameterTypeType =
         new XmlLib.ParameterTypeTypeList(_sListParameterTypeType, "",
-                                          XmlElementUsage.opt, this);
+                                          XmlElementUsage.Optional, this);
 
       _alElementList = new ArrayList(1);
       _alElementList.Add(_listParameterTypeType);
@@ -1549,7 +1549,7 @@ namespace XmlLib
       // The ParameterType list is optional, so an empty ParameterTypes element is valid.
       _listParameterTypeType =
         new XmlLib.ParameterTypeTypeList(_sListParameterTypeType, "",
-                                          XmlElementUsage.opt, this);
+                                          XmlElementUsage.Optional, this);
 
       _alElementList = new ArrayList(1);
       _alElementList.Add(_listParameterTypeType);
@@ -1651,12 +1651,12 @@ namespace XmlLib
     /// <summary>
     /// Id is required and typed as an XML ID; Name and Description are optional.
     /// </summary>
-    private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.req, "ID");
-    private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.opt, "xs:string");
+    private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+    private XmlAttribString _attrName = new XmlAttribString("Name", "", XmlElementUsage.Optional, "xs:string");
     /// <summary>
     /// Description records no schema type name, unlike Id and Name.
     /// </summary>
-    private XmlAttribString _attrDescription = new XmlAttribString("Description", "", XmlElementUsage.opt, "");
+    private XmlAttribString _attrDescription = new XmlAttribString("Description", "", XmlElementUsage.Optional, "");
 
 
     /// <summary>
@@ -1876,8 +1876,8 @@ namespace XmlLib
     /// Both DefaultText and Text are required plain strings; DefaultText comes first in the
     /// attribute order.
     /// </summary>
-    private XmlAttribString _attrDefaultText = new XmlAttribString("DefaultText", "", XmlElementUsage.req, "xs:string");
-    private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.req, "xs:string");
+    private XmlAttribString _attrDefaultText = new XmlAttribString("DefaultText", "", XmlElementUsage.Required, "xs:string");
+    private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Required, "xs:string");
 
 
     /// <summary>

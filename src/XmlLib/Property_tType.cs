@@ -95,13 +95,13 @@ namespace XmlLib
 	public class Property_tTypeAttributeList : AttributeList
 	{
 		// Attribute members
-		XmlAttribUnsignedInt _attrObjectIndex = new XmlAttribUnsignedInt("ObjectIndex", "", XmlElementUsage.required, "xs:unsignedInt");		
-		XmlAttribUnsignedInt _attrPropertyId = new XmlAttribUnsignedInt("PropertyId", "", XmlElementUsage.required, "xs:unsignedInt");		
+		XmlAttribUnsignedInt _attrObjectIndex = new XmlAttribUnsignedInt("ObjectIndex", "", XmlElementUsage.Required, "xs:unsignedInt");		
+		XmlAttribUnsignedInt _attrPropertyId = new XmlAttribUnsignedInt("PropertyId", "", XmlElementUsage.Required, "xs:unsignedInt");		
 		/// <summary>
 		/// ObjectIndex and PropertyId are required and have no default. Index is optional and falls
 		/// back to "0" when it is absent.
 		/// </summary>
-		XmlAttribUnsignedInt _attrIndex = new XmlAttribUnsignedInt("Index", "0", XmlElementUsage.optionalWithDefault, "xs:unsignedInt");		
+		XmlAttribUnsignedInt _attrIndex = new XmlAttribUnsignedInt("Index", "0", XmlElementUsage.Default, "xs:unsignedInt");		
 
 
 		/// <summary>

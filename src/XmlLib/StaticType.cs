@@ -131,14 +131,14 @@ namespace XmlLib
 		/// </summary>
 		public StaticType() : base("StaticType", ClassNameEnumeration.StaticType)
         {
-            _listDeviceDownloadCompatibilityType = new DeviceDownloadCompatibilityTypeList(_sListDeviceDownloadCompatibilityType, "", XmlElementUsage.optional, this);
-            _listCodeSegmentsType = new CodeSegmentsTypeList(_sListCodeSegmentsType, "", XmlElementUsage.optional, this);
-            _listParameterTypesType = new ParameterTypesTypeList(_sListParameterTypesType, "", XmlElementUsage.optional, this);
-            _listParametersType = new ParametersTypeList(_sListParametersType, "", XmlElementUsage.optional, this);
-            _listParameterRefsType = new ParameterRefsTypeList(_sListParameterRefsType, "", XmlElementUsage.optional, this);
-            _listComObjectTableType = new ComObjectTableTypeList(_sListComObjectTableType, "", XmlElementUsage.optional, this);
-            _listComObjectRefsType = new ComObjectRefsTypeList(_sListComObjectRefsType, "", XmlElementUsage.optional, this);
-            _listLoadControlCollectionType = new LoadControlCollection_tTypeList(_sListLoadControlCollectionType, "", XmlElementUsage.optional, this);
+            _listDeviceDownloadCompatibilityType = new DeviceDownloadCompatibilityTypeList(_sListDeviceDownloadCompatibilityType, "", XmlElementUsage.Optional, this);
+            _listCodeSegmentsType = new CodeSegmentsTypeList(_sListCodeSegmentsType, "", XmlElementUsage.Optional, this);
+            _listParameterTypesType = new ParameterTypesTypeList(_sListParameterTypesType, "", XmlElementUsage.Optional, this);
+            _listParametersType = new ParametersTypeList(_sListParametersType, "", XmlElementUsage.Optional, this);
+            _listParameterRefsType = new ParameterRefsTypeList(_sListParameterRefsType, "", XmlElementUsage.Optional, this);
+            _listComObjectTableType = new ComObjectTableTypeList(_sListComObjectTableType, "", XmlElementUsage.Optional, this);
+            _listComObjectRefsType = new ComObjectRefsTypeList(_sListComObjectRefsType, "", XmlElementUsage.Optional, this);
+            _listLoadControlCollectionType = new LoadControlCollection_tTypeList(_sListLoadControlCollectionType, "", XmlElementUsage.Optional, this);
 
             // The order of the adds fixes the order of the child elements in _alElementList; the
             // capacity of 8 matches the eight lists.
@@ -161,14 +161,14 @@ namespace XmlLib
 		{
 			_value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
 
-            _listDeviceDownloadCompatibilityType = new DeviceDownloadCompatibilityTypeList(_sListDeviceDownloadCompatibilityType, "", XmlElementUsage.optional, this);
-            _listCodeSegmentsType = new CodeSegmentsTypeList(_sListCodeSegmentsType, "", XmlElementUsage.optional, this);
-            _listParameterTypesType = new ParameterTypesTypeList(_sListParameterTypesType, "", XmlElementUsage.optional, this);
-            _listParametersType = new ParametersTypeList(_sListParametersType, "", XmlElementUsage.optional, this);
-            _listParameterRefsType = new ParameterRefsTypeList(_sListParameterRefsType, "", XmlElementUsage.optional, this);
-            _listComObjectTableType = new ComObjectTableTypeList(_sListComObjectTableType, "", XmlElementUsage.optional, this);
-            _listComObjectRefsType = new ComObjectRefsTypeList(_sListComObjectRefsType, "", XmlElementUsage.optional, this);
-            _listLoadControlCollectionType = new LoadControlCollection_tTypeList(_sListLoadControlCollectionType, "", XmlElementUsage.optional, this);
+            _listDeviceDownloadCompatibilityType = new DeviceDownloadCompatibilityTypeList(_sListDeviceDownloadCompatibilityType, "", XmlElementUsage.Optional, this);
+            _listCodeSegmentsType = new CodeSegmentsTypeList(_sListCodeSegmentsType, "", XmlElementUsage.Optional, this);
+            _listParameterTypesType = new ParameterTypesTypeList(_sListParameterTypesType, "", XmlElementUsage.Optional, this);
+            _listParametersType = new ParametersTypeList(_sListParametersType, "", XmlElementUsage.Optional, this);
+            _listParameterRefsType = new ParameterRefsTypeList(_sListParameterRefsType, "", XmlElementUsage.Optional, this);
+            _listComObjectTableType = new ComObjectTableTypeList(_sListComObjectTableType, "", XmlElementUsage.Optional, this);
+            _listComObjectRefsType = new ComObjectRefsTypeList(_sListComObjectRefsType, "", XmlElementUsage.Optional, this);
+            _listLoadControlCollectionType = new LoadControlCollection_tTypeList(_sListLoadControlCollectionType, "", XmlElementUsage.Optional, this);
 
             // Keep this order identical to the parameterless constructor so both ways of creating
             // the object give the same child order.

@@ -95,12 +95,12 @@ namespace XmlLib
 	public class TranslationTypeAttributeList : AttributeList
 	{
 		// Attribute members
-		XmlAttribString _attrAttributeName = new XmlAttribString("AttributeName", "", XmlElementUsage.required, "xs:string");		
+		XmlAttribString _attrAttributeName = new XmlAttribString("AttributeName", "", XmlElementUsage.Required, "xs:string");		
 		/// <summary>
 		/// Both attributes are required and start out empty, so a value has to be assigned before
 		/// the element is complete.
 		/// </summary>
-		XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.required, "xs:string");		
+		XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Required, "xs:string");		
 
 
 		/// <summary>

@@ -95,12 +95,12 @@ namespace XmlLib
 	public class TypeArrayTypeAttributeList : AttributeList
 	{
 		// Attribute members
-		XmlAttribString _attrCount = new XmlAttribString("Count", "", XmlElementUsage.required, "");
+		XmlAttribString _attrCount = new XmlAttribString("Count", "", XmlElementUsage.Required, "");
 		/// <summary>
 		/// Count is kept as a string. The reference attribute name is spelled as the XML expects
 		/// it; renaming it changes the attribute that is read and written.
 		/// </summary>
-		XmlAttribRefId _attrParmeterTypeRefId = new XmlAttribRefId("ParmeterTypeRefId", "", XmlElementUsage.required, "IDREF");
+		XmlAttribRefId _attrParmeterTypeRefId = new XmlAttribRefId("ParmeterTypeRefId", "", XmlElementUsage.Required, "IDREF");
 
 
 		/// <summary>

@@ -95,14 +95,14 @@ namespace XmlLib
 	public class TypeEibFloatTypeAttributeList : AttributeList
 	{
 		// Attribute members
-        XmlAttribString _attrSize = new XmlAttribString("Size", "", XmlElementUsage.required, "");
+        XmlAttribString _attrSize = new XmlAttribString("Size", "", XmlElementUsage.Required, "");
         /// <summary>
         /// The bounds are optional strings, so they are not parsed as numbers here. The default of
-        /// "false" applies only to IntelOrderSwap, which is optionalWithDefault.
+        /// "false" applies only to IntelOrderSwap, which is Default.
         /// </summary>
-        XmlAttribString _attrminInclusive = new XmlAttribString("minInclusive", "", XmlElementUsage.optional, "xs:string");
-        XmlAttribString _attrmaxInclusive = new XmlAttribString("maxInclusive", "", XmlElementUsage.optional, "xs:string");
-        XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean("IntelOrderSwap", "false", XmlElementUsage.optionalWithDefault, "xs:boolean");
+        XmlAttribString _attrminInclusive = new XmlAttribString("minInclusive", "", XmlElementUsage.Optional, "xs:string");
+        XmlAttribString _attrmaxInclusive = new XmlAttribString("maxInclusive", "", XmlElementUsage.Optional, "xs:string");
+        XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean("IntelOrderSwap", "false", XmlElementUsage.Default, "xs:boolean");
 
 
 		/// <summary>

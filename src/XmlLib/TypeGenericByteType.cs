@@ -55,7 +55,7 @@ namespace XmlLib
 		/// Size is required and has no default value, so it must be set before the element is
 		/// written out.
 		/// </summary>
-		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.ELEMENT_REQUIRED, "");
+		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.Required, "");
 
 		public	TypeGenericByteTypeAttributeList ()
 		{

@@ -47,19 +47,19 @@ namespace XmlLib
 
 	public class TypeNumberTypeAttributeList : AttributeList
 	{
-		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.ELEMENT_REQUIRED, "");
-		private XmlAttribString _attrType = new XmlAttribString ("Type", "", XmlElementUsage.ELEMENT_REQUIRED, "");
+		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.Required, "");
+		private XmlAttribString _attrType = new XmlAttribString ("Type", "", XmlElementUsage.Required, "");
 		/// <summary>
 		/// minInclusive and maxInclusive are optional and kept as strings, so nothing here checks
 		/// that they are numbers or that min is not greater than max.
 		/// </summary>
-		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
-		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
+		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
 		/// IntelOrderSwap defaults to "false", so it has a value even when the attribute is absent
 		/// from the XML.
 		/// </summary>
-		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.ELEMENT_ATTRIBUTE, "xs:boolean");
+		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.Default, "xs:boolean");
 
 		public	TypeNumberTypeAttributeList ()
 		{

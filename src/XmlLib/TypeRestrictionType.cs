@@ -49,9 +49,9 @@ namespace XmlLib
 		/// Base defaults to "Value" and Size is parsed as an integer, unlike the string Size in the
 		/// number and time types.
 		/// </summary>
-		private XmlAttribBaseEnum _attrBase = new XmlAttribBaseEnum ("Base", "Value", XmlElementUsage.ELEMENT_ATTRIBUTE, "");
-		private XmlAttribInteger _attrSize = new XmlAttribInteger ("Size", "", XmlElementUsage.ELEMENT_REQUIRED, "xs:integer");
-		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.ELEMENT_ATTRIBUTE, "xs:boolean");
+		private XmlAttribBaseEnum _attrBase = new XmlAttribBaseEnum ("Base", "Value", XmlElementUsage.Default, "");
+		private XmlAttribInteger _attrSize = new XmlAttribInteger ("Size", "", XmlElementUsage.Required, "xs:integer");
+		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.Default, "xs:boolean");
 
 		public	TypeRestrictionTypeAttributeList ()
 		{
@@ -104,7 +104,7 @@ namespace XmlLib
 		{
 			_attributeList = new TypeRestrictionTypeAttributeList ();
 		 	// Passing this as parent links the child enumerations to this element.
-		 	_listEnumerationType = new EnumerationTypeList(_sListEnumerationType,"",XmlElementUsage.ELEMENT_OPTIONAL,this);
+		 	_listEnumerationType = new EnumerationTypeList(_sListEnumerationType,"",XmlElementUsage.Optional,this);
 			// Child lists must be registered in _alElementList as well; a list that is only
 			// assigned to a field is left out of that collection.
 			_alElementList = new ArrayList(1);
@@ -118,7 +118,7 @@ namespace XmlLib
 			_value = new XmlAttribString ("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
 		 	// Both constructors build the same child list, so any new child element must be added
 		 	// in both.
-		 	_listEnumerationType = new EnumerationTypeList(_sListEnumerationType,"",XmlElementUsage.ELEMENT_OPTIONAL,this);
+		 	_listEnumerationType = new EnumerationTypeList(_sListEnumerationType,"",XmlElementUsage.Optional,this);
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listEnumerationType);
 		}

@@ -48,7 +48,7 @@ namespace XmlLib
 		/// <summary>
 		/// Size here is an xs:integer and is required, with no default value.
 		/// </summary>
-		private XmlAttribInteger _attrSize = new XmlAttribInteger ("Size", "", XmlElementUsage.ELEMENT_REQUIRED, "xs:integer");
+		private XmlAttribInteger _attrSize = new XmlAttribInteger ("Size", "", XmlElementUsage.Required, "xs:integer");
 
 		public	TypeTextTypeAttributeList ()
 		{

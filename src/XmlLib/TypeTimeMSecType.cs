@@ -51,13 +51,13 @@ namespace XmlLib
 		/// Size is a required string with no default; min and max are optional strings that are not
 		/// range-checked here.
 		/// </summary>
-		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.ELEMENT_REQUIRED, "");
-		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
-		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
+		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.Required, "");
+		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
 		/// IntelOrderSwap falls back to "false" when it is not given.
 		/// </summary>
-		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.ELEMENT_ATTRIBUTE, "xs:boolean");
+		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.Default, "xs:boolean");
 
 		public	TypeTimeMSecTypeAttributeList ()
 		{
@@ -180,10 +180,10 @@ namespace XmlLib
 		/// Same attribute set as the millisecond type: Size is required, min and max are optional
 		/// strings, and IntelOrderSwap defaults to false.
 		/// </summary>
-		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.ELEMENT_REQUIRED, "");
-		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
-		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
-		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.ELEMENT_ATTRIBUTE, "xs:boolean");
+		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.Required, "");
+		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.Default, "xs:boolean");
 
 		public	TypeTimeSec100TypeAttributeList ()
 		{
@@ -303,10 +303,10 @@ namespace XmlLib
 		/// <summary>
 		/// Same attribute layout as the other time types; Size has no default value.
 		/// </summary>
-		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.ELEMENT_REQUIRED, "");
-		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
-		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
-		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.ELEMENT_ATTRIBUTE, "xs:boolean");
+		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.Required, "");
+		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.Default, "xs:boolean");
 
 		public	TypeTimeSec10TypeAttributeList ()
 		{

@@ -48,10 +48,10 @@ namespace XmlLib
 		/// <summary>
 		/// Size is a required string; the optional bounds are not checked against each other.
 		/// </summary>
-		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.ELEMENT_REQUIRED, "");
-		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
-		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
-		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.ELEMENT_ATTRIBUTE, "xs:boolean");
+		private XmlAttribString _attrSize = new XmlAttribString ("Size", "", XmlElementUsage.Required, "");
+		private XmlAttribString _attrminInclusive = new XmlAttribString ("minInclusive", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribString _attrmaxInclusive = new XmlAttribString ("maxInclusive", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribBoolean _attrIntelOrderSwap = new XmlAttribBoolean ("IntelOrderSwap", "false", XmlElementUsage.Default, "xs:boolean");
 
 		public	TypeTimeSecTypeAttributeList ()
 		{

@@ -45,17 +45,17 @@ namespace XmlLib
 
 	public class UnionTypeAttributeList : AttributeList
 	{
-		private XmlAttribString _attrCodeSegment = new XmlAttribString ("CodeSegment", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:string");
+		private XmlAttribString _attrCodeSegment = new XmlAttribString ("CodeSegment", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
 		/// Offset is typed as HexDecValue_t but held as a plain string, so no parsing happens here.
 		/// </summary>
-		private XmlAttribString _attrOffset = new XmlAttribString ("Offset", "", XmlElementUsage.ELEMENT_OPTIONAL, "HexDecValue_t");
-		private XmlAttribUnsignedInt _attrObjectIndex = new XmlAttribUnsignedInt ("ObjectIndex", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:unsignedInt");
-		private XmlAttribUnsignedInt _attrPropertyId = new XmlAttribUnsignedInt ("PropertyId", "", XmlElementUsage.ELEMENT_OPTIONAL, "xs:unsignedInt");
+		private XmlAttribString _attrOffset = new XmlAttribString ("Offset", "", XmlElementUsage.Optional, "HexDecValue_t");
+		private XmlAttribUnsignedInt _attrObjectIndex = new XmlAttribUnsignedInt ("ObjectIndex", "", XmlElementUsage.Optional, "xs:unsignedInt");
+		private XmlAttribUnsignedInt _attrPropertyId = new XmlAttribUnsignedInt ("PropertyId", "", XmlElementUsage.Optional, "xs:unsignedInt");
 		/// <summary>
 		/// BitSize is the only required union attribute; the other four are optional.
 		/// </summary>
-		private XmlAttribUnsignedInt _attrBitSize = new XmlAttribUnsignedInt ("BitSize", "", XmlElementUsage.ELEMENT_REQUIRED, "xs:unsignedInt");
+		private XmlAttribUnsignedInt _attrBitSize = new XmlAttribUnsignedInt ("BitSize", "", XmlElementUsage.Required, "xs:unsignedInt");
 
 		public	UnionTypeAttributeList ()
 		{
@@ -129,7 +129,7 @@ namespace XmlLib
 			_attributeList = new UnionTypeAttributeList ();
 		 	// The child element is named "Parameter"; it is parented to this union and is
 		 	// optional.
-		 	_listParameter1Type = new Parameter_tTypeList(_sListParameter1Type,"",XmlElementUsage.ELEMENT_OPTIONAL,this);
+		 	_listParameter1Type = new Parameter_tTypeList(_sListParameter1Type,"",XmlElementUsage.Optional,this);
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listParameter1Type);
 		}
@@ -140,7 +140,7 @@ namespace XmlLib
 			_attributeList = new UnionTypeAttributeList ();
 			_value = new XmlAttribString ("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
 		 	// Both constructors must create and register the child list in the same way.
-		 	_listParameter1Type = new Parameter_tTypeList(_sListParameter1Type,"",XmlElementUsage.ELEMENT_OPTIONAL,this);
+		 	_listParameter1Type = new Parameter_tTypeList(_sListParameter1Type,"",XmlElementUsage.Optional,this);
 			_alElementList = new ArrayList(1);
 			_alElementList.Add(_listParameter1Type);
 		}

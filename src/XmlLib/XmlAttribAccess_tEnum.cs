@@ -66,7 +66,7 @@ namespace XmlLib
 		/// constructor (inherits all constructor parameters from base class).
 		/// </summary>
 		public XmlAttribAccess_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, 
-			string sSchemaTypeString ):base(sName, sDefaultValue, XmlType.xmlAttribAccess_tEnum, tUsage, sSchemaTypeString)
+			string sSchemaTypeString ):base(sName, sDefaultValue, XmlType.Enumeration, tUsage, sSchemaTypeString)
 		{ 
 			// With an empty default, both fields keep the enumeration's zero value, which is
 			// einvisible.

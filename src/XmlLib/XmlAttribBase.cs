@@ -99,7 +99,7 @@ namespace XmlLib
 		/// </summary>
 		internal bool MustBeSaved
 		{
-			get { return _bValueSet || _usage == XmlElementUsage.required; }
+			get { return _bValueSet || _usage == XmlElementUsage.Required; }
 		}
 
 		/// <summary>
@@ -159,7 +159,7 @@ namespace XmlLib
 		/// constructor (inherits all constructor parameters from base class).
 		/// </summary>
 		public XmlAttribString(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.eString, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.String, tUsage, sSchemaTypeString)
 		{
 			_sDefault = (sDefaultValue == null) ? "" : sDefaultValue;
 			_sValue = _sDefault;
@@ -318,7 +318,7 @@ namespace XmlLib
 		/// constructor (inherits all constructor parameters from base class).
 		/// </summary>
 		public XmlAttribInteger(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.intXmlType, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
 		{
 			if (sDefaultValue != null && sDefaultValue != "")
 			{
@@ -365,7 +365,7 @@ namespace XmlLib
 		/// constructor (inherits all constructor parameters from base class).
 		/// </summary>
 		public XmlAttribUnsignedByte(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.intXmlType, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
 		{
 			if (sDefaultValue != null && sDefaultValue != "")
 			{
@@ -412,7 +412,7 @@ namespace XmlLib
 		/// constructor (inherits all constructor parameters from base class).
 		/// </summary>
 		public XmlAttribUnsignedShort(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.intXmlType, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
 		{
 			if (sDefaultValue != null && sDefaultValue != "")
 			{
@@ -459,7 +459,7 @@ namespace XmlLib
 		/// constructor (inherits all constructor parameters from base class).
 		/// </summary>
 		public XmlAttribUnsignedInt(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.intXmlType, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
 		{
 			if (sDefaultValue != null && sDefaultValue != "")
 			{

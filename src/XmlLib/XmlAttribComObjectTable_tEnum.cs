@@ -39,7 +39,7 @@ namespace XmlLib
 		}
 
 		public XmlAttribComObjectTable_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage,
-			string sSchemaTypeString) : base(sName, sDefaultValue, XmlType.XTEnum, tUsage, sSchemaTypeString)
+			string sSchemaTypeString) : base(sName, sDefaultValue, XmlType.Enumeration, tUsage, sSchemaTypeString)
 		{
 			// With an empty default, both fields keep the enum's zero value, which is eType_1.
 			if (sDefaultValue !="")

@@ -40,7 +40,7 @@ namespace XmlLib
 
 		public XmlAttribGlobalVariable_tEnum( string sName, string sDefaultValue,
 		                         XmlElementUsage tUsage, string sSchemaTypeString )
-		: base(sName, sDefaultValue, XmlType.GlobalVariable_tEnum, tUsage, sSchemaTypeString)
+		: base(sName, sDefaultValue, XmlType.Enumeration, tUsage, sSchemaTypeString)
 		{
 			// With an empty default both fields stay at the enum's zero value, eNo, so
 			// DefaultValue then renders as "No".

@@ -41,7 +41,7 @@ namespace XmlLib
     /// </summary>
     private string[] LdCtrlMemAddrSpace_tString = new string[] {"Standard", "User", "LCSlave", "LCFilter"};
 
-    public XmlAttribLdCtrlMemAddrSpace_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString) : base(sName, sDefaultValue, XmlType.intXmlType, tUsage, sSchemaTypeString)
+    public XmlAttribLdCtrlMemAddrSpace_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString) : base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
     {
       // With an empty default both fields keep their zero value, which is eStandard.
       if(sDefaultValue != "")

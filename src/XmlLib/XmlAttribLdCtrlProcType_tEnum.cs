@@ -41,7 +41,7 @@ namespace XmlLib
     /// </summary>
     private string[] LdCtrlProcType_tString = new string[] {"full", "par", "grp", "full, par", "full, grp", "par, grp", "all"};
 
-    public XmlAttribLdCtrlProcType_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString) : base(sName, sDefaultValue, XmlType.intXmlType, tUsage, sSchemaTypeString)
+    public XmlAttribLdCtrlProcType_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString) : base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
     {
       // An empty default leaves both fields at efull, the zero value.
       if(sDefaultValue != "")

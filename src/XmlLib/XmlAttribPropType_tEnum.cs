@@ -202,7 +202,7 @@ namespace XmlLib
 										System.String sSchemaTypeString) :base(
 										sName, 
 										sDefaultValue, 
-										XmlType.xtEnumeration, 
+										XmlType.Enumeration, 
 										tUsage, 
 										sSchemaTypeString)
 		{

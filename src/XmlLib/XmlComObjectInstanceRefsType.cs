@@ -26,7 +26,7 @@ namespace XmlLib
 		{
 			// The child list receives this element as parent so that entries added to it attach
 			// under this node.
-			_listComObjectInstanceRef1Type		= new ComObjectInstanceRef_tTypeList(_sListComObjectInstanceRef1Type, "", XmlElementUsage.optional, this);
+			_listComObjectInstanceRef1Type		= new ComObjectInstanceRef_tTypeList(_sListComObjectInstanceRef1Type, "", XmlElementUsage.Optional, this);
 
 			// The element list holds exactly one entry, the ComObjectInstanceRef list; the base
 			// class walks this list, so a child list not added here is not processed.
@@ -43,7 +43,7 @@ namespace XmlLib
 			// The text value is created only in this constructor, taking its default and usage
 			// from the list description.
 			_value								= new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listComObjectInstanceRef1Type		= new ComObjectInstanceRef_tTypeList(_sListComObjectInstanceRef1Type, "", XmlElementUsage.optional, this);
+			_listComObjectInstanceRef1Type		= new ComObjectInstanceRef_tTypeList(_sListComObjectInstanceRef1Type, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listComObjectInstanceRef1Type);
@@ -131,7 +131,7 @@ namespace XmlLib
 
 		public ComObjectInstanceRefs2Type() : base("ComObjectInstanceRefs2Type", ClassNameEnumeration.ComObjectInstanceRefs2Type)
 		{
-			_listComObjectInstanceRef2Type		= new ComObjectInstanceRef_tTypeList(_sListComObjectInstanceRef2Type, "", XmlElementUsage.optional, this);
+			_listComObjectInstanceRef2Type		= new ComObjectInstanceRef_tTypeList(_sListComObjectInstanceRef2Type, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listComObjectInstanceRef2Type);
@@ -144,7 +144,7 @@ namespace XmlLib
 		public ComObjectInstanceRefs2Type(ListElementInfos elementInfos) : base(elementInfos, ClassNameEnumeration.ComObjectInstanceRefs2Type)
 		{
 			_value								= new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listComObjectInstanceRef2Type		= new ComObjectInstanceRef_tTypeList(_sListComObjectInstanceRef2Type, "", XmlElementUsage.optional, this);
+			_listComObjectInstanceRef2Type		= new ComObjectInstanceRef_tTypeList(_sListComObjectInstanceRef2Type, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listComObjectInstanceRef2Type);
@@ -225,7 +225,7 @@ namespace XmlLib
 
 		public ComObjectInstanceRefsType() : base("ComObjectInstanceRefsType", ClassNameEnumeration.ComObjectInstanceRefsType)
 		{
-			_listComObjectInstanceRefType		= new ComObjectInstanceRefTypeList(_sListComObjectInstanceRefType, "", XmlElementUsage.optional, this);
+			_listComObjectInstanceRefType		= new ComObjectInstanceRefTypeList(_sListComObjectInstanceRefType, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listComObjectInstanceRefType);
@@ -234,7 +234,7 @@ namespace XmlLib
 		public ComObjectInstanceRefsType(ListElementInfos elementInfos) : base(elementInfos, ClassNameEnumeration.ComObjectInstanceRefsType)
 		{
 			_value								= new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listComObjectInstanceRefType		= new ComObjectInstanceRefTypeList(_sListComObjectInstanceRefType, "", XmlElementUsage.optional, this);
+			_listComObjectInstanceRefType		= new ComObjectInstanceRefTypeList(_sListComObjectInstanceRefType, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listComObjectInstanceRefType);
@@ -310,29 +310,29 @@ namespace XmlLib
 		/// <summary>
 		/// Id is an optional plain string here, not an XmlAttribId.
 		/// </summary>
-		private	XmlAttribString				_attrId						= new XmlAttribString("Id", "", XmlElementUsage.optional, "");
+		private	XmlAttribString				_attrId						= new XmlAttribString("Id", "", XmlElementUsage.Optional, "");
 		/// <summary>
 		/// Required reference to the identifier of another element.
 		/// </summary>
-		private	XmlAttribRefId				_attrRefId					= new XmlAttribRefId("RefId", "", XmlElementUsage.required, "IDREF");
-		private	XmlAttribString				_attrText					= new XmlAttribString("Text", "", XmlElementUsage.optional, "xs:string");
+		private	XmlAttribRefId				_attrRefId					= new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
+		private	XmlAttribString				_attrText					= new XmlAttribString("Text", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
-		/// defaultused marks the flag as taking its default "Disabled" when the attribute is not
+		/// Default usage marks the flag as taking its default "Disabled" when the attribute is not
 		/// present.
 		/// </summary>
-		private	XmlAttribEnable_tEnum		_attrReadFlag				= new XmlAttribEnable_tEnum("ReadFlag", "Disabled", XmlElementUsage.defaultused, "Enable_t");
-		private	XmlAttribEnable_tEnum		_attrWriteFlag				= new XmlAttribEnable_tEnum("WriteFlag", "Disabled", XmlElementUsage.defaultused, "Enable_t");
-		private	XmlAttribEnable_tEnum		_attrCommunicationFlag		= new XmlAttribEnable_tEnum("CommunicationFlag", "Disabled", XmlElementUsage.defaultused, "Enable_t");
-		private	XmlAttribEnable_tEnum		_attrTransmitFlag			= new XmlAttribEnable_tEnum("TransmitFlag", "Disabled", XmlElementUsage.defaultused, "Enable_t");
-		private	XmlAttribEnable_tEnum		_attrUpdateFlag				= new XmlAttribEnable_tEnum("UpdateFlag", "Disabled", XmlElementUsage.defaultused, "Enable_t");
-		private	XmlAttribEnable_tEnum		_attrReadOnInitFlag			= new XmlAttribEnable_tEnum("ReadOnInitFlag", "Disabled", XmlElementUsage.defaultused, "Enable_t");
+		private	XmlAttribEnable_tEnum		_attrReadFlag				= new XmlAttribEnable_tEnum("ReadFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private	XmlAttribEnable_tEnum		_attrWriteFlag				= new XmlAttribEnable_tEnum("WriteFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private	XmlAttribEnable_tEnum		_attrCommunicationFlag		= new XmlAttribEnable_tEnum("CommunicationFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private	XmlAttribEnable_tEnum		_attrTransmitFlag			= new XmlAttribEnable_tEnum("TransmitFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private	XmlAttribEnable_tEnum		_attrUpdateFlag				= new XmlAttribEnable_tEnum("UpdateFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private	XmlAttribEnable_tEnum		_attrReadOnInitFlag			= new XmlAttribEnable_tEnum("ReadOnInitFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
 		/// <summary>
 		/// Priority is an integer attribute here, not the ComObjectPriority_t enumeration defined
 		/// elsewhere in these classes.
 		/// </summary>
-		private	XmlAttribInteger			_attrPriority				= new XmlAttribInteger("Priority", "", XmlElementUsage.optional, "xs:integer");
-		private	XmlAttribInteger			_attrDataType				= new XmlAttribInteger("DataType", "", XmlElementUsage.optional, "xs:integer");
-		private	XmlAttribString				_attrDescription			= new XmlAttribString("Description", "", XmlElementUsage.optional, "xs:string");
+		private	XmlAttribInteger			_attrPriority				= new XmlAttribInteger("Priority", "", XmlElementUsage.Optional, "xs:integer");
+		private	XmlAttribInteger			_attrDataType				= new XmlAttribInteger("DataType", "", XmlElementUsage.Optional, "xs:integer");
+		private	XmlAttribString				_attrDescription			= new XmlAttribString("Description", "", XmlElementUsage.Optional, "xs:string");
 
 		public ComObjectInstanceRefTypeAttributeList() : base()
 		{
@@ -467,7 +467,7 @@ namespace XmlLib
 			// The attribute list is created before the child list; the Attributes property casts
 			// it back to this type.
 			_attributeList		= new ComObjectInstanceRefTypeAttributeList();
-			_listConnectionsType		= new ConnectionsTypeList(_sListConnectionsType, "", XmlElementUsage.optional, this);
+			_listConnectionsType		= new ConnectionsTypeList(_sListConnectionsType, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listConnectionsType);
@@ -478,7 +478,7 @@ namespace XmlLib
 
 			_attributeList		= new ComObjectInstanceRefTypeAttributeList();
 			_value								= new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listConnectionsType		= new ConnectionsTypeList(_sListConnectionsType, "", XmlElementUsage.optional, this);
+			_listConnectionsType		= new ConnectionsTypeList(_sListConnectionsType, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listConnectionsType);

@@ -20,11 +20,11 @@ namespace XmlLib
 		{
 			// Element names are the XML names matched when reading; "choose" is lowercase and maps
 			// to ComObjectParameterChoose_tType.
-			_listParameterSeparator_tTypeInfo = new ListElementInfos("ParameterSeparator",	typeof(ParameterSeparator_tType), "", XmlElementUsage.optional);
-			_listParameterRefRef_tTypeInfo = new ListElementInfos("ParameterRefRef",	typeof(ParameterRefRef_tType), "", XmlElementUsage.optional);
-			_listComObjectParameterChoose_tTypeInfo = new ListElementInfos("choose",	typeof(ComObjectParameterChoose_tType), "", XmlElementUsage.optional);
-			_listComObjectRefRef_tTypeInfo = new ListElementInfos("ComObjectRefRef",	typeof(ComObjectRefRef_tType), "", XmlElementUsage.optional);
-			_listAssign_tTypeInfo = new ListElementInfos("Assign",	typeof(Assign_tType), "", XmlElementUsage.optional);
+			_listParameterSeparator_tTypeInfo = new ListElementInfos("ParameterSeparator",	typeof(ParameterSeparator_tType), "", XmlElementUsage.Optional);
+			_listParameterRefRef_tTypeInfo = new ListElementInfos("ParameterRefRef",	typeof(ParameterRefRef_tType), "", XmlElementUsage.Optional);
+			_listComObjectParameterChoose_tTypeInfo = new ListElementInfos("choose",	typeof(ComObjectParameterChoose_tType), "", XmlElementUsage.Optional);
+			_listComObjectRefRef_tTypeInfo = new ListElementInfos("ComObjectRefRef",	typeof(ComObjectRefRef_tType), "", XmlElementUsage.Optional);
+			_listAssign_tTypeInfo = new ListElementInfos("Assign",	typeof(Assign_tType), "", XmlElementUsage.Optional);
 			
 			// Each description must be registered or elements of that name are not recognised by
 			// the list.
@@ -138,14 +138,14 @@ namespace XmlLib
 		/// <summary>
 		/// Id is declared as an identifier, the target type that RefId-style attributes point to.
 		/// </summary>
-		private	XmlAttribId					_attrId						= new XmlAttribId("Id", "", XmlElementUsage.required, "ID");
-		private	XmlAttribString				_attrName					= new XmlAttribString("Name", "", XmlElementUsage.optional, "xs:string");
-		private	XmlAttribString				_attrText					= new XmlAttribString("Text", "", XmlElementUsage.required, "LanguageDependentString_t");
-		private	XmlAttribString				_attrTextPrefixUntranslatable	= new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.optional, "xs:string");
+		private	XmlAttribId					_attrId						= new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+		private	XmlAttribString				_attrName					= new XmlAttribString("Name", "", XmlElementUsage.Optional, "xs:string");
+		private	XmlAttribString				_attrText					= new XmlAttribString("Text", "", XmlElementUsage.Required, "LanguageDependentString_t");
+		private	XmlAttribString				_attrTextPrefixUntranslatable	= new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.Optional, "xs:string");
 		/// <summary>
-		/// defaultused means "read/write" applies when Access is absent.
+		/// Default usage means "read/write" applies when Access is absent.
 		/// </summary>
-		private	XmlAttribAccess_tEnum		_attrAccess					= new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.defaultused, "Access_t");
+		private	XmlAttribAccess_tEnum		_attrAccess					= new XmlAttribAccess_tEnum("Access", "read/write", XmlElementUsage.Default, "Access_t");
 
 		public ComObjectParameterBlock_tTypeAttributeList() : base()
 		{
@@ -307,8 +307,8 @@ namespace XmlLib
 	/// </summary>
 	public class ComObjectParameterChoose_tTypeAttributeList : AttributeList
 	{
-		private	XmlAttribRefId				_attrParamRefId				= new XmlAttribRefId("ParamRefId", "", XmlElementUsage.required, "IDREF");
-		private	XmlAttribBoolean			_attrSearchForActiveReferenceValue	= new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.defaultused, "xs:boolean");
+		private	XmlAttribRefId				_attrParamRefId				= new XmlAttribRefId("ParamRefId", "", XmlElementUsage.Required, "IDREF");
+		private	XmlAttribBoolean			_attrSearchForActiveReferenceValue	= new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.Default, "xs:boolean");
 
 		public ComObjectParameterChoose_tTypeAttributeList() : base()
 		{
@@ -351,7 +351,7 @@ namespace XmlLib
 		public ComObjectParameterChoose_tType() : base("ComObjectParameterChoose_tType", ClassNameEnumeration.ComObjectParameterChoose_tType)
 		{
 			_attributeList		= new ComObjectParameterChoose_tTypeAttributeList();
-			_listwhen3Type		= new when3TypeList(_sListwhen3Type, "", XmlElementUsage.optional, this);
+			_listwhen3Type		= new when3TypeList(_sListwhen3Type, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listwhen3Type);
@@ -362,7 +362,7 @@ namespace XmlLib
 
 			_attributeList		= new ComObjectParameterChoose_tTypeAttributeList();
 			_value								= new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "complexType");
-			_listwhen3Type		= new when3TypeList(_sListwhen3Type, "", XmlElementUsage.optional, this);
+			_listwhen3Type		= new when3TypeList(_sListwhen3Type, "", XmlElementUsage.Optional, this);
 
 			_alElementList=new ArrayList(1);
 			_alElementList.Add(_listwhen3Type);

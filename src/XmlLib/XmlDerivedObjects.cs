@@ -6,11 +6,11 @@ namespace XmlLib
 	// LdCtrlCompareMemTypeAttributeList implementation
 	public class LdCtrlCompareMemTypeAttributeList : AttributeList
 	{
-		private XmlAttribLdCtrlMemAddrSpace_tEnum _attrAddrSpace = new XmlAttribLdCtrlMemAddrSpace_tEnum("AddrSpace", "Standard", XmlElementUsage.OPTIONAL, "LdCtrlMemAddrSpace_t");
-		private XmlAttribString _attrAddress = new XmlAttribString("Address", "", XmlElementUsage.MANDATORY, "HexDecValue_t");
-		private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "", XmlElementUsage.MANDATORY, "xs:unsignedInt");
-		private XmlAttribBase64Binary _attrInlineData = new XmlAttribBase64Binary("InlineData", "", XmlElementUsage.MANDATORY, "xs:base64Binary");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribLdCtrlMemAddrSpace_tEnum _attrAddrSpace = new XmlAttribLdCtrlMemAddrSpace_tEnum("AddrSpace", "Standard", XmlElementUsage.Optional, "LdCtrlMemAddrSpace_t");
+		private XmlAttribString _attrAddress = new XmlAttribString("Address", "", XmlElementUsage.Required, "HexDecValue_t");
+		private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "", XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribBase64Binary _attrInlineData = new XmlAttribBase64Binary("InlineData", "", XmlElementUsage.Required, "xs:base64Binary");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlCompareMemTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(5);
@@ -126,12 +126,12 @@ namespace XmlLib
 	// LdCtrlComparePropTypeAttributeList implementation
 	public class LdCtrlComparePropTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "", XmlElementUsage.MANDATORY, "xs:unsignedByte");
-		private XmlAttribUnsignedByte _attrPropId = new XmlAttribUnsignedByte("PropId", "", XmlElementUsage.MANDATORY, "xs:unsignedByte");
-		private XmlAttribUnsignedShort _attrStartElement = new XmlAttribUnsignedShort("StartElement", "1", XmlElementUsage.OPTIONAL, "xs:unsignedShort");
-		private XmlAttribUnsignedByte _attrCount = new XmlAttribUnsignedByte("Count", "1", XmlElementUsage.OPTIONAL, "xs:unsignedByte");
-		private XmlAttribBase64Binary _attrInlineData = new XmlAttribBase64Binary("InlineData", "", XmlElementUsage.MANDATORY, "xs:base64Binary");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrPropId = new XmlAttribUnsignedByte("PropId", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedShort _attrStartElement = new XmlAttribUnsignedShort("StartElement", "1", XmlElementUsage.Optional, "xs:unsignedShort");
+		private XmlAttribUnsignedByte _attrCount = new XmlAttribUnsignedByte("Count", "1", XmlElementUsage.Optional, "xs:unsignedByte");
+		private XmlAttribBase64Binary _attrInlineData = new XmlAttribBase64Binary("InlineData", "", XmlElementUsage.Required, "xs:base64Binary");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlComparePropTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(6);
@@ -256,11 +256,11 @@ namespace XmlLib
 	// LdCtrlCompareRelMemTypeAttributeList implementation
 	public class LdCtrlCompareRelMemTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "", XmlElementUsage.MANDATORY, "xs:unsignedByte");
-		private XmlAttribUnsignedInt _attrOffset = new XmlAttribUnsignedInt("Offset", "", XmlElementUsage.MANDATORY, "xs:unsignedInt");
-		private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "", XmlElementUsage.MANDATORY, "xs:unsignedInt");
-		private XmlAttribBase64Binary _attrInlineData = new XmlAttribBase64Binary("InlineData", "", XmlElementUsage.MANDATORY, "xs:base64Binary");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedInt _attrOffset = new XmlAttribUnsignedInt("Offset", "", XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribUnsignedInt _attrSize = new XmlAttribUnsignedInt("Size", "", XmlElementUsage.Required, "xs:unsignedInt");
+		private XmlAttribBase64Binary _attrInlineData = new XmlAttribBase64Binary("InlineData", "", XmlElementUsage.Required, "xs:base64Binary");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlCompareRelMemTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(5);
@@ -420,7 +420,7 @@ namespace XmlLib
 		"EnableMemoryAutoVerify",
 		};
 
-		public XmlAttribLdCtrlControlVariable_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString) : base (sName, sDefaultValue, XmlType.T_ENUMERATION, tUsage, sSchemaTypeString)
+		public XmlAttribLdCtrlControlVariable_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString) : base (sName, sDefaultValue, XmlType.Enumeration, tUsage, sSchemaTypeString)
 		{
 			if(sDefaultValue != "")
 			{
@@ -547,8 +547,8 @@ namespace XmlLib
 	// LdCtrlDelayTypeAttributeList implementation
 	public class LdCtrlDelayTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedShort _attrMilliSeconds = new XmlAttribUnsignedShort("MilliSeconds", "", XmlElementUsage.MANDATORY, "xs:unsignedShort");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribUnsignedShort _attrMilliSeconds = new XmlAttribUnsignedShort("MilliSeconds", "", XmlElementUsage.Required, "xs:unsignedShort");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlDelayTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(2);
@@ -685,10 +685,10 @@ namespace XmlLib
 	// LdCtrlInvokeFunctionPropTypeAttributeList implementation
 	public class LdCtrlInvokeFunctionPropTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "", XmlElementUsage.MANDATORY, "xs:unsignedByte");
-		private XmlAttribUnsignedByte _attrPropId = new XmlAttribUnsignedByte("PropId", "", XmlElementUsage.MANDATORY, "xs:unsignedByte");
-		private XmlAttribBase64Binary _attrInlineData = new XmlAttribBase64Binary("InlineData", "", XmlElementUsage.DEFAULT, "xs:base64Binary");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribUnsignedByte _attrObjIdx = new XmlAttribUnsignedByte("ObjIdx", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribUnsignedByte _attrPropId = new XmlAttribUnsignedByte("PropId", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribBase64Binary _attrInlineData = new XmlAttribBase64Binary("InlineData", "", XmlElementUsage.Default, "xs:base64Binary");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlInvokeFunctionPropTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(4);
@@ -795,8 +795,8 @@ namespace XmlLib
 	// LdCtrlLoadCompletedTypeAttributeList implementation
 	public class LdCtrlLoadCompletedTypeAttributeList : AttributeList
 	{
-		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.MANDATORY, "xs:unsignedByte");
-		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.OPTIONAL, "LdCtrlProcType_t");
+		private XmlAttribUnsignedByte _attrLsm = new XmlAttribUnsignedByte("Lsm", "", XmlElementUsage.Required, "xs:unsignedByte");
+		private XmlAttribLdCtrlProcType_tEnum _attrAppliesTo = new XmlAttribLdCtrlProcType_tEnum("AppliesTo", "all", XmlElementUsage.Optional, "LdCtrlProcType_t");
 		public LdCtrlLoadCompletedTypeAttributeList()
 		{
 			_alAttributes = new System.Collections.ArrayList(2);

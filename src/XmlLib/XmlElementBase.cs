@@ -468,7 +468,7 @@ namespace XmlLib
 			{
 				if (_value == null)
 				{
-					_value = new XmlAttribString("value", "", XmlElementUsage.optional, "");
+					_value = new XmlAttribString("value", "", XmlElementUsage.Optional, "");
 				}
 				_value.LoadString(sText);
 			}

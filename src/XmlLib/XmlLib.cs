@@ -153,9 +153,9 @@ namespace XmlLib {
     /// is optional, and all three have an empty default.
     /// </summary>
     public class ClassReference_tTypeAttributeList : AttributeList {
-		private XmlAttribString _attrClassName = new XmlAttribString("ClassName", "", XmlElementUsage.required, "xs:string");
-		private XmlAttribString _attrAssemblyPath = new XmlAttribString("AssemblyPath", "", XmlElementUsage.required, "xs:string");
-		private XmlAttribString _attrParameter = new XmlAttribString("Parameter", "", XmlElementUsage.optional, "xs:string");
+		private XmlAttribString _attrClassName = new XmlAttribString("ClassName", "", XmlElementUsage.Required, "xs:string");
+		private XmlAttribString _attrAssemblyPath = new XmlAttribString("AssemblyPath", "", XmlElementUsage.Required, "xs:string");
+		private XmlAttribString _attrParameter = new XmlAttribString("Parameter", "", XmlElementUsage.Optional, "xs:string");
 		public ClassReference_tTypeAttributeList() : base() {
 			// The order of the Add calls fixes the order of the attributes in _alAttributes, so
 			// keep them in schema order.
@@ -258,7 +258,7 @@ namespace XmlLib {
 			string sDefaultValue, 
 			XmlElementUsage tUsage, 
 			string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.enumeratorType, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Enumeration, tUsage, sSchemaTypeString)
 		{
 			// An empty default leaves both fields at their zero value, which is eRAM. A non-empty
 			// default that matches nothing also ends up as eRAM, through ConvertToEnum.
@@ -373,7 +373,7 @@ namespace XmlLib {
 	/// </summary>
 	public CodeSegmentTypeList _listCodeSegmentType = null;
 		public CodeSegmentsType() : base("CodeSegmentsType",ClassNameEnumeration.CodeSegmentsType) {
-			_listCodeSegmentType = new CodeSegmentTypeList(_sListCodeSegmentType, "", XmlElementUsage.optional, this);
+			_listCodeSegmentType = new CodeSegmentTypeList(_sListCodeSegmentType, "", XmlElementUsage.Optional, this);
 			// Registering the list in _alElementList is what makes it part of the element's
 			// children, so a new child list needs both the field and the Add call.
 			_alElementList =  new System.Collections.ArrayList(1);
@@ -385,7 +385,7 @@ namespace XmlLib {
 			// base class sets it.
 			_value = new XmlAttribString("value", elementInfos.DefaultValue,
 				elementInfos.XmlElementUsage, "");
-			_listCodeSegmentType = new CodeSegmentTypeList(_sListCodeSegmentType, "", XmlElementUsage.optional, this);
+			_listCodeSegmentType = new CodeSegmentTypeList(_sListCodeSegmentType, "", XmlElementUsage.Optional, this);
 			_alElementList =  new System.Collections.ArrayList(1);
 			_alElementList.Add(_listCodeSegmentType);
 			}
@@ -433,11 +433,11 @@ namespace XmlLib {
     /// content.
     /// </summary>
     public class CodeSegmentTypeAttributeList : AttributeList {
-		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.required, "ID");
-		private XmlAttribString _attrAddress = new XmlAttribString("Address", "", XmlElementUsage.required, "HexDecValue_t");
-		private XmlAttribString _attrAllocLength = new XmlAttribString("AllocLength", "", XmlElementUsage.optional, "HexDecValue_t");
-		private XmlAttribString _attrUseRelDownloadSubThisOffset = new XmlAttribString("UseRelDownloadSubThisOffset", "", XmlElementUsage.optional, "HexDecValue_t");
-		private XmlAttribBase64Binary _attrData = new XmlAttribBase64Binary("Data", "", XmlElementUsage.optional, "xs:base64Binary");
+		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
+		private XmlAttribString _attrAddress = new XmlAttribString("Address", "", XmlElementUsage.Required, "HexDecValue_t");
+		private XmlAttribString _attrAllocLength = new XmlAttribString("AllocLength", "", XmlElementUsage.Optional, "HexDecValue_t");
+		private XmlAttribString _attrUseRelDownloadSubThisOffset = new XmlAttribString("UseRelDownloadSubThisOffset", "", XmlElementUsage.Optional, "HexDecValue_t");
+		private XmlAttribBase64Binary _attrData = new XmlAttribBase64Binary("Data", "", XmlElementUsage.Optional, "xs:base64Binary");
 		public CodeSegmentTypeAttributeList() : base() {
 			// The capacity 5 matches the five attributes added below. The order of the Add calls
 			// is the attribute order.
@@ -521,8 +521,8 @@ namespace XmlLib {
     /// SearchForActiveReferenceValue defaults to "false" when it is omitted.
     /// </summary>
     public class ComObjectChoose_tTypeAttributeList : AttributeList {
-		private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.required, "IDREF");
-		private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.optionalWithDefault, "xs:boolean");
+		private XmlAttribRefId _attrParamRefId = new XmlAttribRefId("ParamRefId", "", XmlElementUsage.Required, "IDREF");
+		private XmlAttribBoolean _attrSearchForActiveReferenceValue = new XmlAttribBoolean("SearchForActiveReferenceValue", "false", XmlElementUsage.Default, "xs:boolean");
 		public ComObjectChoose_tTypeAttributeList() : base() {
 			_alAttributes = new System.Collections.ArrayList(2);
 			_alAttributes.Add(_attrParamRefId);
@@ -553,7 +553,7 @@ namespace XmlLib {
 	public whenTypeList _listwhenType = null;
 		public ComObjectChoose_tType() : base("ComObjectChoose_tType",ClassNameEnumeration.ComObjectChoose_tType) {
 			_attributeList = new ComObjectChoose_tTypeAttributeList();
-			_listwhenType = new whenTypeList(_sListwhenType, "", XmlElementUsage.optional, this);
+			_listwhenType = new whenTypeList(_sListwhenType, "", XmlElementUsage.Optional, this);
 			_alElementList =  new System.Collections.ArrayList(1);
 			_alElementList.Add(_listwhenType);
 		}
@@ -562,7 +562,7 @@ namespace XmlLib {
 			_attributeList = new ComObjectChoose_tTypeAttributeList();
 			_value = new XmlAttribString("value", elementInfos.DefaultValue,
 				elementInfos.XmlElementUsage, "complexType");
-			_listwhenType = new whenTypeList(_sListwhenType, "", XmlElementUsage.optional, this);
+			_listwhenType = new whenTypeList(_sListwhenType, "", XmlElementUsage.Optional, this);
 			_alElementList =  new System.Collections.ArrayList(1);
 			_alElementList.Add(_listwhenType);
 			}
@@ -608,16 +608,16 @@ namespace XmlLib {
     /// default to "Disabled" when they are omitted.
     /// </summary>
     public class ComObjectInstanceRef_tTypeAttributeList : AttributeList {
-		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.optional, "ID");
-		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.required, "IDREF");
-		private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.optional, "LanguageDependentString_t");
-		private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.optional, "xs:string");
-		private XmlAttribEnable_tEnum _attrReadFlag = new XmlAttribEnable_tEnum("ReadFlag", "Disabled", XmlElementUsage.optionalWithDefault, "Enable_t");
-		private XmlAttribEnable_tEnum _attrWriteFlag = new XmlAttribEnable_tEnum("WriteFlag", "Disabled", XmlElementUsage.optionalWithDefault, "Enable_t");
-		private XmlAttribEnable_tEnum _attrCommunicationFlag = new XmlAttribEnable_tEnum("CommunicationFlag", "Disabled", XmlElementUsage.optionalWithDefault, "Enable_t");
-		private XmlAttribEnable_tEnum _attrTransmitFlag = new XmlAttribEnable_tEnum("TransmitFlag", "Disabled", XmlElementUsage.optionalWithDefault, "Enable_t");
-		private XmlAttribEnable_tEnum _attrUpdateFlag = new XmlAttribEnable_tEnum("UpdateFlag", "Disabled", XmlElementUsage.optionalWithDefault, "Enable_t");
-		private XmlAttribEnable_tEnum _attrReadOnInitFlag = new XmlAttribEnable_tEnum("ReadOnInitFlag", "Disabled", XmlElementUsage.optionalWithDefault, "Enable_t");
+		private XmlAttribId _attrId = new XmlAttribId("Id", "", XmlElementUsage.Optional, "ID");
+		private XmlAttribRefId _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
+		private XmlAttribString _attrText = new XmlAttribString("Text", "", XmlElementUsage.Optional, "LanguageDependentString_t");
+		private XmlAttribString _attrTextPrefixUntranslatable = new XmlAttribString("TextPrefixUntranslatable", "", XmlElementUsage.Optional, "xs:string");
+		private XmlAttribEnable_tEnum _attrReadFlag = new XmlAttribEnable_tEnum("ReadFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private XmlAttribEnable_tEnum _attrWriteFlag = new XmlAttribEnable_tEnum("WriteFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private XmlAttribEnable_tEnum _attrCommunicationFlag = new XmlAttribEnable_tEnum("CommunicationFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private XmlAttribEnable_tEnum _attrTransmitFlag = new XmlAttribEnable_tEnum("TransmitFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private XmlAttribEnable_tEnum _attrUpdateFlag = new XmlAttribEnable_tEnum("UpdateFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
+		private XmlAttribEnable_tEnum _attrReadOnInitFlag = new XmlAttribEnable_tEnum("ReadOnInitFlag", "Disabled", XmlElementUsage.Default, "Enable_t");
 		public ComObjectInstanceRef_tTypeAttributeList() : base() {
 			// The capacity 10 matches the ten attributes added below. The order of the Add calls
 			// fixes the attribute order.

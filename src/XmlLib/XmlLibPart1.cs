@@ -14,9 +14,9 @@ namespace XmlLib
 		/// The three attributes are created here as field initialisers so they exist before the
 		/// constructor puts them in _alAttributes.
 		/// </summary>
-		XmlAttribId  _attrId = new XmlAttribId("Id", "", XmlElementUsage.optional, "ID");
-		XmlAttribString  _attrInternalVersion = new XmlAttribString("InternalVersion", "", XmlElementUsage.optional, "xs:string");
-		XmlAttribDateTime  _attrLastModified = new XmlAttribDateTime("LastModified", "", XmlElementUsage.optional, "xs:dateTime");
+		XmlAttribId  _attrId = new XmlAttribId("Id", "", XmlElementUsage.Optional, "ID");
+		XmlAttribString  _attrInternalVersion = new XmlAttribString("InternalVersion", "", XmlElementUsage.Optional, "xs:string");
+		XmlAttribDateTime  _attrLastModified = new XmlAttribDateTime("LastModified", "", XmlElementUsage.Optional, "xs:dateTime");
 
 		public ApplicationProgram_tTypeAttributeList()
 		{
@@ -77,9 +77,9 @@ namespace XmlLib
 		{
 			_attributeList = new ApplicationProgram_tTypeAttributeList();
 
-			_listStaticType = new StaticTypeList(_sListStaticType, "", XmlElementUsage.optional , this);
-			_listDynamicType = new ApplicationDynamic_tTypeList(_sListDynamicType, "", XmlElementUsage.optional , this);
-			_listLanguagesType = new LanguagesTypeList(_sListLanguagesType, "", XmlElementUsage.optional , this);
+			_listStaticType = new StaticTypeList(_sListStaticType, "", XmlElementUsage.Optional , this);
+			_listDynamicType = new ApplicationDynamic_tTypeList(_sListDynamicType, "", XmlElementUsage.Optional , this);
+			_listLanguagesType = new LanguagesTypeList(_sListLanguagesType, "", XmlElementUsage.Optional , this);
 			// Static, Dynamic and Languages are added in this order, so _alElementList index 0 is
 			// Static, 1 is Dynamic and 2 is Languages.
 			_alElementList = new System.Collections.ArrayList(3);
@@ -93,9 +93,9 @@ namespace XmlLib
 			_attributeList = new ApplicationProgram_tTypeAttributeList();
 
 			_value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "complexType");
-			_listStaticType = new StaticTypeList(_sListStaticType, "", XmlElementUsage.optional , this);
-			_listDynamicType = new ApplicationDynamic_tTypeList(_sListDynamicType, "", XmlElementUsage.optional , this);
-			_listLanguagesType = new LanguagesTypeList(_sListLanguagesType, "", XmlElementUsage.optional , this);
+			_listStaticType = new StaticTypeList(_sListStaticType, "", XmlElementUsage.Optional , this);
+			_listDynamicType = new ApplicationDynamic_tTypeList(_sListDynamicType, "", XmlElementUsage.Optional , this);
+			_listLanguagesType = new LanguagesTypeList(_sListLanguagesType, "", XmlElementUsage.Optional , this);
 			_alElementList = new System.Collections.ArrayList(3);
 			_alElementList.Add(_listStaticType);
 			_alElementList.Add(_listDynamicType);
@@ -198,8 +198,8 @@ namespace XmlLib
 		public ApplicationProgramInstance() : base("ApplicationProgramInstance", ClassNameEnumeration.ApplicationProgramInstance)
 		{
 
-			_listCurrentSettingsType = new CurrentSettingsTypeList(_sListCurrentSettingsType, "", XmlElementUsage.optional , this);
-			_listDownloadedSettingsType = new DownloadedSettingsTypeList(_sListDownloadedSettingsType, "", XmlElementUsage.optional , this);
+			_listCurrentSettingsType = new CurrentSettingsTypeList(_sListCurrentSettingsType, "", XmlElementUsage.Optional , this);
+			_listDownloadedSettingsType = new DownloadedSettingsTypeList(_sListDownloadedSettingsType, "", XmlElementUsage.Optional , this);
 			// CurrentSettings is index 0 and DownloadedSettings index 1 in _alElementList.
 			_alElementList = new System.Collections.ArrayList(2);
 			_alElementList.Add(_listCurrentSettingsType);
@@ -209,8 +209,8 @@ namespace XmlLib
 		public ApplicationProgramInstance(ListElementInfos elementInfos) : base(elementInfos, ClassNameEnumeration.ApplicationProgramInstance)
 		{
 			_value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "DeviceInstanceType_t");
-			_listCurrentSettingsType = new CurrentSettingsTypeList(_sListCurrentSettingsType, "", XmlElementUsage.optional , this);
-			_listDownloadedSettingsType = new DownloadedSettingsTypeList(_sListDownloadedSettingsType, "", XmlElementUsage.optional , this);
+			_listCurrentSettingsType = new CurrentSettingsTypeList(_sListCurrentSettingsType, "", XmlElementUsage.Optional , this);
+			_listDownloadedSettingsType = new DownloadedSettingsTypeList(_sListDownloadedSettingsType, "", XmlElementUsage.Optional , this);
 			_alElementList = new System.Collections.ArrayList(2);
 			_alElementList.Add(_listCurrentSettingsType);
 			_alElementList.Add(_listDownloadedSettingsType);
@@ -273,7 +273,7 @@ namespace XmlLib
 		/// RefId is required; it is an IDREF, so its text is expected to equal the Id of another
 		/// element.
 		/// </summary>
-		XmlAttribRefId  _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.required, "IDREF");
+		XmlAttribRefId  _attrRefId = new XmlAttribRefId("RefId", "", XmlElementUsage.Required, "IDREF");
 
 		public ApplicationRef_tTypeAttributeList()
 		{
@@ -365,9 +365,9 @@ namespace XmlLib
 		/// <summary>
 		/// Only the target reference is required; the source reference and Value are both optional.
 		/// </summary>
-		XmlAttribRefId  _attrTargetParamRefRef = new XmlAttribRefId("TargetParamRefRef", "", XmlElementUsage.required, "IDREF");
-		XmlAttribRefId  _attrSourceParamRefRef = new XmlAttribRefId("SourceParamRefRef", "", XmlElementUsage.optional, "IDREF");
-		XmlAttribString  _attrValue = new XmlAttribString("Value", "", XmlElementUsage.optional, "Value_t");
+		XmlAttribRefId  _attrTargetParamRefRef = new XmlAttribRefId("TargetParamRefRef", "", XmlElementUsage.Required, "IDREF");
+		XmlAttribRefId  _attrSourceParamRefRef = new XmlAttribRefId("SourceParamRefRef", "", XmlElementUsage.Optional, "IDREF");
+		XmlAttribString  _attrValue = new XmlAttribString("Value", "", XmlElementUsage.Optional, "Value_t");
 
 		public Assign_tTypeAttributeList()
 		{
@@ -692,7 +692,7 @@ namespace XmlLib
 		}
 
 		public XmlAttribAssociationTable_tEnum(string  sName, string sDefaultValue, XmlElementUsage  tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.xstring, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.String, tUsage, sSchemaTypeString)
 		{
 			// With an empty default both fields keep the enum's zero value, which is
 			// eType_1__BCU_1_, the same result the fallback in ConvertToEnum would give.
@@ -829,7 +829,7 @@ namespace XmlLib
 		}
 
 		public XmlAttribBaseEnum(string  sName, string sDefaultValue, XmlElementUsage  tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.xstring, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.String, tUsage, sSchemaTypeString)
 		{
 			// An empty default leaves both fields at eValue, the zero member.
 			if (sDefaultValue != "")
@@ -963,7 +963,7 @@ namespace XmlLib
 		}
 
 		public XmlAttribBcuStyle_tEnum(string  sName, string sDefaultValue, XmlElementUsage  tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.xstring, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.String, tUsage, sSchemaTypeString)
 		{
 			// Without a default both fields stay at eBCU1, the zero member.
 			if (sDefaultValue != "")
@@ -1104,8 +1104,8 @@ namespace XmlLib
 		/// Both Name and Id are required for a binary data block; Id is an XML ID, so it is
 		/// expected to be unique in the document.
 		/// </summary>
-		XmlAttribString  _attrName = new XmlAttribString("Name", "", XmlElementUsage.required, "xs:string");
-		XmlAttribId  _attrId = new XmlAttribId("Id", "", XmlElementUsage.required, "ID");
+		XmlAttribString  _attrName = new XmlAttribString("Name", "", XmlElementUsage.Required, "xs:string");
+		XmlAttribId  _attrId = new XmlAttribId("Id", "", XmlElementUsage.Required, "ID");
 
 		public BinaryData_tTypeAttributeList()
 		{
@@ -1147,7 +1147,7 @@ namespace XmlLib
 
 
 			// The Data child list is optional and is the only entry in _alElementList.
-			_listDataType = new DataTypeList(_sListDataType, "", XmlElementUsage.optional , this);
+			_listDataType = new DataTypeList(_sListDataType, "", XmlElementUsage.Optional , this);
 			_alElementList = new System.Collections.ArrayList(1);
 			_alElementList.Add(_listDataType);
 		}
@@ -1157,7 +1157,7 @@ namespace XmlLib
 			_attributeList = new BinaryData_tTypeAttributeList();
 
 			_value = new XmlAttribString("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "complexType");
-			_listDataType = new DataTypeList(_sListDataType, "", XmlElementUsage.optional , this);
+			_listDataType = new DataTypeList(_sListDataType, "", XmlElementUsage.Optional , this);
 			_alElementList = new System.Collections.ArrayList(1);
 			_alElementList.Add(_listDataType);
 		}

@@ -54,7 +54,7 @@ namespace XmlLib
 														};
 
 		public XmlAttribAccessLevel_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			:base(sName,sDefaultValue,XmlType.eString,tUsage,sSchemaTypeString)
+			:base(sName,sDefaultValue,XmlType.String,tUsage,sSchemaTypeString)
 		{
 			// With an empty default, both fields keep the CLR default for the enum, which is e0
 			// (value 0). So the default and an explicit "0" look the same.
@@ -222,7 +222,7 @@ namespace XmlLib
 														};
 
 		public XmlAttribAddressTable_tEnum(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			:base(sName,sDefaultValue,XmlType.eString,tUsage,sSchemaTypeString)
+			:base(sName,sDefaultValue,XmlType.String,tUsage,sSchemaTypeString)
 		{
 			// An empty default leaves both fields at the enum's zero value, which here is the only
 			// member anyway.
@@ -360,10 +360,10 @@ namespace XmlLib
 		public ApplicationDynamic_tChoiceTypeList(ElementBase parent):base(parent)
 		{
 			//Elementinfo erzeugen
-			_listChannelIndependentBlockTypeInfo=new ListElementInfos("ChannelIndependentBlock",typeof(ChannelIndependentBlockType),"",XmlElementUsage.eNotApplicable);
-			_listChannel_tTypeInfo=new ListElementInfos("Channel",typeof(Channel_tType),"",XmlElementUsage.eNotApplicable);
+			_listChannelIndependentBlockTypeInfo=new ListElementInfos("ChannelIndependentBlock",typeof(ChannelIndependentBlockType),"",XmlElementUsage.NotUsed);
+			_listChannel_tTypeInfo=new ListElementInfos("Channel",typeof(Channel_tType),"",XmlElementUsage.NotUsed);
 			// The XML element name is lower-case "choose". It must match the document exactly.
-			_listChannelChoose_tTypeInfo=new ListElementInfos("choose",typeof(ChannelChoose_tType),"",XmlElementUsage.eNotApplicable);
+			_listChannelChoose_tTypeInfo=new ListElementInfos("choose",typeof(ChannelChoose_tType),"",XmlElementUsage.NotUsed);
 			
 			// Three element kinds share one list, so children of different types can be mixed in
 			// their document order.
@@ -575,30 +575,30 @@ namespace XmlLib
 		//private members: eine Instanz für jedes Attribut vom Typ XmlAttrib anlegen
 		//
 		///xsi-Attribut
-		private XmlAttribNamespaceString	_attrxsi=new XmlAttribNamespaceString("xmlns", "http://www.w3.org/2000/xmlns/", "xsi", "",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribNamespaceString	_attrxsi=new XmlAttribNamespaceString("xmlns", "http://www.w3.org/2000/xmlns/", "xsi", "",XmlElementUsage.NotUsed,"xs:string");
 		//
 		///xsi-Attribut
-		private XmlAttribNamespaceString	_attrnoNamespaceSchemaLocation=new XmlAttribNamespaceString("xsi", "http://www.w3.org/2001/XMLSchema-instance", "noNamespaceSchemaLocation", "",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribNamespaceString	_attrnoNamespaceSchemaLocation=new XmlAttribNamespaceString("xsi", "http://www.w3.org/2001/XMLSchema-instance", "noNamespaceSchemaLocation", "",XmlElementUsage.NotUsed,"xs:string");
 		//Nameattribut
-		private XmlAttribString 	_attrName=new XmlAttribString("Name","",XmlElementUsage.eOptional,"xs:string");
+		private XmlAttribString 	_attrName=new XmlAttribString("Name","",XmlElementUsage.Optional,"xs:string");
 		//Manufacturerattribut
-		private XmlAttribString 	_attrManufacturer=new XmlAttribString("Manufacturer","",XmlElementUsage.eOptional,"xs:string");
+		private XmlAttribString 	_attrManufacturer=new XmlAttribString("Manufacturer","",XmlElementUsage.Optional,"xs:string");
 		//Numberattribut
-		private XmlAttribUnsignedShort 	_attrNumber=new XmlAttribUnsignedShort("Number","",XmlElementUsage.eOptional,"xs:unsignedShort");
+		private XmlAttribUnsignedShort 	_attrNumber=new XmlAttribUnsignedShort("Number","",XmlElementUsage.Optional,"xs:unsignedShort");
 		//Versionattribut
-		private XmlAttribUnsignedByte 	_attrVersion=new XmlAttribUnsignedByte("Version","",XmlElementUsage.eOptional,"xs:unsignedByte");
+		private XmlAttribUnsignedByte 	_attrVersion=new XmlAttribUnsignedByte("Version","",XmlElementUsage.Optional,"xs:unsignedByte");
 		//DeviceCompletionStatusattribut
-		private XmlAttribInteger 	_attrDeviceCompletionStatus=new XmlAttribInteger("DeviceCompletionStatus","",XmlElementUsage.eOptional,"xs:integer");
+		private XmlAttribInteger 	_attrDeviceCompletionStatus=new XmlAttribInteger("DeviceCompletionStatus","",XmlElementUsage.Optional,"xs:integer");
 		//Descriptionattribut
-		private XmlAttribString 	_attrDescription=new XmlAttribString("Description","",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribString 	_attrDescription=new XmlAttribString("Description","",XmlElementUsage.NotUsed,"xs:string");
 		//Commentattribut
-		private XmlAttribString 	_attrComment=new XmlAttribString("Comment","",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribString 	_attrComment=new XmlAttribString("Comment","",XmlElementUsage.NotUsed,"xs:string");
 		//InstallationHintattribut
-		private XmlAttribString 	_attrInstallationHint=new XmlAttribString("InstallationHint","",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribString 	_attrInstallationHint=new XmlAttribString("InstallationHint","",XmlElementUsage.NotUsed,"xs:string");
 		//DevicePhysicalAddressattribut
-		private XmlAttribString 	_attrDevicePhysicalAddress=new XmlAttribString("DevicePhysicalAddress","",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribString 	_attrDevicePhysicalAddress=new XmlAttribString("DevicePhysicalAddress","",XmlElementUsage.NotUsed,"xs:string");
 		//LastModifiedattribut
-		private XmlAttribDateTime 	_attrLastModified=new XmlAttribDateTime("LastModified","",XmlElementUsage.eOptional,"xs:dateTime");
+		private XmlAttribDateTime 	_attrLastModified=new XmlAttribDateTime("LastModified","",XmlElementUsage.Optional,"xs:dateTime");
 
 		//
 		//Contructor
@@ -760,9 +760,9 @@ namespace XmlLib
 			// properties read it through a cast.
 			base._attributeList=new ApplicationExportAttributeList();
 
-			this._listParameterInstanceRefsType=new ParameterInstanceRefsTypeList(_sListParameterInstanceRefsType,"",XmlElementUsage.eNotApplicable,this);
-			this._listComObjectInstanceRefsType=new ComObjectInstanceRefsTypeList(_sListComObjectInstanceRefsType,"",XmlElementUsage.eNotApplicable,this);
-			this._listGroupAddressesType=new GroupAddressesTypeList(_sListGroupAddressesType,"",XmlElementUsage.eNotApplicable,this);
+			this._listParameterInstanceRefsType=new ParameterInstanceRefsTypeList(_sListParameterInstanceRefsType,"",XmlElementUsage.NotUsed,this);
+			this._listComObjectInstanceRefsType=new ComObjectInstanceRefsTypeList(_sListComObjectInstanceRefsType,"",XmlElementUsage.NotUsed,this);
+			this._listGroupAddressesType=new GroupAddressesTypeList(_sListGroupAddressesType,"",XmlElementUsage.NotUsed,this);
 			// The order of the three Add calls fixes the order of the child lists in
 			// _alElementList.
 			_alElementList= new ArrayList(3) ;
@@ -781,9 +781,9 @@ namespace XmlLib
 			this._value=new XmlAttribString("value",elementInfos.DefaultValue,elementInfos.XmlElementUsage,"");
 
 
-			this._listParameterInstanceRefsType=new ParameterInstanceRefsTypeList(_sListParameterInstanceRefsType,"",XmlElementUsage.eNotApplicable,this);
-			this._listComObjectInstanceRefsType=new ComObjectInstanceRefsTypeList(_sListComObjectInstanceRefsType,"",XmlElementUsage.eNotApplicable,this);
-			this._listGroupAddressesType=new GroupAddressesTypeList(_sListGroupAddressesType,"",XmlElementUsage.eNotApplicable,this);
+			this._listParameterInstanceRefsType=new ParameterInstanceRefsTypeList(_sListParameterInstanceRefsType,"",XmlElementUsage.NotUsed,this);
+			this._listComObjectInstanceRefsType=new ComObjectInstanceRefsTypeList(_sListComObjectInstanceRefsType,"",XmlElementUsage.NotUsed,this);
+			this._listGroupAddressesType=new GroupAddressesTypeList(_sListGroupAddressesType,"",XmlElementUsage.NotUsed,this);
 			_alElementList= new ArrayList(3) ;
 				_alElementList.Add(this._listParameterInstanceRefsType);
 				_alElementList.Add(this._listComObjectInstanceRefsType);
@@ -889,7 +889,7 @@ namespace XmlLib
 
 			// The XML name of the child list is "ApplicationID" (singular). The wrapping type is
 			// ApplicationIDs.
-			this._listApplicationIDType=new ApplicationIDTypeList(_sListApplicationIDType,"",XmlElementUsage.eNotApplicable,this);
+			this._listApplicationIDType=new ApplicationIDTypeList(_sListApplicationIDType,"",XmlElementUsage.NotUsed,this);
 			_alElementList= new ArrayList(1) ;
 				_alElementList.Add(this._listApplicationIDType);
 		}
@@ -902,7 +902,7 @@ namespace XmlLib
 			this._value=new XmlAttribString("value",elementInfos.DefaultValue,elementInfos.XmlElementUsage,"");
 
 
-			this._listApplicationIDType=new ApplicationIDTypeList(_sListApplicationIDType,"",XmlElementUsage.eNotApplicable,this);
+			this._listApplicationIDType=new ApplicationIDTypeList(_sListApplicationIDType,"",XmlElementUsage.NotUsed,this);
 			_alElementList= new ArrayList(1) ;
 				_alElementList.Add(this._listApplicationIDType);
 		}
@@ -970,7 +970,7 @@ namespace XmlLib
 		//private members: eine Instanz für jedes Attribut vom Typ XmlAttrib anlegen
 		//
 		//AppIdattribut
-		private XmlAttribString 	_attrAppId=new XmlAttribString("AppId","",XmlElementUsage.eOptional,"xs:string");
+		private XmlAttribString 	_attrAppId=new XmlAttribString("AppId","",XmlElementUsage.Optional,"xs:string");
 
 		//
 		//Contructor
@@ -1093,16 +1093,16 @@ namespace XmlLib
 		//private members: eine Instanz für jedes Attribut vom Typ XmlAttrib anlegen
 		//
 		///xsi-Attribut
-		private XmlAttribNamespaceString	_attrxsi=new XmlAttribNamespaceString("xmlns", "http://www.w3.org/2000/xmlns/", "xsi", "",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribNamespaceString	_attrxsi=new XmlAttribNamespaceString("xmlns", "http://www.w3.org/2000/xmlns/", "xsi", "",XmlElementUsage.NotUsed,"xs:string");
 		//
 		///xsi-Attribut
-		private XmlAttribNamespaceString	_attrnoNamespaceSchemaLocation=new XmlAttribNamespaceString("xsi", "http://www.w3.org/2001/XMLSchema-instance", "noNamespaceSchemaLocation", "",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribNamespaceString	_attrnoNamespaceSchemaLocation=new XmlAttribNamespaceString("xsi", "http://www.w3.org/2001/XMLSchema-instance", "noNamespaceSchemaLocation", "",XmlElementUsage.NotUsed,"xs:string");
 		//Idattribut
-		private XmlAttribId 		_attrId=new XmlAttribId("Id","",XmlElementUsage.eNotApplicable,"ID");
+		private XmlAttribId 		_attrId=new XmlAttribId("Id","",XmlElementUsage.NotUsed,"ID");
 		//InternalVersionattribut
-		private XmlAttribString 	_attrInternalVersion=new XmlAttribString("InternalVersion","",XmlElementUsage.eNotApplicable,"xs:string");
+		private XmlAttribString 	_attrInternalVersion=new XmlAttribString("InternalVersion","",XmlElementUsage.NotUsed,"xs:string");
 		//LastModifiedattribut
-		private XmlAttribDateTime 	_attrLastModified=new XmlAttribDateTime("LastModified","",XmlElementUsage.eNotApplicable,"xs:dateTime");
+		private XmlAttribDateTime 	_attrLastModified=new XmlAttribDateTime("LastModified","",XmlElementUsage.NotUsed,"xs:dateTime");
 
 
 		//
@@ -1208,11 +1208,11 @@ namespace XmlLib
 			// The attribute list is set first, so Attributes is usable once construction ends.
 			base._attributeList=new ApplicationProgramAttributeList();
 
-			this._listStaticType=new StaticTypeList(_sListStaticType,"",XmlElementUsage.eNotApplicable,this);
+			this._listStaticType=new StaticTypeList(_sListStaticType,"",XmlElementUsage.NotUsed,this);
 			// The Dynamic list's elements are ApplicationDynamic_tType, whose own children form a
 			// mixed choice list.
-			this._listDynamicType=new ApplicationDynamic_tTypeList(_sListDynamicType,"",XmlElementUsage.eNotApplicable,this);
-			this._listLanguagesType=new LanguagesTypeList(_sListLanguagesType,"",XmlElementUsage.eNotApplicable,this);
+			this._listDynamicType=new ApplicationDynamic_tTypeList(_sListDynamicType,"",XmlElementUsage.NotUsed,this);
+			this._listLanguagesType=new LanguagesTypeList(_sListLanguagesType,"",XmlElementUsage.NotUsed,this);
 			// Child lists are kept in the order Static, Dynamic, Languages.
 			_alElementList= new ArrayList(3) ;
 				_alElementList.Add(this._listStaticType);
@@ -1230,9 +1230,9 @@ namespace XmlLib
 
 
 			// Same child setup as the parameterless constructor. Keep both in sync.
-			this._listStaticType=new StaticTypeList(_sListStaticType,"",XmlElementUsage.eNotApplicable,this);
-			this._listDynamicType=new ApplicationDynamic_tTypeList(_sListDynamicType,"",XmlElementUsage.eNotApplicable,this);
-			this._listLanguagesType=new LanguagesTypeList(_sListLanguagesType,"",XmlElementUsage.eNotApplicable,this);
+			this._listStaticType=new StaticTypeList(_sListStaticType,"",XmlElementUsage.NotUsed,this);
+			this._listDynamicType=new ApplicationDynamic_tTypeList(_sListDynamicType,"",XmlElementUsage.NotUsed,this);
+			this._listLanguagesType=new LanguagesTypeList(_sListLanguagesType,"",XmlElementUsage.NotUsed,this);
 			_alElementList= new ArrayList(3) ;
 				_alElementList.Add(this._listStaticType);
 				_alElementList.Add(this._listDynamicType);

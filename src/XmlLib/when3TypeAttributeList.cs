@@ -14,7 +14,7 @@ namespace XmlLib {
 		private XmlAttribString		_attrtest = 
 									new XmlAttribString("test", 
 														"", 
-														XmlElementUsage.none, 
+														XmlElementUsage.NotUsed, 
 														"Value_t");
 		#endregion
 
@@ -25,7 +25,7 @@ namespace XmlLib {
 		private XmlAttribBoolean		_attrdefault = 
 								new XmlAttribBoolean("default", 
 													 "false", 
-													 XmlElementUsage.optional, 
+													 XmlElementUsage.Optional, 
 													 "xs:boolean");
 		#endregion
 

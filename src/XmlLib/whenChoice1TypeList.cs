@@ -20,13 +20,13 @@ namespace XmlLib {
 						new ListElementInfos("ParameterBlock", 
 						typeof (ParameterBlock_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listComObjectRefRef_tTypeInfo = 
 						new ListElementInfos("ComObjectRefRef", 
 						typeof (ComObjectRefRef_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// The name "choose" is shared across the choice lists; here it maps to
 			// ComObjectChoose_tType, so the owning list decides the class.
@@ -34,7 +34,7 @@ namespace XmlLib {
 						new ListElementInfos("choose", 
 						typeof (ComObjectChoose_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Registration order sets the order in which the element names are known to the list.
 			AddElementInfo(_listParameterBlock_tTypeInfo);

@@ -22,13 +22,13 @@ namespace XmlLib {
 						new ListElementInfos("ParameterSeparator", 
 						typeof (ParameterSeparator_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listParameterRefRef_tTypeInfo = 
 						new ListElementInfos("ParameterRefRef", 
 						typeof (ParameterRefRef_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Here "choose" maps to ParameterChoose_tType, not to the communication-object
 			// variant.
@@ -36,19 +36,19 @@ namespace XmlLib {
 						new ListElementInfos("choose", 
 						typeof (ParameterChoose_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listAssign_tTypeInfo = 
 						new ListElementInfos("Assign", 
 						typeof (Assign_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listParameterBlockRename_tTypeInfo = 
 						new ListElementInfos("ParameterBlockRename", 
 						typeof (ParameterBlockRename_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// All five infos must be registered, otherwise AddNewObject cannot resolve their
 			// names.

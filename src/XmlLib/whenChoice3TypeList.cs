@@ -23,38 +23,38 @@ namespace XmlLib {
 						new ListElementInfos("ParameterSeparator", 
 						typeof (ParameterSeparator_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listParameterRefRef_tTypeInfo = 
 						new ListElementInfos("ParameterRefRef", 
 						typeof (ParameterRefRef_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Here "choose" maps to ComObjectParameterChoose_tType, unlike the other choice lists.
 			_listComObjectParameterChoose_tTypeInfo = 
 						new ListElementInfos("choose", 
 						typeof (ComObjectParameterChoose_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listComObjectRefRef_tTypeInfo = 
 						new ListElementInfos("ComObjectRefRef", 
 						typeof (ComObjectRefRef_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listAssign_tTypeInfo = 
 						new ListElementInfos("Assign", 
 						typeof (Assign_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listParameterBlockRename_tTypeInfo = 
 						new ListElementInfos("ParameterBlockRename", 
 						typeof (ParameterBlockRename_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Six infos are registered; one missing would make its AddNew method fail on the name
 			// lookup.

@@ -19,14 +19,14 @@ namespace XmlLib {
 						new ListElementInfos("ParameterBlock", 
 						typeof (ParameterBlock_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Here "choose" maps to ParameterBlockChoose_tType.
 			_listParameterBlockChoose_tTypeInfo = 
 						new ListElementInfos("choose", 
 						typeof (ParameterBlockChoose_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Both infos must be registered for the AddNew methods to resolve names.
 			AddElementInfo(_listParameterBlock_tTypeInfo);

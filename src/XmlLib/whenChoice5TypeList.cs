@@ -19,14 +19,14 @@ namespace XmlLib {
 						new ListElementInfos("Channel", 
 						typeof (Channel_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Here "choose" maps to ChannelChoose_tType.
 			_listChannelChoose_tTypeInfo = 
 						new ListElementInfos("choose", 
 						typeof (ChannelChoose_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Both infos must be registered for the AddNew methods to resolve names.
 			AddElementInfo(_listChannel_tTypeInfo);

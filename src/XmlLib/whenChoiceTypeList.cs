@@ -22,19 +22,19 @@ namespace XmlLib {
 						new ListElementInfos("ParameterBlock", 
 						typeof (ComObjectParameterBlock_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listComObjectRefRef_tTypeInfo = 
 						new ListElementInfos("ComObjectRefRef", 
 						typeof (ComObjectRefRef_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			_listComObjectChoose_tTypeInfo = 
 						new ListElementInfos("choose", 
 						typeof (ComObjectChoose_tType),
 						"", 
-						XmlElementUsage.none);
+						XmlElementUsage.NotUsed);
 		
 			// Registration order: block, reference, then choose.
 			AddElementInfo(_listComObjectParameterBlock_tTypeInfo);

@@ -10,7 +10,7 @@ namespace XmlLibQuaveLia
 		/// Required, with an empty default, so a new element carries an empty ApplicationId until
 		/// one is set.
 		/// </summary>
-		private XmlAttribString _attrApplicationId = new XmlAttribString ( "ApplicationId", "", XmlElementUsage.required, "xs:string" );
+		private XmlAttribString _attrApplicationId = new XmlAttribString ( "ApplicationId", "", XmlElementUsage.Required, "xs:string" );
      
 		public ApplicationTypeAttributeList() {
 			// The ArrayList order sets the order in which attributes are enumerated by the base
@@ -32,13 +32,13 @@ namespace XmlLibQuaveLia
 		/// Typed xs:ID so a ReplaceString element can point to this counter through its xs:IDREF
 		/// attribute AddCounterValueRefId.
 		/// </summary>
-		private XmlAttribString _attrCounterId = new XmlAttribString ( "CounterId", "", XmlElementUsage.optional, "xs:ID" );
+		private XmlAttribString _attrCounterId = new XmlAttribString ( "CounterId", "", XmlElementUsage.Optional, "xs:ID" );
 		/// <summary>
 		/// Start and increment are kept as strings, not integers, with default "1" each; with the
 		/// defaults the values read 1, 2, 3 and so on.
 		/// </summary>
-		private XmlAttribString _attrCounterValueStart = new XmlAttribString ( "CounterValueStart", "1", XmlElementUsage.optionalWithDefault, "xs:string" );
-		private XmlAttribString _attrCounterValueIncrement = new XmlAttribString ( "CounterValueIncrement", "1", XmlElementUsage.optionalWithDefault, "xs:string" );
+		private XmlAttribString _attrCounterValueStart = new XmlAttribString ( "CounterValueStart", "1", XmlElementUsage.Default, "xs:string" );
+		private XmlAttribString _attrCounterValueIncrement = new XmlAttribString ( "CounterValueIncrement", "1", XmlElementUsage.Default, "xs:string" );
      
 		public CounterValueTypeAttributeList() {
 			_alAttributes = new System.Collections.ArrayList(3);
@@ -69,7 +69,7 @@ namespace XmlLibQuaveLia
 		/// <summary>
 		/// Required, with an empty default.
 		/// </summary>
-		private XmlAttribString _attrData = new XmlAttribString ( "Data", "", XmlElementUsage.required, "xs:string" );
+		private XmlAttribString _attrData = new XmlAttribString ( "Data", "", XmlElementUsage.Required, "xs:string" );
      
 		public HwTypeTypeAttributeList() {
 			_alAttributes = new System.Collections.ArrayList(1);
@@ -85,11 +85,11 @@ namespace XmlLibQuaveLia
 
 	public class LoadFileTypeAttributeList : AttributeList
 	{
-		private XmlAttribString _attrFileName = new XmlAttribString ( "FileName", "", XmlElementUsage.required, "xs:string" );
+		private XmlAttribString _attrFileName = new XmlAttribString ( "FileName", "", XmlElementUsage.Required, "xs:string" );
 		/// <summary>
 		/// The one integer attribute in this file; it defaults to "1" when omitted.
 		/// </summary>
-		private XmlAttribInteger _attrCount = new XmlAttribInteger ( "Count", "1", XmlElementUsage.optionalWithDefault, "xs:int" );
+		private XmlAttribInteger _attrCount = new XmlAttribInteger ( "Count", "1", XmlElementUsage.Default, "xs:int" );
      
 		public LoadFileTypeAttributeList() {
 			_alAttributes = new System.Collections.ArrayList(2);
@@ -114,8 +114,8 @@ namespace XmlLibQuaveLia
 		/// <summary>
 		/// Both file names are required and start empty.
 		/// </summary>
-		private XmlAttribString _attrGenericPlugInSetupFilename = new XmlAttribString ( "GenericPlugInSetupFilename", "", XmlElementUsage.required, "xs:string" );
-		private XmlAttribString _attrGenericPlugInIdFilename = new XmlAttribString ( "GenericPlugInIdFilename", "", XmlElementUsage.required, "xs:string" );
+		private XmlAttribString _attrGenericPlugInSetupFilename = new XmlAttribString ( "GenericPlugInSetupFilename", "", XmlElementUsage.Required, "xs:string" );
+		private XmlAttribString _attrGenericPlugInIdFilename = new XmlAttribString ( "GenericPlugInIdFilename", "", XmlElementUsage.Required, "xs:string" );
      
 		public MakeReleaseTypeAttributeList() {
 			_alAttributes = new System.Collections.ArrayList(2);
@@ -137,12 +137,12 @@ namespace XmlLibQuaveLia
 
 	public class ReplaceStringTypeAttributeList : AttributeList
 	{
-		private XmlAttribString _attrOldText = new XmlAttribString ( "OldText", "", XmlElementUsage.required, "xs:string" );
-		private XmlAttribString _attrNewText = new XmlAttribString ( "NewText", "", XmlElementUsage.required, "xs:string" );
+		private XmlAttribString _attrOldText = new XmlAttribString ( "OldText", "", XmlElementUsage.Required, "xs:string" );
+		private XmlAttribString _attrNewText = new XmlAttribString ( "NewText", "", XmlElementUsage.Required, "xs:string" );
 		/// <summary>
 		/// Optional xs:IDREF; when set it must match the CounterId of some CounterValue element.
 		/// </summary>
-		private XmlAttribString _attrAddCounterValueRefId = new XmlAttribString ( "AddCounterValueRefId", "", XmlElementUsage.optional, "xs:IDREF" );
+		private XmlAttribString _attrAddCounterValueRefId = new XmlAttribString ( "AddCounterValueRefId", "", XmlElementUsage.Optional, "xs:IDREF" );
      
 		public ReplaceStringTypeAttributeList() {
 			_alAttributes = new System.Collections.ArrayList(3);

@@ -61,8 +61,8 @@ namespace XmlLibQuaveLia
 		{
 			_attributeList = new ApplicationTypeAttributeList ();
 			// Each child list is handed this element as its parent.
-			_listHwTypeType = new HwTypeTypeList (_sListHwTypeType, "", XmlElementUsage.optional, this);
-			_listReplaceXmlAttributeType = new ReplaceXmlAttributeTypeList (_sListReplaceXmlAttributeType, "", XmlElementUsage.optional, this);
+			_listHwTypeType = new HwTypeTypeList (_sListHwTypeType, "", XmlElementUsage.Optional, this);
+			_listReplaceXmlAttributeType = new ReplaceXmlAttributeTypeList (_sListReplaceXmlAttributeType, "", XmlElementUsage.Optional, this);
 
 			// The order here fixes the order of child lists enumerated by the base element.
 			_alElementList = new System.Collections.ArrayList(2);
@@ -76,8 +76,8 @@ namespace XmlLibQuaveLia
 			// Only the list-created path gets a value attribute, seeded from the registered
 			// default value and usage.
 			_value = new XmlLib.XmlAttribString ("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listHwTypeType = new HwTypeTypeList (_sListHwTypeType, "", XmlElementUsage.optional, this);
-			_listReplaceXmlAttributeType = new ReplaceXmlAttributeTypeList (_sListReplaceXmlAttributeType, "", XmlElementUsage.optional, this);
+			_listHwTypeType = new HwTypeTypeList (_sListHwTypeType, "", XmlElementUsage.Optional, this);
+			_listReplaceXmlAttributeType = new ReplaceXmlAttributeTypeList (_sListReplaceXmlAttributeType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(2);
 			_alElementList.Add(_listHwTypeType);
@@ -141,7 +141,7 @@ namespace XmlLibQuaveLia
 
 		public CounterValuesTypeType () :  base ("CounterValuesTypeType", ClassNameEnumeration.CounterValuesTypeType)
 		{
-			_listCounterValueType = new CounterValueTypeList (_sListCounterValueType, "", XmlElementUsage.optional, this);
+			_listCounterValueType = new CounterValueTypeList (_sListCounterValueType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(1);
 			_alElementList.Add(_listCounterValueType);
@@ -152,7 +152,7 @@ namespace XmlLibQuaveLia
 			// The value's schema type is "complexType", unlike the empty type used by most other
 			// elements.
 			_value = new XmlLib.XmlAttribString ("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "complexType");
-			_listCounterValueType = new CounterValueTypeList (_sListCounterValueType, "", XmlElementUsage.optional, this);
+			_listCounterValueType = new CounterValueTypeList (_sListCounterValueType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(1);
 			_alElementList.Add(_listCounterValueType);
@@ -262,9 +262,9 @@ namespace XmlLibQuaveLia
 		{
 			// The child element names here ("CounterValues", "LoadFile", "MakeRelease") are the
 			// XML names matched when reading.
-			_listCounterValuesType = new CounterValuesTypeTypeList (_sListCounterValuesType, "", XmlElementUsage.optional, this);
-			_listLoadFileType = new LoadFileTypeList (_sListLoadFileType, "", XmlElementUsage.optional, this);
-			_listMakeReleaseType = new MakeReleaseTypeList (_sListMakeReleaseType, "", XmlElementUsage.optional, this);
+			_listCounterValuesType = new CounterValuesTypeTypeList (_sListCounterValuesType, "", XmlElementUsage.Optional, this);
+			_listLoadFileType = new LoadFileTypeList (_sListLoadFileType, "", XmlElementUsage.Optional, this);
+			_listMakeReleaseType = new MakeReleaseTypeList (_sListMakeReleaseType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(3);
 			_alElementList.Add(_listCounterValuesType);
@@ -275,9 +275,9 @@ namespace XmlLibQuaveLia
 		public LoadControl (ListElementInfos elementInfos) :  base (elementInfos, ClassNameEnumeration.LoadControl)
 		{
 			_value = new XmlLib.XmlAttribString ("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listCounterValuesType = new CounterValuesTypeTypeList (_sListCounterValuesType, "", XmlElementUsage.optional, this);
-			_listLoadFileType = new LoadFileTypeList (_sListLoadFileType, "", XmlElementUsage.optional, this);
-			_listMakeReleaseType = new MakeReleaseTypeList (_sListMakeReleaseType, "", XmlElementUsage.optional, this);
+			_listCounterValuesType = new CounterValuesTypeTypeList (_sListCounterValuesType, "", XmlElementUsage.Optional, this);
+			_listLoadFileType = new LoadFileTypeList (_sListLoadFileType, "", XmlElementUsage.Optional, this);
+			_listMakeReleaseType = new MakeReleaseTypeList (_sListMakeReleaseType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(3);
 			_alElementList.Add(_listCounterValuesType);
@@ -309,8 +309,8 @@ namespace XmlLibQuaveLia
 		public LoadFileType () :  base ("LoadFileType", ClassNameEnumeration.LoadFileType)
 		{
 			_attributeList = new LoadFileTypeAttributeList ();
-			_listCounterValues1Type = new CounterValuesTypeTypeList (_sListCounterValues1Type, "", XmlElementUsage.optional, this);
-			_listReplaceStringType = new ReplaceStringTypeList (_sListReplaceStringType, "", XmlElementUsage.optional, this);
+			_listCounterValues1Type = new CounterValuesTypeTypeList (_sListCounterValues1Type, "", XmlElementUsage.Optional, this);
+			_listReplaceStringType = new ReplaceStringTypeList (_sListReplaceStringType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(2);
 			_alElementList.Add(_listCounterValues1Type);
@@ -321,8 +321,8 @@ namespace XmlLibQuaveLia
 		{
 			_attributeList = new LoadFileTypeAttributeList ();
 			_value = new XmlLib.XmlAttribString ("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listCounterValues1Type = new CounterValuesTypeTypeList (_sListCounterValues1Type, "", XmlElementUsage.optional, this);
-			_listReplaceStringType = new ReplaceStringTypeList (_sListReplaceStringType, "", XmlElementUsage.optional, this);
+			_listCounterValues1Type = new CounterValuesTypeTypeList (_sListCounterValues1Type, "", XmlElementUsage.Optional, this);
+			_listReplaceStringType = new ReplaceStringTypeList (_sListReplaceStringType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(2);
 			_alElementList.Add(_listCounterValues1Type);
@@ -354,7 +354,7 @@ namespace XmlLibQuaveLia
 		public MakeReleaseType () :  base ("MakeReleaseType", ClassNameEnumeration.MakeReleaseType)
 		{
 			_attributeList = new MakeReleaseTypeAttributeList ();
-			_listApplicationType = new ApplicationTypeList (_sListApplicationType, "", XmlElementUsage.optional, this);
+			_listApplicationType = new ApplicationTypeList (_sListApplicationType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(1);
 			_alElementList.Add(_listApplicationType);
@@ -364,7 +364,7 @@ namespace XmlLibQuaveLia
 		{
 			_attributeList = new MakeReleaseTypeAttributeList ();
 			_value = new XmlLib.XmlAttribString ("value", elementInfos.DefaultValue, elementInfos.XmlElementUsage, "");
-			_listApplicationType = new ApplicationTypeList (_sListApplicationType, "", XmlElementUsage.optional, this);
+			_listApplicationType = new ApplicationTypeList (_sListApplicationType, "", XmlElementUsage.Optional, this);
 
 			_alElementList = new System.Collections.ArrayList(1);
 			_alElementList.Add(_listApplicationType);

@@ -85,15 +85,15 @@ namespace XmlLibQuaveLia
 
 		// fields ------------------------------------------------------------
 		private XmlAttribString _attrSearchAttributeId 
-			= new XmlAttribString("SearchAttributeId", "",XmlLib.XmlElementUsage.required,"xs:string");
+			= new XmlAttribString("SearchAttributeId", "",XmlLib.XmlElementUsage.Required,"xs:string");
 		/// <summary>
 		/// All three attributes are required and default to an empty string, so a new element
 		/// carries empty values until they are set.
 		/// </summary>
 		private XmlAttribString _attrAttributeName
-			= new XmlAttribString("AttributeName", "",XmlLib.XmlElementUsage.required,"xs:string");
+			= new XmlAttribString("AttributeName", "",XmlLib.XmlElementUsage.Required,"xs:string");
 		private XmlAttribString _attrNewAttributeValue
-			= new XmlAttribString("NewAttributeValue", "",XmlLib.XmlElementUsage.required,"xs:string");
+			= new XmlAttribString("NewAttributeValue", "",XmlLib.XmlElementUsage.Required,"xs:string");
 		// properties --------------------------------------------------------
 		/// <summary>
 		/// access0
