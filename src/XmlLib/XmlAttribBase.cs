@@ -260,237 +260,106 @@ namespace XmlLib
 	}
 
 	/// <summary>
-	/// Attribute holding a boolean (xs:boolean: "true"/"false", "1"/"0" when read).
+	/// Attribute holding a value of type T that the given functions convert from and to XML text.
 	/// </summary>
-	public class XmlAttribBoolean : XmlAttribBase
+	public abstract class XmlAttribValue<T> : XmlAttribBase
 	{
-		private bool _bValue;
-		private bool _bDefault;
+		private readonly Func<string, T> _parse;
+		private readonly Func<T, string> _format;
+		private T _value;
+		private T _default;
 
-		/// <summary>
-		/// constructor (inherits all constructor parameters from base class).
-		/// </summary>
-		public XmlAttribBoolean(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.Boolean, tUsage, sSchemaTypeString)
+		protected XmlAttribValue(string sName, string sDefaultValue, XmlType tXmlType, XmlElementUsage tUsage, string sSchemaTypeString,
+			Func<string, T> parse, Func<T, string> format)
+			: base(sName, sDefaultValue, tXmlType, tUsage, sSchemaTypeString)
 		{
+			_parse = parse;
+			_format = format;
 			if (sDefaultValue != null && sDefaultValue != "")
 			{
-				_bDefault = XmlConvert.ToBoolean(sDefaultValue);
-				_bValue = _bDefault;
+				_default = parse(sDefaultValue);
+				_value = _default;
 			}
 		}
 		protected override void ConvertToValue(string value)
 		{
-			_bValue = XmlConvert.ToBoolean(value);
+			_value = _parse(value);
 		}
 		protected override string ConvertValueToString()
 		{
-			return XmlConvert.ToString(_bValue);
+			return _format(_value);
 		}
 		protected override string ConvertDefaultValueToString()
 		{
-			return XmlConvert.ToString(_bDefault);
+			return _format(_default);
 		}
 
 		/// <summary>
 		/// accessor method to value of this attribute
 		/// </summary>
-		public bool Value
+		public T Value
 		{
-			get { return _bValue; }
+			get { return _value; }
 			set
 			{
 				ValueGetsValue();
-				_bValue = value;
+				_value = value;
 			}
+		}
+	}
+
+	/// <summary>
+	/// Attribute holding a boolean (xs:boolean: "true"/"false", "1"/"0" when read).
+	/// </summary>
+	public class XmlAttribBoolean : XmlAttribValue<bool>
+	{
+		public XmlAttribBoolean(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Boolean, tUsage, sSchemaTypeString, XmlConvert.ToBoolean, XmlConvert.ToString)
+		{
 		}
 	}
 
 	/// <summary>
 	/// Attribute holding a signed 32 bit number (xs:int, xs:integer).
 	/// </summary>
-	public class XmlAttribInteger : XmlAttribBase
+	public class XmlAttribInteger : XmlAttribValue<int>
 	{
-		private int _nValue;
-		private int _nDefault;
-
-		/// <summary>
-		/// constructor (inherits all constructor parameters from base class).
-		/// </summary>
 		public XmlAttribInteger(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString, XmlConvert.ToInt32, XmlConvert.ToString)
 		{
-			if (sDefaultValue != null && sDefaultValue != "")
-			{
-				_nDefault = XmlConvert.ToInt32(sDefaultValue);
-				_nValue = _nDefault;
-			}
-		}
-		protected override void ConvertToValue(string value)
-		{
-			_nValue = XmlConvert.ToInt32(value);
-		}
-		protected override string ConvertValueToString()
-		{
-			return XmlConvert.ToString(_nValue);
-		}
-		protected override string ConvertDefaultValueToString()
-		{
-			return XmlConvert.ToString(_nDefault);
-		}
-
-		/// <summary>
-		/// accessor method to value of this attribute
-		/// </summary>
-		public int Value
-		{
-			get { return _nValue; }
-			set
-			{
-				ValueGetsValue();
-				_nValue = value;
-			}
 		}
 	}
 
 	/// <summary>
 	/// Attribute holding an unsigned 8 bit number (xs:unsignedByte).
 	/// </summary>
-	public class XmlAttribUnsignedByte : XmlAttribBase
+	public class XmlAttribUnsignedByte : XmlAttribValue<byte>
 	{
-		private byte _nValue;
-		private byte _nDefault;
-
-		/// <summary>
-		/// constructor (inherits all constructor parameters from base class).
-		/// </summary>
 		public XmlAttribUnsignedByte(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString, XmlConvert.ToByte, XmlConvert.ToString)
 		{
-			if (sDefaultValue != null && sDefaultValue != "")
-			{
-				_nDefault = XmlConvert.ToByte(sDefaultValue);
-				_nValue = _nDefault;
-			}
-		}
-		protected override void ConvertToValue(string value)
-		{
-			_nValue = XmlConvert.ToByte(value);
-		}
-		protected override string ConvertValueToString()
-		{
-			return XmlConvert.ToString(_nValue);
-		}
-		protected override string ConvertDefaultValueToString()
-		{
-			return XmlConvert.ToString(_nDefault);
-		}
-
-		/// <summary>
-		/// accessor method to value of this attribute
-		/// </summary>
-		public byte Value
-		{
-			get { return _nValue; }
-			set
-			{
-				ValueGetsValue();
-				_nValue = value;
-			}
 		}
 	}
 
 	/// <summary>
 	/// Attribute holding an unsigned 16 bit number (xs:unsignedShort).
 	/// </summary>
-	public class XmlAttribUnsignedShort : XmlAttribBase
+	public class XmlAttribUnsignedShort : XmlAttribValue<ushort>
 	{
-		private ushort _nValue;
-		private ushort _nDefault;
-
-		/// <summary>
-		/// constructor (inherits all constructor parameters from base class).
-		/// </summary>
 		public XmlAttribUnsignedShort(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString, XmlConvert.ToUInt16, XmlConvert.ToString)
 		{
-			if (sDefaultValue != null && sDefaultValue != "")
-			{
-				_nDefault = XmlConvert.ToUInt16(sDefaultValue);
-				_nValue = _nDefault;
-			}
-		}
-		protected override void ConvertToValue(string value)
-		{
-			_nValue = XmlConvert.ToUInt16(value);
-		}
-		protected override string ConvertValueToString()
-		{
-			return XmlConvert.ToString(_nValue);
-		}
-		protected override string ConvertDefaultValueToString()
-		{
-			return XmlConvert.ToString(_nDefault);
-		}
-
-		/// <summary>
-		/// accessor method to value of this attribute
-		/// </summary>
-		public ushort Value
-		{
-			get { return _nValue; }
-			set
-			{
-				ValueGetsValue();
-				_nValue = value;
-			}
 		}
 	}
 
 	/// <summary>
 	/// Attribute holding an unsigned 32 bit number (xs:unsignedInt).
 	/// </summary>
-	public class XmlAttribUnsignedInt : XmlAttribBase
+	public class XmlAttribUnsignedInt : XmlAttribValue<uint>
 	{
-		private uint _nValue;
-		private uint _nDefault;
-
-		/// <summary>
-		/// constructor (inherits all constructor parameters from base class).
-		/// </summary>
 		public XmlAttribUnsignedInt(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.Integer, tUsage, sSchemaTypeString, XmlConvert.ToUInt32, XmlConvert.ToString)
 		{
-			if (sDefaultValue != null && sDefaultValue != "")
-			{
-				_nDefault = XmlConvert.ToUInt32(sDefaultValue);
-				_nValue = _nDefault;
-			}
-		}
-		protected override void ConvertToValue(string value)
-		{
-			_nValue = XmlConvert.ToUInt32(value);
-		}
-		protected override string ConvertValueToString()
-		{
-			return XmlConvert.ToString(_nValue);
-		}
-		protected override string ConvertDefaultValueToString()
-		{
-			return XmlConvert.ToString(_nDefault);
-		}
-
-		/// <summary>
-		/// accessor method to value of this attribute
-		/// </summary>
-		public uint Value
-		{
-			get { return _nValue; }
-			set
-			{
-				ValueGetsValue();
-				_nValue = value;
-			}
 		}
 	}
 
@@ -498,47 +367,13 @@ namespace XmlLib
 	/// Attribute holding a date and time (xs:dateTime). The text is kept in round-trip form, so a
 	/// time without zone stays without zone.
 	/// </summary>
-	public class XmlAttribDateTime : XmlAttribBase
+	public class XmlAttribDateTime : XmlAttribValue<DateTime>
 	{
-		private DateTime _dtValue;
-		private DateTime _dtDefault;
-
-		/// <summary>
-		/// constructor (inherits all constructor parameters from base class).
-		/// </summary>
 		public XmlAttribDateTime(string sName, string sDefaultValue, XmlElementUsage tUsage, string sSchemaTypeString)
-			: base(sName, sDefaultValue, XmlType.DateTime, tUsage, sSchemaTypeString)
+			: base(sName, sDefaultValue, XmlType.DateTime, tUsage, sSchemaTypeString,
+				text => XmlConvert.ToDateTime(text, XmlDateTimeSerializationMode.RoundtripKind),
+				value => XmlConvert.ToString(value, XmlDateTimeSerializationMode.RoundtripKind))
 		{
-			if (sDefaultValue != null && sDefaultValue != "")
-			{
-				_dtDefault = XmlConvert.ToDateTime(sDefaultValue, XmlDateTimeSerializationMode.RoundtripKind);
-				_dtValue = _dtDefault;
-			}
-		}
-		protected override void ConvertToValue(string value)
-		{
-			_dtValue = XmlConvert.ToDateTime(value, XmlDateTimeSerializationMode.RoundtripKind);
-		}
-		protected override string ConvertValueToString()
-		{
-			return XmlConvert.ToString(_dtValue, XmlDateTimeSerializationMode.RoundtripKind);
-		}
-		protected override string ConvertDefaultValueToString()
-		{
-			return XmlConvert.ToString(_dtDefault, XmlDateTimeSerializationMode.RoundtripKind);
-		}
-
-		/// <summary>
-		/// accessor method to value of this attribute
-		/// </summary>
-		public DateTime Value
-		{
-			get { return _dtValue; }
-			set
-			{
-				ValueGetsValue();
-				_dtValue = value;
-			}
 		}
 	}
 
