@@ -600,16 +600,7 @@ namespace GenericPlugIn
         private static void CheckFirstChannelIndependentBlock(ref XmlLib.ApplicationProgram appRoot, XmlLib.ChannelIndependentBlockType cibtMerge)
         {
             // Without a channel-independent block in the root, take over the whole block
-            bool bRootFound = false;
-            for (int iRootC = 0; iRootC < appRoot.Dynamic.First.Choice.Count; iRootC++)
-            {
-                if (appRoot.Dynamic.First.Choice[iRootC].ClassName == XmlLib.ClassNameEnumeration.ChannelIndependentBlockType)
-                {
-                    bRootFound = true;
-                    break;
-                }
-            }
-            if (!bRootFound)
+            if (FirstChannelIndependentBlock(appRoot) == null)
             {
                 appRoot.Dynamic.First.Choice.Add(cibtMerge);
                 return;
@@ -631,15 +622,24 @@ namespace GenericPlugIn
         {
             // Choices are appended to the first channel-independent block in the root without a
             // duplicate check.
+            XmlLib.ChannelIndependentBlockType cibt = FirstChannelIndependentBlock(appRoot);
+            if (cibt != null)
+            {
+                cibt._listchoose8Type.Add(chMerge);
+            }
+        }
+
+        //---------------------------------
+        private static XmlLib.ChannelIndependentBlockType FirstChannelIndependentBlock(XmlLib.ApplicationProgram appRoot)
+        {
             for (int iRootC = 0; iRootC < appRoot.Dynamic.First.Choice.Count; iRootC++)
             {
                 if (appRoot.Dynamic.First.Choice[iRootC].ClassName == XmlLib.ClassNameEnumeration.ChannelIndependentBlockType)
                 {
-                    XmlLib.ChannelIndependentBlockType cibt = (XmlLib.ChannelIndependentBlockType)appRoot.Dynamic.First.Choice[iRootC];
-                    cibt._listchoose8Type.Add(chMerge);
-                    break;
+                    return (XmlLib.ChannelIndependentBlockType)appRoot.Dynamic.First.Choice[iRootC];
                 }
             }
+            return null;
         }
 
         //---------------------------------
